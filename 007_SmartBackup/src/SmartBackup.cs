@@ -153,11 +153,11 @@ namespace SmartBackup
 		{
 			try
 			{
-				string exe = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+				string exe = System.Reflection.Assembly.GetEntryAssembly().Location;
 				// For C:\Tools\SmartBackup.exe the log folder is C:\Tools\SmartBackupLogs\ and the
 				// file, after the replace below, is SmartBackup.log.
-				string logPath = exe.Substring(0, exe.LastIndexOf("\\") + 1) + "SmartBackupLogs\\";
-				string logFile = exe.Substring(exe.LastIndexOf("\\") + 1, exe.Length - exe.LastIndexOf("\\") - 1);
+				string logPath = exe.Substring(0, exe.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) + "SmartBackupLogs\\";
+				string logFile = exe.Substring(exe.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, exe.Length - exe.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
 				int maxLogFileSize = Convert.ToInt32(Configuration.GetStringAppSetting("MaxLogFileSize", MaxLogFileSize.ToString()));
 
 				MyTrace.SetDefaultListner(logPath, logFile.Replace(".exe", ".log"), maxLogFileSize, "SmartBackupLogs");
@@ -202,7 +202,7 @@ namespace SmartBackup
 					this.uid = "";
 				}
 
-				string backupPath = Path.Combine(exe.Substring(0, exe.LastIndexOf("\\") + 1), "Backup");
+				string backupPath = Path.Combine(exe.Substring(0, exe.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1), "Backup");
 				// The Backup folder must exist before sp_addumpdevice points a device at a file
 				// inside it.
 				if (!Directory.Exists(backupPath))

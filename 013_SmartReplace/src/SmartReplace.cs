@@ -66,11 +66,11 @@ namespace SmartReplace
 			try
 			{
 				// Log files will be written to a sub directory named SmartReplaceLogs beside the executable.
-				string exeName = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
-				// Everything up to and including the last backslash of the executable path is kept
+				string exeName = System.Reflection.Assembly.GetEntryAssembly().Location;
+				// Everything up to and including the last path separator of the executable path is kept
 				// as its folder.
-				string directoryPath = exeName.Substring(0, exeName.LastIndexOf("\\") + 1) +  "SmartReplaceLogs\\";
-				string fileName = exeName.Substring(exeName.LastIndexOf("\\") + 1, exeName.Length - exeName.LastIndexOf("\\") - 1);
+				string directoryPath = exeName.Substring(0, exeName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) +  "SmartReplaceLogs\\";
+				string fileName = exeName.Substring(exeName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, exeName.Length - exeName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
 				// The app setting MaxLogFileSize can override the 16 MB default; a value that is
 				// not a number throws and is logged by the outer catch.
 				int maxLogFileSize = Convert.ToInt32(Configuration.GetStringAppSetting("MaxLogFileSize", MaxLogFileSize.ToString()));

@@ -173,11 +173,11 @@ namespace SmartRestore
         {
             try
             {
-                string exePath = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+                string exePath = System.Reflection.Assembly.GetEntryAssembly().Location;
                 // The log folder sits next to the executable; everything up to and including the
-                // last backslash is the directory.
-                string logPath = exePath.Substring(0, exePath.LastIndexOf("\\") + 1) + @"SmartRestoreLogs\";
-                string exeName = exePath.Substring(exePath.LastIndexOf("\\") + 1, exePath.Length - exePath.LastIndexOf("\\") - 1);
+                // last path separator is the directory.
+                string logPath = exePath.Substring(0, exePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) + @"SmartRestoreLogs\";
+                string exeName = exePath.Substring(exePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, exePath.Length - exePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
                 // The MaxLogFileSize app setting overrides the 16 MB default; a non-numeric value
                 // throws and the program exits with code 2.
                 int maxLogSize = Convert.ToInt32(Configuration.GetStringAppSetting("MaxLogFileSize", MaxLogFileSize.ToString()));
@@ -227,7 +227,7 @@ namespace SmartRestore
 
                 string action = (ParameterParser.GetPostfixText("Action=", args) ?? "").ToLower();
 
-                string uploadDir = Path.Combine(exePath.Substring(0, exePath.LastIndexOf("\\") + 1), "Backup");
+                string uploadDir = Path.Combine(exePath.Substring(0, exePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1), "Backup");
                 // RESTORE cannot run while connected to the database being restored, so both
                 // queries connect to master.
                 useMaster = true;
@@ -278,8 +278,8 @@ namespace SmartRestore
 
                 try
                 {
-                    // Convert.ToInt32 returns 0 for a null string rather than throwing, so an
-                    // absent RestoreNumber gives set 0 and does not reach the catch below.
+                    // An absent RestoreNumber reads as "", which does not convert and reaches the
+                    // catch below.
                     backupNum = Convert.ToInt32(ParameterParser.GetPostfixText("RestoreNumber=", args));
                 }
                 catch (Exception exc)

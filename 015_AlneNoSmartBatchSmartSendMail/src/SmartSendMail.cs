@@ -38,13 +38,13 @@ namespace AlneNo.SmartBatch.SmartSendMail
 		{
 																					 
 			// Strip file name off of path
-			string fullPath = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+			string fullPath = System.Reflection.Assembly.GetEntryAssembly().Location;
 			// The log folder is SmartSendMailLogs beside the executable, kept with its trailing
 			// backslash.
-			string logPath = fullPath.Substring(0, fullPath.LastIndexOf(@"\") + 1) + @"SmartSendMailLogs\";
-			// Everything after the last backslash, e.g. "SmartSendMail.exe", which becomes
+			string logPath = fullPath.Substring(0, fullPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) + @"SmartSendMailLogs\";
+			// Everything after the last path separator, e.g. "SmartSendMail.exe", which becomes
 			// "SmartSendMail.log" below.
-			string exeFileName = fullPath.Substring(fullPath.LastIndexOf(@"\") + 1, fullPath.Length - fullPath.LastIndexOf(@"\") - 1);
+			string exeFileName = fullPath.Substring(fullPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, fullPath.Length - fullPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
         
 			int maxLogFileSize = Convert.ToInt32(Configuration.GetStringAppSetting("MaxLogFileSize", MaxLogFileSize.ToString()));
 			// Tracing must be set up before anything else is logged, including the argument checks

@@ -44,13 +44,13 @@ namespace SmartWait
             // If tracing is enabled, lets set things up
             if (enableLog)
             {
-               string exeFQPathName = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+               string exeFQPathName = System.Reflection.Assembly.GetEntryAssembly().Location;
                // The log folder is SmartWaitLogs beside the executable; everything up to and
-               // including the last backslash is kept.
-               string logDirectory = exeFQPathName.Substring(0, exeFQPathName.LastIndexOf("\\") + 1) + "SmartWaitLogs\\";
-               // This keeps only the file name after the last backslash, such as SmartWait.exe,
+               // including the last path separator is kept.
+               string logDirectory = exeFQPathName.Substring(0, exeFQPathName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) + "SmartWaitLogs\\";
+               // This keeps only the file name after the last path separator, such as SmartWait.exe,
                // which becomes SmartWait.log below.
-               string logFileName = exeFQPathName.Substring(exeFQPathName.LastIndexOf("\\") + 1, exeFQPathName.Length - exeFQPathName.LastIndexOf("\\") - 1);
+               string logFileName = exeFQPathName.Substring(exeFQPathName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, exeFQPathName.Length - exeFQPathName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
                // The configured value is passed as the listener's row limit although the default
                // is a byte size, 16 MB (16777216).
                int maxLogRows = Convert.ToInt32(Configuration.GetStringAppSetting("MaxLogFileSize", MaxLogFileSize.ToString()));

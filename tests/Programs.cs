@@ -1,0 +1,41 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace SmartBatch.Tests
+{
+	/// <summary>
+	/// Starts the programs of the install folder bin/ as a user does, under Mono.
+	/// </summary>
+	static class Programs
+	{
+		public static readonly string Bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "bin"));
+
+		/// <summary>
+		/// Runs a program of bin/ with its arguments and gives its console output.
+		/// </summary>
+		public static string Run(string exe, params string[] args)
+		{
+			ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(Bin, exe) + "\" " + string.Join(" ", Array.ConvertAll(args, a => "\"" + a + "\"")));
+			info.UseShellExecute = false;
+			info.RedirectStandardOutput = true;
+			info.WorkingDirectory = Path.GetTempPath();
+			using (Process process = Process.Start(info))
+			{
+				string output = process.StandardOutput.ReadToEnd();
+				process.WaitForExit();
+				return output;
+			}
+		}
+
+		/// <summary>
+		/// A new empty folder under the temporary folder.
+		/// </summary>
+		public static string TempFolder()
+		{
+			string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(path);
+			return path;
+		}
+	}
+}
