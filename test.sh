@@ -3,6 +3,8 @@
 cd "$(dirname "$0")" || exit 1
 export MONO_IOMAP=all
 dotnet build SmartBatch.slnx -nologo -v q || exit 1
+# A fresh database for the executive server's tests.
+scripts/setup-mariadb.sh || exit 1
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 mono "$runner" tests/out/SmartBatch.Tests.dll -parallel none -noshadow | tee tests/out/result.txt
 rc=${PIPESTATUS[0]}

@@ -69,15 +69,15 @@ namespace AlneNo.SmartBatch.SmartSetParameter
 		internal bool ProcessSetParameter(string[] args)
 		{
 			// set the trace directory path
-			string macFileName = Process.GetCurrentProcess().MainModule.FileName;
+			string macFileName = System.Reflection.Assembly.GetEntryAssembly().Location;
 			
 			// Logs go to a SmartSetParameterLogs folder beside the executable, e.g. C:\bin\X.exe
 			// gives C:\bin\SmartSetParameterLogs\.
-			string logDirectoryPath= macFileName.Substring(0,macFileName.LastIndexOf("\\")+1) + @"SmartSetParameterLogs\";
+			string logDirectoryPath= macFileName.Substring(0,macFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1) + @"SmartSetParameterLogs\";
 			
 			// The executable name without its directory; ".exe" is swapped for ".log" to name the
 			// log file.
-			string traceFileName = macFileName.Substring(macFileName.LastIndexOf("\\")+1,macFileName.Length-(macFileName.LastIndexOf("\\")+1));
+			string traceFileName = macFileName.Substring(macFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1,macFileName.Length-(macFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1));
 			
 			// setup logging - use either the app.config setting or the maximum
 			int maxLogFileSize = Convert.ToInt32(Configuration.GetStringAppSetting("MaxLogFileSize", MaxLogFileSize.ToString()));

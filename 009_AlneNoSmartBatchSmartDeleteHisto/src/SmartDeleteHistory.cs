@@ -76,11 +76,11 @@ namespace AlneNo.SmartBatch.SmartDeleteHistory
 		private bool ProcessArgs(string[] args)
 		{
 			//Start using the MyTrace utility
-			string fullSpecPath = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+			string fullSpecPath = System.Reflection.Assembly.GetEntryAssembly().Location;
 			// The log folder sits beside the executable, e.g. C:\Tools\SmartDeleteHistory.exe logs
 			// to C:\Tools\SmartDeleteHistoryLogs\SmartDeleteHistory.log.
-			string filePath = fullSpecPath.Substring(0, fullSpecPath.LastIndexOf("\\") + 1) + @"SmartDeleteHistoryLogs\";
-			string exeName = fullSpecPath.Substring(fullSpecPath.LastIndexOf("\\")+1, fullSpecPath.Length - fullSpecPath.LastIndexOf("\\") - 1);
+			string filePath = fullSpecPath.Substring(0, fullSpecPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) + @"SmartDeleteHistoryLogs\";
+			string exeName = fullSpecPath.Substring(fullSpecPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1, fullSpecPath.Length - fullSpecPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
 			// The setting is in bytes and falls back to 16 MB; a non-numeric value throws and is
 			// caught in Process.
 			int maxLogFileSize = Convert.ToInt32(Configuration.GetStringAppSetting("MaxLogFileSize", MaxLogFileSize.ToString()));

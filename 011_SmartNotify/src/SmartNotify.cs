@@ -77,12 +77,12 @@ namespace SmartNotify
         private bool ProcessArgs(string[] args)
         {
             // initialize trace listner
-            String fullPath = Process.GetCurrentProcess().MainModule.FileName;
+            String fullPath = System.Reflection.Assembly.GetEntryAssembly().Location;
             // The log folder and file name come from the running executable's path, so logs always
             // land in a SmartNotifyLogs folder next to the exe; a name like SmartNotify.exe gives
             // SmartNotify.log.
-            String path = fullPath.Substring(0, fullPath.LastIndexOf("\\") + 1) + "SmartNotifyLogs\\";
-            String name = fullPath.Substring(fullPath.LastIndexOf("\\") + 1, (fullPath.Length - fullPath.LastIndexOf("\\") - 1));
+            String path = fullPath.Substring(0, fullPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) + "SmartNotifyLogs\\";
+            String name = fullPath.Substring(fullPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, (fullPath.Length - fullPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1));
             // An app setting can override the default limit; a value that is not an integer makes
             // Convert throw before the listener exists.
             int maxLogFileSize = Convert.ToInt32(Configuration.GetStringAppSetting("MaxLogFileSize", MaxLogFileSize.ToString()));

@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Remoting;
+using AlneNo.SmartBatch.DataServices;
+using AlneNo.SmartBatch.Facade;
+using AlneNo.SmartBatch.Util;
+
+namespace AlneNo.SmartBatch.ExecutiveServer
+{
+	/// <summary>
+	/// The executive server: serves its facades over remoting until EsManager.Stop.
+	/// </summary>
+	public class Startup
+	{
+		const int MaxLogFileSize = 16777216;
+
+		/// <summary>
+		/// Each facade with every name that its callers ask for it by.
+		/// </summary>
+		internal static readonly Dictionary<Type, FacadeUrl[]> Facades = new Dictionary<Type, FacadeUrl[]>
+		{
+			{ typeof(ApplicationGroups), new[] { FacadeUrl.Default, FacadeUrl.ApplicationGroups, FacadeUrl.Application, FacadeUrl.SB32 } },
+			{ typeof(Params), new[] { FacadeUrl.Params, FacadeUrl.Parameters, FacadeUrl.Parameter, FacadeUrl.PARAMETER, FacadeUrl.Param, FacadeUrl.ParameterFacade } },
+			{ typeof(ParameterGroups), new[] { FacadeUrl.ParameterGroups, FacadeUrl.ParameterGroup, FacadeUrl.ParamGroups, FacadeUrl.ParameterGroupFacade } },
+			{ typeof(History), new[] { FacadeUrl.History } },
+			{ typeof(Notifications), new[] { FacadeUrl.Notifications, FacadeUrl.Notification } },
+			{ typeof(ServerSettings), new[] { FacadeUrl.ServerSettings } },
+		};
+
+		/// <summary>
+		/// Opens the log beside the server, checks the database of esservice.xml, serves every
+		/// facade on ESPort and waits until EsManager.Stop.
+		/// </summary>
+		public void Run()
+		{
+			string folder = AppDomain.CurrentDomain.BaseDirectory;
+			MyTrace.SetDefaultListner(Path.Combine(folder, "ExecutiveServerLogs"), "ExecutiveServer.log",
+				Configuration.GetIntAppSetting("MaxLogFileSize", MaxLogFileSize), MyTrace.ESEventLogSource);
+			MyTrace.WriteLineInfo("Executive Server starting on port " + Remote.EsPort + ".");
+			Database.SB32Database().GetDataSet("SELECT * FROM ESDateTimeNow");
+
+			Remote.Initialize(Remote.EsPort);
+			foreach (KeyValuePair<Type, FacadeUrl[]> facade in Facades)
+			{
+				foreach (FacadeUrl url in facade.Value)
+				{
+					RemotingConfiguration.RegisterWellKnownServiceType(facade.Key, url.ToString(), WellKnownObjectMode.Singleton);
+				}
+			}
+			MyTrace.WriteLineInfo("Executive Server started.");
+			EsManager.WaitForStop();
+			MyTrace.WriteLineInfo("Executive Server stopped.");
+			MyTrace.Close();
+		}
+	}
+}

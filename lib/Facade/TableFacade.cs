@@ -1,0 +1,143 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Text;
+using AlneNo.SmartBatch.Data.Mapper;
+using AlneNo.SmartBatch.DataServices;
+
+namespace AlneNo.SmartBatch.Facade
+{
+	/// <summary>
+	/// A facade over one table whose rows are the T objects of IFacade: the key columns name an
+	/// object, the others hold its values.
+	/// </summary>
+	public abstract class TableFacade<T> : MarshalByRefObject, IFacade where T : new()
+	{
+		protected readonly string table;
+		protected readonly string[] keys;
+		protected readonly List<PropertyInfo> columns = RowMapper.Columns(typeof(T));
+
+		protected TableFacade(string table, params string[] keys)
+		{
+			this.table = table;
+			this.keys = keys;
+		}
+
+		/// <summary>
+		/// The server's objects live as long as the server.
+		/// </summary>
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+
+		protected static Database Db
+		{
+			get { return Database.SB32Database(); }
+		}
+
+		/// <summary>
+		/// The SortedList key of data: its key values joined.
+		/// </summary>
+		protected string Key(object data)
+		{
+			StringBuilder key = new StringBuilder();
+			foreach (string name in keys)
+			{
+				key.Append(typeof(T).GetProperty(name).GetValue(data, null));
+			}
+			return key.ToString();
+		}
+
+		/// <summary>
+		/// The objects that sql selects, keyed by Key.
+		/// </summary>
+		protected SortedList Select(string sql, params object[] values)
+		{
+			SortedList list = new SortedList();
+			foreach (DataRow row in Db.GetDataSet(sql, values).Tables[0].Rows)
+			{
+				T data = RowMapper.ToData<T>(row);
+				list[Key(data)] = data;
+			}
+			return list;
+		}
+
+		public virtual SortedList Items(string appName)
+		{
+			if (appName == null || appName.Length == 0)
+			{
+				return Select("SELECT * FROM `" + table + "`");
+			}
+			return Select("SELECT * FROM `" + table + "` WHERE AppName = @p0", appName);
+		}
+
+		public virtual object Item(string appName, string name)
+		{
+			SortedList list = Select("SELECT * FROM `" + table + "` WHERE `" + keys[0] + "` = @p0 AND `" + keys[keys.Length - 1] + "` = @p1", appName, name);
+			return list.Count == 0 ? null : list.GetByIndex(0);
+		}
+
+		public virtual void Add(object data)
+		{
+			SetModDate(data);
+			StringBuilder names = new StringBuilder();
+			StringBuilder places = new StringBuilder();
+			object[] values = new object[columns.Count];
+			for (int i = 0; i < columns.Count; i++)
+			{
+				names.Append(i == 0 ? "" : ", ").Append('`').Append(columns[i].Name).Append('`');
+				places.Append(i == 0 ? "" : ", ").Append("@p").Append(i);
+				values[i] = RowMapper.ToColumn(columns[i], data);
+			}
+			Db.Execute("INSERT INTO `" + table + "` (" + names + ") VALUES (" + places + ")", values);
+		}
+
+		public virtual void Update(object data)
+		{
+			SetModDate(data);
+			StringBuilder sets = new StringBuilder();
+			List<object> values = new List<object>();
+			foreach (PropertyInfo column in columns)
+			{
+				if (Array.IndexOf(keys, column.Name) < 0)
+				{
+					sets.Append(values.Count == 0 ? "" : ", ").Append('`').Append(column.Name).Append("` = @p").Append(values.Count);
+					values.Add(RowMapper.ToColumn(column, data));
+				}
+			}
+			Db.Execute("UPDATE `" + table + "` SET " + sets + Where(values, data), values.ToArray());
+		}
+
+		public virtual void Delete(object data)
+		{
+			List<object> values = new List<object>();
+			Db.Execute("DELETE FROM `" + table + "`" + Where(values, data), values.ToArray());
+		}
+
+		/// <summary>
+		/// The WHERE clause that finds data by its keys, its values added to values.
+		/// </summary>
+		protected string Where(List<object> values, object data)
+		{
+			StringBuilder where = new StringBuilder(" WHERE ");
+			for (int i = 0; i < keys.Length; i++)
+			{
+				where.Append(i == 0 ? "" : " AND ").Append('`').Append(keys[i]).Append("` = @p").Append(values.Count);
+				values.Add(typeof(T).GetProperty(keys[i]).GetValue(data, null));
+			}
+			return where.ToString();
+		}
+
+		static void SetModDate(object data)
+		{
+			PropertyInfo modDate = typeof(T).GetProperty("ModDate");
+			if (modDate != null)
+			{
+				modDate.SetValue(data, DateTime.Now, null);
+			}
+		}
+	}
+}

@@ -1,0 +1,53 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Threading;
+using AlneNo.SmartBatch.DataServices;
+using AlneNo.SmartBatch.Util;
+using Xunit;
+
+namespace SmartBatch.Tests
+{
+	/// <summary>
+	/// The executive server of bin/ started with mono-service on the database that
+	/// scripts/setup-mariadb.sh made, as a user starts it.
+	/// </summary>
+	public class ServerFixture : IDisposable
+	{
+		readonly string lockFile = Path.Combine(Path.GetTempPath(), "es-test-" + Guid.NewGuid().ToString("N") + ".lock");
+
+		public readonly Database Db = Database.SB32Database();
+
+		public ServerFixture()
+		{
+			ProcessStartInfo info = new ProcessStartInfo("mono-service", "-l:" + lockFile + " -d:" + Programs.Bin + " ExecutiveServer.exe");
+			info.UseShellExecute = false;
+			Process.Start(info).WaitForExit();
+			for (int i = 0; i < 100; i++)
+			{
+				try
+				{
+					new TcpClient("127.0.0.1", 3230).Close();
+					break;
+				}
+				catch (SocketException)
+				{
+					Thread.Sleep(200);
+				}
+			}
+			Remote.Initialize("0");
+		}
+
+		public void Dispose()
+		{
+			Process.Start("kill", File.ReadAllText(lockFile).Trim()).WaitForExit();
+			Thread.Sleep(1000);
+		}
+	}
+
+	[CollectionDefinition("server")]
+	public class ServerCollection : ICollectionFixture<ServerFixture>
+	{
+	}
+}
