@@ -23,6 +23,10 @@ namespace AlneNo.SmartBatch.ExecutiveServer
 			{ typeof(ApplicationGroups), new[] { FacadeUrl.Default, FacadeUrl.ApplicationGroups, FacadeUrl.Application, FacadeUrl.SB32 } },
 			{ typeof(Params), new[] { FacadeUrl.Params, FacadeUrl.Parameters, FacadeUrl.Parameter, FacadeUrl.PARAMETER, FacadeUrl.Param, FacadeUrl.ParameterFacade } },
 			{ typeof(ParameterGroups), new[] { FacadeUrl.ParameterGroups, FacadeUrl.ParameterGroup, FacadeUrl.ParamGroups, FacadeUrl.ParameterGroupFacade } },
+			{ typeof(Operations), new[] { FacadeUrl.Operations, FacadeUrl.Operation, FacadeUrl.OPERATION, FacadeUrl.OperationFacade, FacadeUrl.OPERATION_URL } },
+			{ typeof(Steps), new[] { FacadeUrl.Steps, FacadeUrl.Step, FacadeUrl.STEP, FacadeUrl.STEP_URL, FacadeUrl.StepOperationItem } },
+			{ typeof(Jobs), new[] { FacadeUrl.Jobs, FacadeUrl.Job, FacadeUrl.JOB, FacadeUrl.JOB_URL, FacadeUrl.JobItem } },
+			{ typeof(Schedules), new[] { FacadeUrl.Schedules, FacadeUrl.Schedule, FacadeUrl.SCHEDULE } },
 			{ typeof(History), new[] { FacadeUrl.History } },
 			{ typeof(Notifications), new[] { FacadeUrl.Notifications, FacadeUrl.Notification } },
 			{ typeof(ServerSettings), new[] { FacadeUrl.ServerSettings } },
@@ -30,7 +34,7 @@ namespace AlneNo.SmartBatch.ExecutiveServer
 
 		/// <summary>
 		/// Opens the log beside the server, checks the database of esservice.xml, serves every
-		/// facade on ESPort and waits until EsManager.Stop.
+		/// facade on ESPort and runs the scheduled objects until EsManager.Stop.
 		/// </summary>
 		public void Run()
 		{
@@ -49,7 +53,7 @@ namespace AlneNo.SmartBatch.ExecutiveServer
 				}
 			}
 			MyTrace.WriteLineInfo("Executive Server started.");
-			EsManager.WaitForStop();
+			EsManager.RunSchedules();
 			MyTrace.WriteLineInfo("Executive Server stopped.");
 			MyTrace.Close();
 		}

@@ -132,15 +132,15 @@ namespace AlneNo.SmartBatch.SmartProcessMonitor
 			string configName;
 
             process = Process.GetCurrentProcess();
-			tempPath    =  process.MainModule.FileName;
+			tempPath    =  System.Reflection.Assembly.GetEntryAssembly().Location;
 			// Logs go to a folder beside the executable, e.g. C:\Batch\SmartProcessMonitor.exe
 			// gives C:\Batch\SmartProcessMonitorLogs\.
-			tempPath		= tempPath.Substring(0, tempPath.LastIndexOf("\\") + 1) + "SmartProcessMonitorLogs\\";
+			tempPath		= tempPath.Substring(0, tempPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) + "SmartProcessMonitorLogs\\";
 
-			configName	= process.MainModule.FileName;
+			configName	= System.Reflection.Assembly.GetEntryAssembly().Location;
             // Keeps the file name after the last backslash, e.g. "SmartProcessMonitor.exe", which
             // becomes "SmartProcessMonitor.log" below.
-            configName = configName.Substring(configName.LastIndexOf("\\") + 1, configName.Length - configName.LastIndexOf("\\") - 1);
+            configName = configName.Substring(configName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, configName.Length - configName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
 
 			int MaxLogSize = Convert.ToInt32(Configuration.GetStringAppSetting("MaxLogFileSize", MaxLogFileSize.ToString()));			
 
@@ -294,6 +294,7 @@ namespace AlneNo.SmartBatch.SmartProcessMonitor
 			{
 				// The return value is not checked, so "Completed." is logged even when an argument
 				// was rejected.
+				SetupRemoting();
 				ProcessArgs(args);
 				MyTrace.WriteLineInfo("Completed.");
 			}

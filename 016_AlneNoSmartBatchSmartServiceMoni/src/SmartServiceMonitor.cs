@@ -240,11 +240,11 @@ namespace AlneNo.SmartBatch.SmartServiceMonitor
         internal bool Process(string[] args)
         {
             // setup the logger for our logs
-            string exeLocation = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+            string exeLocation = System.Reflection.Assembly.GetEntryAssembly().Location;
             // Logs go to a folder beside the executable: ...\Tools\SmartServiceMonitor.exe gives
             // ...\Tools\SmartServiceMonitorLogs\ and SmartServiceMonitor.log.
-            string logDirectory = exeLocation.Substring(0, exeLocation.LastIndexOf("\\") + 1) + "SmartServiceMonitorLogs\\";
-            string logFilename = exeLocation.Substring(exeLocation.LastIndexOf("\\") + 1, exeLocation.Length - exeLocation.LastIndexOf("\\") - 1);
+            string logDirectory = exeLocation.Substring(0, exeLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) + "SmartServiceMonitorLogs\\";
+            string logFilename = exeLocation.Substring(exeLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, exeLocation.Length - exeLocation.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
             // A non-numeric setting makes Convert.ToInt32 throw before the logger is set.
             // DoServiceProcess catches that exception.
             int logFileSize = Convert.ToInt32(Util.Configuration.GetStringAppSetting("MaxLogFileSize", SmartServiceMonitor.MaxLogFileSize.ToString()));

@@ -45,48 +45,33 @@ namespace AlneNo.SmartBatch.Facade
 			return group;
 		}
 
-		SortedList Members(string appName, string name)
+		static SortedList Members(string appName, string name)
 		{
-			SortedList members = new SortedList();
-			foreach (System.Data.DataRow row in Db.GetDataSet("SELECT * FROM ParamgroupParam WHERE AppName = @p0 AND Name = @p1", appName, name).Tables[0].Rows)
-			{
-				ParamGroupParamData member = Data.Mapper.RowMapper.ToData<ParamGroupParamData>(row);
-				members[member.AppName + member.Name + member.ParamName] = member;
-			}
-			return members;
+			return Children<ParamGroupParamData>("ParamgroupParam", "Name", appName, name, "ParamName", member => member.AppName + member.Name + member.ParamName);
 		}
 
 		public override void Add(object data)
 		{
 			base.Add(data);
-			AddMembers((ParamGroupData)data);
+			Save((ParamGroupData)data);
 		}
 
 		public override void Update(object data)
 		{
 			base.Update(data);
-			DeleteMembers((ParamGroupData)data);
-			AddMembers((ParamGroupData)data);
+			Save((ParamGroupData)data);
 		}
 
 		public override void Delete(object data)
 		{
-			DeleteMembers((ParamGroupData)data);
+			((ParamGroupData)data).ParamGroupParams = null;
+			Save((ParamGroupData)data);
 			base.Delete(data);
 		}
 
-		void AddMembers(ParamGroupData group)
+		static void Save(ParamGroupData group)
 		{
-			foreach (ParamGroupParamData member in group.ParamGroupParams.Values)
-			{
-				Db.Execute("INSERT INTO ParamgroupParam (AppName, Name, ParamName, ModUser, ModDate) VALUES (@p0, @p1, @p2, @p3, @p4)",
-					group.AppName, group.Name, member.ParamName, member.ModUser, DateTime.Now);
-			}
-		}
-
-		void DeleteMembers(ParamGroupData group)
-		{
-			Db.Execute("DELETE FROM ParamgroupParam WHERE AppName = @p0 AND Name = @p1", group.AppName, group.Name);
+			SaveChildren("ParamgroupParam", "Name", group.AppName, group.Name, group.ParamGroupParams);
 		}
 
 		/// <summary>

@@ -17,8 +17,7 @@ namespace AlneNo.SmartBatch.Facade
 	{
 		protected readonly string table;
 		protected readonly string[] keys;
-		protected readonly List<PropertyInfo> columns = RowMapper.Columns(typeof(T));
-
+		
 		protected TableFacade(string table, params string[] keys)
 		{
 			this.table = table;
@@ -83,6 +82,15 @@ namespace AlneNo.SmartBatch.Facade
 		public virtual void Add(object data)
 		{
 			SetModDate(data);
+			Insert(table, data);
+		}
+
+		/// <summary>
+		/// Inserts the column values of data into table.
+		/// </summary>
+		protected static void Insert(string table, object data)
+		{
+			List<PropertyInfo> columns = RowMapper.Columns(data.GetType());
 			StringBuilder names = new StringBuilder();
 			StringBuilder places = new StringBuilder();
 			object[] values = new object[columns.Count];
@@ -95,12 +103,43 @@ namespace AlneNo.SmartBatch.Facade
 			Db.Execute("INSERT INTO `" + table + "` (" + names + ") VALUES (" + places + ")", values);
 		}
 
+		/// <summary>
+		/// The rows of a child table that belong to the object appName / name (parentColumn holding
+		/// the name), in the order of orderBy, keyed by key.
+		/// </summary>
+		protected static SortedList Children<C>(string childTable, string parentColumn, string appName, string name, string orderBy, Func<C, string> key) where C : new()
+		{
+			SortedList children = new SortedList();
+			foreach (DataRow row in Db.GetDataSet("SELECT * FROM `" + childTable + "` WHERE AppName = @p0 AND `" + parentColumn + "` = @p1 ORDER BY " + orderBy, appName, name).Tables[0].Rows)
+			{
+				C child = RowMapper.ToData<C>(row);
+				children[key(child)] = child;
+			}
+			return children;
+		}
+
+		/// <summary>
+		/// Replaces the rows of a child table that belong to the object appName / name by children,
+		/// which take that application group and name.
+		/// </summary>
+		protected static void SaveChildren(string childTable, string parentColumn, string appName, string name, SortedList children)
+		{
+			Db.Execute("DELETE FROM `" + childTable + "` WHERE AppName = @p0 AND `" + parentColumn + "` = @p1", appName, name);
+			foreach (object child in children == null ? new ArrayList() : children.GetValueList())
+			{
+				child.GetType().GetProperty("AppName").SetValue(child, appName, null);
+				child.GetType().GetProperty(parentColumn).SetValue(child, name, null);
+				SetModDate(child);
+				Insert(childTable, child);
+			}
+		}
+
 		public virtual void Update(object data)
 		{
 			SetModDate(data);
 			StringBuilder sets = new StringBuilder();
 			List<object> values = new List<object>();
-			foreach (PropertyInfo column in columns)
+			foreach (PropertyInfo column in RowMapper.Columns(typeof(T)))
 			{
 				if (Array.IndexOf(keys, column.Name) < 0)
 				{
@@ -133,7 +172,7 @@ namespace AlneNo.SmartBatch.Facade
 
 		static void SetModDate(object data)
 		{
-			PropertyInfo modDate = typeof(T).GetProperty("ModDate");
+			PropertyInfo modDate = data.GetType().GetProperty("ModDate");
 			if (modDate != null)
 			{
 				modDate.SetValue(data, DateTime.Now, null);

@@ -1,0 +1,109 @@
+using System;
+using System.Collections;
+using AlneNo.SmartBatch.Data;
+
+namespace AlneNo.SmartBatch.Facade
+{
+	/// <summary>
+	/// The jobs and their running.
+	/// </summary>
+	public interface IJobs : IFacade
+	{
+		/// <summary>
+		/// Starts a run of the job on the server (from its restart step and operation when set)
+		/// and returns.
+		/// </summary>
+		void Execute(JobData data, string args);
+
+		/// <summary>
+		/// The jobs that hold the step.
+		/// </summary>
+		SortedList StepContainedInJobs(string appName, string stepName);
+	}
+
+	/// <summary>
+	/// The jobs (table Job, their steps in JobStep).
+	/// </summary>
+	public class Jobs : TableFacade<JobData>, IJobs
+	{
+		public Jobs() : base("Job", "AppName", "Name")
+		{
+		}
+
+		/// <summary>
+		/// The job appName / name, or null.
+		/// </summary>
+		[System.Runtime.CompilerServices.IndexerName("Index")]
+		public object this[string appName, string name]
+		{
+			get { return Item(appName, name); }
+		}
+
+		internal static SortedList Steps(string appName, string name)
+		{
+			return Children<JobStepData>("JobStep", "JobName", appName, name, "SeqNbr", step => step.AppName + step.JobName + step.SeqNbr.ToString("000000000"));
+		}
+
+		public override SortedList Items(string appName)
+		{
+			SortedList jobs = base.Items(appName);
+			foreach (JobData job in jobs.Values)
+			{
+				job.JobSteps = Steps(job.AppName, job.Name);
+			}
+			return jobs;
+		}
+
+		public override object Item(string appName, string name)
+		{
+			JobData job = (JobData)base.Item(appName, name);
+			if (job != null)
+			{
+				job.JobSteps = Steps(appName, name);
+			}
+			return job;
+		}
+
+		public override void Add(object data)
+		{
+			base.Add(data);
+			JobData job = (JobData)data;
+			SaveChildren("JobStep", "JobName", job.AppName, job.Name, job.JobSteps);
+		}
+
+		public override void Update(object data)
+		{
+			base.Update(data);
+			JobData job = (JobData)data;
+			SaveChildren("JobStep", "JobName", job.AppName, job.Name, job.JobSteps);
+		}
+
+		public override void Delete(object data)
+		{
+			JobData job = (JobData)data;
+			SaveChildren("JobStep", "JobName", job.AppName, job.Name, null);
+			base.Delete(data);
+		}
+
+		public void Execute(JobData data, string args)
+		{
+			Runner.Start(delegate { Runner.RunJob(data); });
+		}
+
+		public SortedList StepContainedInJobs(string appName, string stepName)
+		{
+			SortedList jobs = new SortedList();
+			foreach (JobData job in Items(appName).Values)
+			{
+				foreach (JobStepData step in job.JobSteps.Values)
+				{
+					if (step.StepName == stepName)
+					{
+						jobs[job.AppName + job.Name] = job;
+					}
+				}
+			}
+			return jobs;
+		}
+	}
+}

@@ -1,0 +1,335 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using AlneNo.SmartBatch.Data;
+using AlneNo.SmartBatch.Util;
+
+namespace AlneNo.SmartBatch.Facade
+{
+	/// <summary>
+	/// Runs operations, steps and jobs on the server: each operation as a process, with its
+	/// history, alerts, retries and error object.
+	/// </summary>
+	public class Runner
+	{
+		/// <summary>
+		/// Runs work on a thread of its own, its failure logged.
+		/// </summary>
+		public static void Start(ThreadStart work)
+		{
+			Thread thread = new Thread(delegate ()
+			{
+				try
+				{
+					work();
+				}
+				catch (Exception ex)
+				{
+					MyTrace.WriteLineErrorEx(ex.Message, ex);
+				}
+			});
+			thread.IsBackground = true;
+			thread.Start();
+		}
+
+		/// <summary>
+		/// Runs the object of type ("Operation", "Step" or "Job") named name; false when it fails
+		/// or is not found.
+		/// </summary>
+		public static bool RunObject(string appName, string type, string name)
+		{
+			if (type == ObjectTypes.Operation.ToString())
+			{
+				OperationData od = (OperationData)new Operations().Item(appName, name);
+				return od != null && RunOperation(od, "", "", "");
+			}
+			if (type == ObjectTypes.Step.ToString())
+			{
+				StepData sd = (StepData)new Steps().Item(appName, name);
+				return sd != null && RunStep(sd, "", "", -1);
+			}
+			JobData jd = (JobData)new Jobs().Item(appName, name);
+			return jd != null && RunJob(jd);
+		}
+
+		/// <summary>
+		/// Runs a job's steps in order, from its restart step (and that step's restart operation)
+		/// when set; false when a step fails.
+		/// </summary>
+		public static bool RunJob(JobData jd)
+		{
+			Guid instance = Guid.NewGuid();
+			Log(instance, jd.AppName, ObjectTypes.Job, jd.Name, jd.Name, "", "", LogEventCodes.JobStarted, "Job started", "");
+			bool success = true;
+			int position = 0;
+			foreach (JobStepData step in Jobs.Steps(jd.AppName, jd.Name).Values)
+			{
+				if (position++ < jd.RestartStepSeqNbr)
+				{
+					continue;
+				}
+				StepData sd = (StepData)new Steps().Item(jd.AppName, step.StepName);
+				int restart = position - 1 == jd.RestartStepSeqNbr ? jd.RestartOperationSeqNbr : -1;
+				if (sd == null || !RunStep(sd, jd.Name, jd.ParamList, restart))
+				{
+					success = false;
+					break;
+				}
+			}
+			Log(instance, jd.AppName, ObjectTypes.Job, jd.Name, jd.Name, "", "", success ? LogEventCodes.JobEnded : LogEventCodes.General,
+				success ? "Job completed" : "Job ended in error", "");
+			Completed("Job", jd.AppName, jd.Name);
+			return success;
+		}
+
+		/// <summary>
+		/// Runs a step's operations in order from position restart (all at once in parallel
+		/// mode); false when one fails. A failed operation whose OnExitAction is Stop or
+		/// StopAndReschedule stops the step.
+		/// </summary>
+		public static bool RunStep(StepData sd, string jobName, string paramList, int restart)
+		{
+			Guid instance = Guid.NewGuid();
+			string group = sd.ParamList.Length > 0 ? sd.ParamList : paramList;
+			Log(instance, sd.AppName, ObjectTypes.Step, sd.Name, jobName, sd.Name, "", LogEventCodes.StepStarted, "Step started", "");
+			List<OperationData> operations = new List<OperationData>();
+			bool success = true;
+			int position = 0;
+			foreach (StepOperationData op in Steps.Operations(sd.AppName, sd.Name).Values)
+			{
+				OperationData od = (OperationData)new Operations().Item(sd.AppName, op.OperationName);
+				if (position++ >= restart)
+				{
+					if (od == null)
+					{
+						success = false;
+					}
+					else
+					{
+						operations.Add(od);
+					}
+				}
+			}
+			if (sd.ParallelMode)
+			{
+				List<Thread> threads = new List<Thread>();
+				foreach (OperationData od in operations)
+				{
+					Thread thread = new Thread(delegate () { if (!RunOperation(od, sd.Name, jobName, group)) success = false; });
+					thread.Start();
+					threads.Add(thread);
+				}
+				threads.ForEach(thread => thread.Join());
+			}
+			else
+			{
+				foreach (OperationData od in operations)
+				{
+					if (!RunOperation(od, sd.Name, jobName, group))
+					{
+						success = false;
+						if (od.OnExitAction == OnExit.Stop || od.OnExitAction == OnExit.StopAndReschedule)
+						{
+							break;
+						}
+					}
+				}
+			}
+			Log(instance, sd.AppName, ObjectTypes.Step, sd.Name, jobName, sd.Name, "", success ? LogEventCodes.StepCompleted : LogEventCodes.General,
+				success ? "Step completed" : "Step ended in error", "");
+			Completed("Step", sd.AppName, sd.Name);
+			return success;
+		}
+
+		/// <summary>
+		/// Runs an operation: its OperationText, with its parameter group (or the step's or job's)
+		/// applied, as a process in its WorkingDir, its output written to its output file. It
+		/// succeeds when the exit code and the output pass their expressions, and is tried again
+		/// Retries times. History and the start, success and failure alert lists follow the run;
+		/// a failure runs the operation's error object.
+		/// </summary>
+		public static bool RunOperation(OperationData od, string stepName, string jobName, string paramList)
+		{
+			Guid instance = Guid.NewGuid();
+			string output = OutputFile(od);
+			string group = od.ParamList.Length > 0 ? od.ParamList : paramList;
+			Log(instance, od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, LogEventCodes.OpStarted, "Operation started", output);
+			Notify(od, od.AlertNameStart, od.MsgStart, "started", od.AttachLogFileStart, od.AttachFileStart, output, stepName, jobName);
+			bool success = false;
+			string message = "";
+			for (int attempt = 0; ; attempt++)
+			{
+				try
+				{
+					string text = od.OperationText;
+					new ParameterGroups().Apply(od.AppName, group, ref text, od.AppName, stepName, jobName, Environment.MachineName);
+					success = Run(od, text, output, out message);
+				}
+				catch (Exception ex)
+				{
+					message = ex.Message;
+				}
+				if (success || attempt >= od.Retries)
+				{
+					break;
+				}
+				Log(instance, od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, LogEventCodes.Retry, "Retry " + (attempt + 1) + ". " + message, output);
+				Thread.Sleep(od.DelayTime * 60000);
+			}
+			Log(instance, od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, success ? LogEventCodes.OpCompleted : LogEventCodes.General,
+				success ? "Operation completed. " + message : "Operation ended in error. " + message, output);
+			if (success)
+			{
+				Notify(od, od.AlertNameSuccess, od.MsgSuccess, "completed", od.AttachLogFileSuccess, od.AttachFileSuccess, output, stepName, jobName);
+			}
+			else
+			{
+				Notify(od, od.AlertNameFailure, od.MsgFailure, "ended in error. " + message, od.AttachLogFileFailure, od.AttachFileFailure, output, stepName, jobName);
+			}
+			Completed("Operation", od.AppName, od.Name);
+			if (!success && od.OnErrorObjectName.Length > 0)
+			{
+				RunObject(od.AppName, od.OnErrorObjectType, od.OnErrorObjectName);
+			}
+			return success;
+		}
+
+		/// <summary>
+		/// The operation's output file: its OutputLogFile, or one of its own in AppLogs beside the
+		/// server.
+		/// </summary>
+		static string OutputFile(OperationData od)
+		{
+			if (od.OutputLogFile.Trim().Length > 0)
+			{
+				return od.OutputLogFile.Trim();
+			}
+			string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AppLogs");
+			Directory.CreateDirectory(folder);
+			return Path.Combine(folder, od.AppName + "." + od.Name + "." + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".log");
+		}
+
+		/// <summary>
+		/// Runs the command line text (a program, quoted when it holds spaces, and its
+		/// arguments), writes its output and tells whether it passed.
+		/// </summary>
+		static bool Run(OperationData od, string text, string output, out string message)
+		{
+			text = text.Trim();
+			int split = text.StartsWith("\"") ? text.IndexOf('"', 1) + 1 : text.IndexOf(' ');
+			if (split <= 0)
+			{
+				split = text.Length;
+			}
+			ProcessStartInfo info = new ProcessStartInfo(text.Substring(0, split).Trim('"'), text.Substring(split).Trim());
+			info.UseShellExecute = false;
+			info.RedirectStandardOutput = true;
+			info.RedirectStandardError = true;
+			if (od.WorkingDir.Trim().Length > 0)
+			{
+				info.WorkingDirectory = od.WorkingDir.Trim();
+			}
+			StringBuilder log = new StringBuilder();
+			using (Process process = new Process())
+			{
+				process.StartInfo = info;
+				process.OutputDataReceived += (sender, e) => { if (e.Data != null) lock (log) log.AppendLine(e.Data); };
+				process.ErrorDataReceived += (sender, e) => { if (e.Data != null) lock (log) log.AppendLine(e.Data); };
+				process.Start();
+				process.BeginOutputReadLine();
+				process.BeginErrorReadLine();
+				int limit = od.Terminate && od.MoreThan > 0 ? od.MoreThan * (od.MoreThanUnit == OperationRunTimeUnit.Minutes ? 60000 : 1000) : -1;
+				if (!process.WaitForExit(limit))
+				{
+					process.Kill();
+					process.WaitForExit();
+					File.WriteAllText(output, log.ToString());
+					message = "The run was ended after " + od.MoreThan + " " + od.MoreThanUnit + ".";
+					return false;
+				}
+				process.WaitForExit();
+				File.WriteAllText(output, log.ToString());
+				int exitCode = process.ExitCode;
+				message = "Exit code " + exitCode + ".";
+				if (od.ExitCodeExpression.Trim().Length == 0 ? exitCode != 0 : !Matches(exitCode.ToString(), od.ExitCodeExpression, true, od.ExitCodeCondition, od.ExitCodeMatchCount))
+				{
+					return false;
+				}
+				if (od.KeywordExpression.Trim().Length > 0 && !Matches(log.ToString(), od.KeywordExpression, od.KeywordMatchCase, od.KeywordCondition, od.KeywordMatchCount))
+				{
+					message += " The output does not pass " + od.KeywordExpression + ".";
+					return false;
+				}
+				return true;
+			}
+		}
+
+		/// <summary>
+		/// True when the count of expression's matches in text is equal to (Equal), less than
+		/// (All) or more than (Any) count.
+		/// </summary>
+		public static bool Matches(string text, string expression, bool matchCase, ExitCondition condition, int count)
+		{
+			int found = Regex.Matches(text, expression, matchCase ? RegexOptions.None : RegexOptions.IgnoreCase).Count;
+			return condition == ExitCondition.All ? found < count : condition == ExitCondition.Any ? found > count : found == count;
+		}
+
+		/// <summary>
+		/// Writes a history row of a run.
+		/// </summary>
+		static void Log(Guid instance, string appName, ObjectTypes type, string objectName, string jobName, string stepName, string operationName, LogEventCodes code, string text, string output)
+		{
+			HistoryData hd = new HistoryData();
+			hd.InstanceId = instance;
+			hd.AppName = appName;
+			hd.Computer = Environment.MachineName;
+			hd.ObjectType = type.ToString();
+			hd.ObjectName = objectName;
+			hd.JobName = jobName;
+			hd.StepName = stepName;
+			hd.OperationName = operationName;
+			hd.LogEventCd = (int)code;
+			hd.LogEvent = (int)code + " " + text;
+			hd.OutputFile = output;
+			hd.UserName = Thread.CurrentPrincipal.Identity.Name;
+			new History().Add(hd);
+		}
+
+		/// <summary>
+		/// Sends an alert list a notification of the run.
+		/// </summary>
+		static void Notify(OperationData od, string alertList, string message, string what, bool attachLog, string attachFile, string output, string stepName, string jobName)
+		{
+			if (alertList == null || alertList.Trim().Length == 0 || alertList == "<none>")
+			{
+				return;
+			}
+			NotifyData nd = new NotifyData();
+			nd.AppName = od.AppName;
+			nd.AlertListName = alertList;
+			nd.MessageAlpha = message.Length > 0 ? message : "Operation " + od.Name + " " + what;
+			nd.Additional = what;
+			nd.OperationName = od.Name;
+			nd.StepName = stepName;
+			nd.JobName = jobName;
+			nd.Type = NotificationType.Event;
+			nd.ComputerName = Environment.MachineName;
+			nd.FileName = attachLog ? output : "";
+			nd.AttachFileName = attachFile;
+			new Notifications().Add(nd);
+		}
+
+		/// <summary>
+		/// Records when the object last finished.
+		/// </summary>
+		static void Completed(string table, string appName, string name)
+		{
+			DataServices.Database.SB32Database().Execute("UPDATE `" + table + "` SET CompletedDateTime = @p0 WHERE AppName = @p1 AND Name = @p2", DateTime.Now, appName, name);
+		}
+	}
+}
