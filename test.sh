@@ -3,8 +3,9 @@
 cd "$(dirname "$0")" || exit 1
 export MONO_IOMAP=all
 dotnet build SmartBatch.slnx -nologo -v q || exit 1
-# A fresh database for the executive server's tests.
+# A fresh database for the executive server's tests, and the directory for the domain's.
 scripts/setup-mariadb.sh || exit 1
+scripts/setup-slapd.sh || exit 1
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 mono "$runner" tests/out/SmartBatch.Tests.dll -parallel none -noshadow | tee tests/out/result.txt
 rc=${PIPESTATUS[0]}

@@ -30,6 +30,7 @@ namespace AlneNo.SmartBatch.ExecutiveServer
 			{ typeof(History), new[] { FacadeUrl.History } },
 			{ typeof(Notifications), new[] { FacadeUrl.Notifications, FacadeUrl.Notification } },
 			{ typeof(ServerSettings), new[] { FacadeUrl.ServerSettings } },
+			{ typeof(SecurityAccess), new[] { FacadeUrl.SecurityAccess, FacadeUrl.Security } },
 		};
 
 		/// <summary>

@@ -77,12 +77,12 @@ namespace SmartGroupUser
 
 			try {
 				// get current part without file name (and without .exe) e.g. "c:\smartpost\setups\SmartGroupUser\"
-				string lastPathInfoProcessor = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+				string lastPathInfoProcessor = System.Reflection.Assembly.GetEntryAssembly().Location;
 				// The log folder is a "SmartGroupUser" subfolder beside the running executable,
 				// keeping the trailing backslash so the file name can be appended directly.
-				string logfilepath = lastPathInfoProcessor.Substring(0, lastPathInfoProcessor.LastIndexOf("\\") + 1) + "SmartGroupUser\\";
+				string logfilepath = lastPathInfoProcessor.Substring(0, lastPathInfoProcessor.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) + "SmartGroupUser\\";
 				// get just the file name (with .exe)
-				string logfilename = lastPathInfoProcessor.Substring(lastPathInfoProcessor.LastIndexOf("\\") + 1, lastPathInfoProcessor.Length - lastPathInfoProcessor.LastIndexOf("\\") - 1);
+				string logfilename = lastPathInfoProcessor.Substring(lastPathInfoProcessor.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, lastPathInfoProcessor.Length - lastPathInfoProcessor.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
 				// The config value overrides the 16 MB default; a non-numeric setting makes
 				// Convert.ToInt32 throw, which is caught and logged below.
 				int maxLogFileSize = Convert.ToInt32( Configuration.GetStringAppSetting("MaxLogFileSize", MaxLogFileSize.ToString() ) );
