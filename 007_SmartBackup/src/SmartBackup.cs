@@ -188,7 +188,7 @@ namespace SmartBackup
 				this.pwd = ParameterParser.GetPostfixText("Password=", args);
 				// User and Password may be omitted and become empty strings; SqlServer is
 				// required.
-				if (this.sqlServer == null)
+				if (this.sqlServer == null || this.sqlServer.Trim().Length == 0)
 				{
 					this.Usage(args);
 					return 1;

@@ -207,7 +207,7 @@ namespace SmartRestore
                     return 1;
                 }
 
-                if (sqlServer == null)
+                if (sqlServer == null || sqlServer.Trim().Length == 0)
                 {
                     Usage(args);
                     return 1;
