@@ -324,25 +324,25 @@ namespace AlneNo.SmartBatch.Notify
                 // file name before the lookup. Example: "C:\\Apps\\NotificationServer.exe" has its
                 // last backslash at 7 and length 30, so Substring(8, 18) gives
                 // "NotificationServer". The length arithmetic assumes a four-character extension.
-                String appName = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+                String appName = System.Reflection.Assembly.GetEntryAssembly().Location;
 
-                String dirName = System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName;
+                String dirName = System.Reflection.Assembly.GetEntryAssembly().Location;
 
                 // NotificationServer.exe -> NotificationServer ->
                 appName = appName.Substring(
-                    appName.LastIndexOf("\\") + 1, appName.Length - appName.LastIndexOf("\\") - 5);
+                    appName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, appName.Length - appName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 5);
 
                 // Check to see if another copy of the Notification server is already running, exit if it is.
                 System.Diagnostics.Process[] running = System.Diagnostics.Process.GetProcessesByName(appName);
 
                 // The log folder sits beside the executable. The trailing backslash matters
                 // because the log file name is passed separately.
-                dirName = dirName.Substring(0, dirName.LastIndexOf("\\") + 1) + "NotificationServerLogs\\";
+                dirName = dirName.Substring(0, dirName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) + "NotificationServerLogs\\";
                 // appName no longer contains a backslash here, so LastIndexOf returns -1 and this
                 // takes the whole string. The log file is named after the executable, as in
                 // "NotificationServer.log".
                 String logName = appName.Substring(
-                    appName.LastIndexOf("\\") + 1, appName.Length - appName.LastIndexOf("\\") - 1);
+                    appName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, appName.Length - appName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
 
                 // A non-numeric MaxLogSize setting throws here, and the outer catch then logs
                 // "Error in main" and the process ends without showing a window.

@@ -114,10 +114,10 @@ namespace AlneNo.SmartBatch.Notify
 			// is absent.
 			if (myDir == string.Empty)
 			{
-				myDir = Process.GetCurrentProcess().MainModule.FileName;
+				myDir = System.Reflection.Assembly.GetEntryAssembly().Location;
 				// Strips the file name, e.g. C:\SB\bin\Notify.exe gives C:\SB\bin, then
 				// Attachments is added.
-				myDir = myDir.Substring(0, myDir.LastIndexOf("\\"));
+				myDir = myDir.Substring(0, myDir.LastIndexOf(Path.DirectorySeparatorChar));
 				myDir = Path.Combine(myDir, "Attachments");
 				if (!Directory.Exists(myDir))
 				{
@@ -181,7 +181,7 @@ namespace AlneNo.SmartBatch.Notify
 				appLogFileName		= string.Empty;
 				// Only the part after the last backslash is kept, so two logs with the same leaf
 				// name share one path and the later one overwrites the earlier.
-				appLogFileName		= Path.Combine(GetMyDir(), nd.FileName.Substring(nd.FileName.LastIndexOf("\\") + 1));
+				appLogFileName		= Path.Combine(GetMyDir(), nd.FileName.Substring(nd.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1));
 
 				AlneNo.SmartBatch.Data.FileInfoData fid = agent.GetApplicationLogFile(hd);
 
@@ -235,7 +235,7 @@ namespace AlneNo.SmartBatch.Notify
 		{
 			string htmlFilePath = (new StringBuilder())
 				.Append(Application.StartupPath)
-				.Append("\\NotifyHtml\\Notify")				
+				.Append(Path.DirectorySeparatorChar + "NotifyHtml" + Path.DirectorySeparatorChar + "Notify")				
 				.Append(nd.Type.ToString())
 				.Append(".html").ToString();
 
@@ -283,7 +283,7 @@ namespace AlneNo.SmartBatch.Notify
 			if (nd.Type == NotificationType.Event)
 			{
 				sb = new StringBuilder().AppendFormat(htmlSrc,
-						Configuration.GetStringAppSetting(@"FromApplication", "Notification Services"),
+						Util.Configuration.GetStringAppSetting(@"FromApplication", "Notification Services"),
 						nd.OperationName,						
 						nd.MessageAlpha,
 						nd.Additional
@@ -292,7 +292,7 @@ namespace AlneNo.SmartBatch.Notify
 			else 	// Type.Notification
 			{
 				sb = new StringBuilder().AppendFormat(htmlSrc, 
-						Configuration.GetStringAppSetting(@"FromApplication", "Notification Services"),
+						Util.Configuration.GetStringAppSetting(@"FromApplication", "Notification Services"),
 						nd.OperationName,
 						nd.StepName,					
 						nd.JobName,
@@ -330,7 +330,7 @@ namespace AlneNo.SmartBatch.Notify
 			{
 				fu	= new FileUtil();
 
-				attachFileName		= Path.Combine(GetMyDir(), nd.AttachFileName.Substring(nd.AttachFileName.LastIndexOf("\\") + 1));
+				attachFileName		= Path.Combine(GetMyDir(), nd.AttachFileName.Substring(nd.AttachFileName.LastIndexOf(Path.DirectorySeparatorChar) + 1));
 
 				AlneNo.SmartBatch.Data.FileInfoData	fid		= agent.GetFile(nd.AttachFileName);
 
@@ -444,7 +444,7 @@ namespace AlneNo.SmartBatch.Notify
 			else
 			{
 				mm.Subject = (new StringBuilder())
-					.Append(Configuration.GetStringAppSetting(@"Subject", "NS MSG "))
+					.Append(Util.Configuration.GetStringAppSetting(@"Subject", "NS MSG "))
 					.Append(nd.Type.ToString()).Append(" ")
 					.Append("Operation").Append(" ")
 					.Append(nd.OperationName).ToString();

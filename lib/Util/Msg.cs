@@ -10,6 +10,8 @@ namespace AlneNo.SmartBatch.Util
 	{
 		static readonly Hashtable texts = new Hashtable
 		{
+			{ 134, "Do you want to stop the Notification Server?  Notifications are not sent while it is stopped." },
+			{ 140, "The e-mail was sent to ({0})." },
 			{ 141, "The e-mail to ({0}) could not be sent. {1}" },
 		};
 

@@ -73,7 +73,7 @@ namespace AlneNo.SmartBatch.Data.Mapper
 			{
 				return value.ToString();
 			}
-			return value ?? "";
+			return value ?? DBNull.Value;
 		}
 	}
 }
