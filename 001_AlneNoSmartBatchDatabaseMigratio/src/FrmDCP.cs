@@ -10,12 +10,10 @@ using System.Text;
 using System.Threading;
 using ReflectionIT.Common.Windows.Forms;
 using System.Text.RegularExpressions;
-using AlneNo.SmartBatch.Data.Migrate;
 using System.IO;
 using AlneNo.SmartBatch.Facade;
 using AlneNo.SmartBatch.DataServices;
 using AlneNo.SmartBatch.Util;
-using AlneNo.SmartBatch.DataServices.Migrate;
 using ComponentFactory.Krypton.Toolkit;
 using ComponentFactory.Krypton.Navigator;
 

@@ -179,7 +179,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
       try
       {
         licenseFile = fileName.Substring (0, fileName.LastIndexOf("\\"));
-        string licenseFileName = Configuration.GetStringAppSetting ("LicenseFile", "license.xml");
+        string licenseFileName = Util.Configuration.GetStringAppSetting ("LicenseFile", "license.xml");
         licenseFile += "\\" + licenseFileName;
         if (!File.Exists (licenseFile))
         {
@@ -1149,7 +1149,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 						+ quote);
 
           // The install switch comes from the SQLInstallMode setting and defaults to "qn".
-          string logLevel = Configuration.GetStringAppSetting ("SQLInstallMode", "qn");
+          string logLevel = Util.Configuration.GetStringAppSetting ("SQLInstallMode", "qn");
 
 					startInfo.Arguments = " /" + logLevel + " COMPANYNAME=" + quote + Application.CompanyName + quote +
 						" PIDKEY=ABCDE12345FGHIJ67890KLMNO" +

@@ -781,14 +781,14 @@ namespace AlneNo.SmartBatch.DatabaseMigration
         /// <param name="url">Network host name.</param>
         /// <param name="computer">Computer name.</param>
         /// <returns>The facade object.</returns>
-        public IFacade GetFacadeObject(string url, string computer)
+        public Facade.IFacade GetFacadeObject(string url, string computer)
         {
             // Remote.EsComputer is set before Remote.Url builds the address.
             AlneNo.SmartBatch.Util.Remote.EsComputer = computer;
 
             // Activator.GetObject only builds a proxy. An unreachable server shows up on the first
             // call made through it.
-            return (IFacade)Activator.GetObject(typeof(AlneNo.SmartBatch.Facade.IFacade),
+            return (Facade.IFacade)Activator.GetObject(typeof(AlneNo.SmartBatch.Facade.IFacade),
                 Remote.Url(url));
 
         }

@@ -740,7 +740,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 		{
 			// Runs once before first use, so later changes to the DbTimeout setting are not seen
 			// by this process.
-			dbTimeout = Configuration.GetIntAppSetting("DbTimeout", dbTimeout);
+			dbTimeout = Util.Configuration.GetIntAppSetting("DbTimeout", dbTimeout);
 		}
 
 		public void TestConnection( string connect, string user, string pwd, DbmsName dbmsName)

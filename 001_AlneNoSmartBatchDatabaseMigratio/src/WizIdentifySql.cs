@@ -4,7 +4,6 @@ using System.Xml.XPath;
 using System.IO;
 using AlneNo.SmartBatch.DataServices;
 using System.Collections;
-using WizardControlLibrary;
 
 namespace AlneNo.SmartBatch.DatabaseMigration
 {

@@ -4,7 +4,6 @@ using System.IO;
 using AlneNo.SmartBatch.Facade;
 using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.Util;
-using AlneNo.SmartBatch.Wizard;
 
 namespace AlneNo.SmartBatch.DatabaseMigration
 {

@@ -1909,6 +1909,25 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 			SelectedItem();
 		}
 
+		/// <summary>
+		/// Fills cb with the application groups of the executive server on computer.
+		/// </summary>
+		void GetAppGroups(ComponentFactory.Krypton.Toolkit.KryptonComboBox cb, string computer)
+		{
+			cb.Items.Clear();
+			try
+			{
+				foreach (ApplicationData appData in RemoteRequest.Instance().GetFacadeObject(FacadeUrl.ApplicationGroups.ToString(), computer).Items("").Values)
+				{
+					cb.Items.Add(appData.AppName);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show("Unable to get the Application Groups from computer (" + computer + ").  " + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
 		private void pbRefresh_Click(object sender, System.EventArgs e)
 		{
 			GetAppGroups(this.cbAppGroupFrom, this.txtComputerFrom.Text);

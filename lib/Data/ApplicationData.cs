@@ -6,7 +6,7 @@ namespace AlneNo.SmartBatch.Data
 	/// An application group: the folder that every other object belongs to.
 	/// </summary>
 	[Serializable]
-	public class ApplicationData
+	public class ApplicationData : IData
 	{
 		public string AppName { get; set; } = "";
 		public string Description { get; set; } = "";

@@ -79,7 +79,7 @@ namespace AlneNo.SmartBatch.Data
 	/// A command that the server runs as a process: the smallest object that runs.
 	/// </summary>
 	[Serializable]
-	public class OperationData
+	public class OperationData : IData
 	{
 		public string AppName { get; set; } = "";
 		public string Name { get; set; } = "";

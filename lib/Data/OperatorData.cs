@@ -28,7 +28,7 @@ namespace AlneNo.SmartBatch.Data
 	/// A person notified through the alert lists that hold him.
 	/// </summary>
 	[Serializable]
-	public class OperatorData
+	public class OperatorData : IData
 	{
 		public string AppName { get; set; } = "";
 		public string Name { get; set; } = "";
@@ -74,7 +74,7 @@ namespace AlneNo.SmartBatch.Data
 	/// AlertOperatorData keyed by AppName + AlertListName + OperatorName.
 	/// </summary>
 	[Serializable]
-	public class AlertData
+	public class AlertData : IData
 	{
 		public string AppName { get; set; } = "";
 		public string Name { get; set; } = "";
@@ -103,7 +103,7 @@ namespace AlneNo.SmartBatch.Data
 	/// How an application group's notifications are mailed.
 	/// </summary>
 	[Serializable]
-	public class NotifyConfigData
+	public class NotifyConfigData : IData
 	{
 		public string AppName { get; set; } = "";
 		public string SmtpMailServerName { get; set; } = "";

@@ -7,7 +7,7 @@ namespace AlneNo.SmartBatch.Data
 	/// A named value that the server puts in place of its name in the text of an operation.
 	/// </summary>
 	[Serializable]
-	public class ParamData
+	public class ParamData : IData
 	{
 		public string AppName { get; set; } = "";
 		public string Name { get; set; } = "";
@@ -34,7 +34,7 @@ namespace AlneNo.SmartBatch.Data
 	/// AppName + Name + ParamName.
 	/// </summary>
 	[Serializable]
-	public class ParamGroupData
+	public class ParamGroupData : IData
 	{
 		public string AppName { get; set; } = "";
 		public string Name { get; set; } = "";

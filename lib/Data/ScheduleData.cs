@@ -131,7 +131,7 @@ namespace AlneNo.SmartBatch.Data
 	/// When operations, steps and jobs run.
 	/// </summary>
 	[Serializable]
-	public class ScheduleData
+	public class ScheduleData : IData
 	{
 		/// <summary>
 		/// The date that stands for none.

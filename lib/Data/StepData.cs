@@ -8,7 +8,7 @@ namespace AlneNo.SmartBatch.Data
 	/// AppName + StepName + SeqNbr (nine digits).
 	/// </summary>
 	[Serializable]
-	public class StepData
+	public class StepData : IData
 	{
 		public string AppName { get; set; } = "";
 		public string Name { get; set; } = "";
@@ -52,7 +52,7 @@ namespace AlneNo.SmartBatch.Data
 	/// AppName + JobName + SeqNbr (nine digits).
 	/// </summary>
 	[Serializable]
-	public class JobData
+	public class JobData : IData
 	{
 		public string AppName { get; set; } = "";
 		public string Name { get; set; } = "";

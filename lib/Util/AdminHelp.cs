@@ -28,6 +28,15 @@ namespace AlneNo.SmartBatch.Util
 	}
 
 	/// <summary>
+	/// The Database Manager's help topics.
+	/// </summary>
+	public enum MyHelpTopics
+	{
+		SQL_DATABASE_ESTABLISH = HelpTopics.SQL_DATABASE_ESTABLISH,
+		DatabaseMigration = HelpTopics.DatabaseMigration
+	}
+
+	/// <summary>
 	/// Shows the help text of a topic from the help file (the HelpFile setting, beside the
 	/// program): its lines under [topic], or under [Contents] when it has none.
 	/// </summary>

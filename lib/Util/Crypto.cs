@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
+using System.Xml;
 
 namespace AlneNo.SmartBatch.Util
 {
@@ -45,6 +46,22 @@ namespace AlneNo.SmartBatch.Util
 				byte[] data = Convert.FromBase64String(cipher);
 				return Encoding.UTF8.GetString(aes.CreateDecryptor().TransformFinalBlock(data, 0, data.Length));
 			}
+		}
+	
+		/// <summary>
+		/// The text of the first element named name in the XML file fileName; null when the file or
+		/// the element is missing.
+		/// </summary>
+		public static string GetAttribute(string fileName, string name)
+		{
+			if (fileName == null || !File.Exists(fileName))
+			{
+				return null;
+			}
+			XmlDocument doc = new XmlDocument();
+			doc.Load(fileName);
+			XmlNode node = doc.GetElementsByTagName(name).Item(0);
+			return node == null ? null : node.InnerText;
 		}
 	}
 }

@@ -1,0 +1,95 @@
+using System;
+using System.Collections;
+using AlneNo.SmartBatch.Data;
+
+namespace AlneNo.SmartBatch.Facade
+{
+	/// <summary>
+	/// The dependencies.
+	/// </summary>
+	public interface IDependency : IFacade
+	{
+		/// <summary>
+		/// The dependencies of the object objectType / objectName.
+		/// </summary>
+		SortedList ObjectList(string appName, string objectType, string objectName);
+	}
+
+	/// <summary>
+	/// The dependencies (table Depend).
+	/// </summary>
+	public class Dependencies : TableFacade<DependencyData>, IDependency
+	{
+		public Dependencies() : base("Depend", "AppName", "Name")
+		{
+		}
+
+		public SortedList ObjectList(string appName, string objectType, string objectName)
+		{
+			return Select("SELECT * FROM Depend WHERE AppName = @p0 AND ObjectType = @p1 AND ObjectName = @p2", appName, objectType, objectName);
+		}
+	}
+
+	/// <summary>
+	/// The runbook notes.
+	/// </summary>
+	public interface IRunbooks
+	{
+		/// <summary>
+		/// The categories of the application group's notes.
+		/// </summary>
+		string[] Categories(string appName);
+
+		/// <summary>
+		/// The notes of one category about an object, or null.
+		/// </summary>
+		RunbookData Item(string appName, string objectName, string objectType, string category);
+
+		void Add(RunbookData data);
+
+		void Update(RunbookData data);
+
+		void Delete(RunbookData data);
+	}
+
+	/// <summary>
+	/// The runbook notes (table Runbook).
+	/// </summary>
+	public class Runbooks : TableFacade<RunbookData>, IRunbooks
+	{
+		public Runbooks() : base("Runbook", "AppName", "ObjectType", "ObjectName", "Category")
+		{
+		}
+
+		public string[] Categories(string appName)
+		{
+			ArrayList categories = new ArrayList();
+			foreach (System.Data.DataRow row in Db.GetDataSet("SELECT DISTINCT Category FROM Runbook WHERE AppName = @p0 ORDER BY Category", appName).Tables[0].Rows)
+			{
+				categories.Add(row[0].ToString());
+			}
+			return (string[])categories.ToArray(typeof(string));
+		}
+
+		public RunbookData Item(string appName, string objectName, string objectType, string category)
+		{
+			SortedList list = Select("SELECT * FROM Runbook WHERE AppName = @p0 AND ObjectName = @p1 AND ObjectType = @p2 AND Category = @p3", appName, objectName, objectType, category);
+			return list.Count == 0 ? null : (RunbookData)list.GetByIndex(0);
+		}
+
+		public void Add(RunbookData data)
+		{
+			base.Add(data);
+		}
+
+		public void Update(RunbookData data)
+		{
+			base.Update(data);
+		}
+
+		public void Delete(RunbookData data)
+		{
+			base.Delete(data);
+		}
+	}
+}
