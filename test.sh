@@ -11,7 +11,7 @@ Xvfb :77 -screen 0 1024x768x24 > /dev/null 2>&1 &
 xvfb=$!
 export DISPLAY=:77
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
-mono "$runner" tests/out/SmartBatch.Tests.dll -parallel none -noshadow | tee tests/out/result.txt
+timeout 2400 mono "$runner" tests/out/SmartBatch.Tests.dll -parallel none -noshadow | tee tests/out/result.txt
 rc=${PIPESTATUS[0]}
 kill $xvfb
 # The summary as one plain line.

@@ -39,7 +39,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 		{
 			// Folder of the running executable; esservice.xml must sit beside it. Cutting at the
 			// last backslash drops the file name, e.g. C:\App\setup.exe gives C:\App.
-			string path = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+			string path = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 			path = System.IO.Path.Combine(path, "esservice.xml");
 			// A missing file is only traced. Nothing is written, and the caller gets no failure
 			// back.

@@ -865,7 +865,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 					loop++;
 					// Scripts are numbered from 1 and read in order. The first missing number ends
 					// the loop, so a gap skips every script after it.
-					scriptPath =  scriptBase + @"\SQL Server\DBCreateScript." + loop + ".sql";
+					scriptPath =  Path.Combine(scriptBase, "SQL Server", "DBCreateScript." + loop + ".sql");
 					
 					if(!File.Exists(scriptPath))
 					{
@@ -975,8 +975,8 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 		bool UpdateScript()
 		{
 			// process the update script
-            string scriptPath = System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf("\\"));
-			scriptPath = Path.Combine(scriptPath, "MigrationScripts" + @"\"+ @"SQL Server"+ @"\dbUpdateScript.sql");
+            string scriptPath = System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar));
+			scriptPath = Path.Combine(scriptPath, "MigrationScripts", "SQL Server", "dbUpdateScript.sql");
 			StringBuilder sb = new StringBuilder();
 			FileUtil fileUtil = new FileUtil();
 			if(File.Exists(scriptPath))

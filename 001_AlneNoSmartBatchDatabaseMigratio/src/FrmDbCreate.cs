@@ -211,7 +211,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 			// that case.
 			knMain.Pages.Remove(tbSql);
 
-      string productName = Application.ExecutablePath.Substring (0, Application.ExecutablePath.LastIndexOf("\\"));
+      string productName = Application.ExecutablePath.Substring (0, Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar));
 			lblNote.Text = string.Format(ConnectInfo, 
 				Environment.NewLine, Application.CompanyName, Application.ProductName);
 			cbDbType.SelectedIndex = 0;
@@ -963,7 +963,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
         do
         {
           fileCounter++;
-          dbPath = scriptBase + "\\SQL Server\\DBCreateScript." + fileCounter.ToString() 
+          dbPath = scriptBase + Path.DirectorySeparatorChar + "SQL Server" + Path.DirectorySeparatorChar + "DBCreateScript." + fileCounter.ToString() 
             + ".sql";
 
           if (!File.Exists(dbPath))
@@ -1023,15 +1023,15 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 		#region *** Update database procedures ***
     private string GetDbScriptPath()
     {
-      // With "SQL Server" selected this gives "MigrationScripts\SQL Server\dbUpdateScript.sql",
+      // With "SQL Server" selected this gives "MigrationScripts/SQL Server/dbUpdateScript.sql",
       // relative to the executable's folder.
-      return string.Format(@"MigrationScripts\{0}\dbUpdateScript.sql", cbDbType.Text);
+      return Path.Combine("MigrationScripts", cbDbType.Text, "dbUpdateScript.sql");
     }
 		internal bool RunUpdateDbScript()
 		{
 			BuildConnectStringSql();
 
-      string fileName = Application.ExecutablePath.Substring (0, Application.ExecutablePath.LastIndexOf("\\"));
+      string fileName = Application.ExecutablePath.Substring (0, Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar));
       fileName = Path.Combine (fileName, GetDbScriptPath());
 
 			StringBuilder updateScript = new StringBuilder ();

@@ -600,7 +600,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 
 			// Use the basic rule for execution directory.
 			// Split that up into it's pieces
-			string execDir = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+			string execDir = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar));
 
 			// Look in client as the leaf
 			string workingDir = Path.Combine( execDir, scriptBase );
@@ -609,7 +609,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 			// Look two levels up for the scripts
 			for( int i = 0; i < 2; i++ )
 			{
-				int index = execDir.LastIndexOf("\\");
+				int index = execDir.LastIndexOf(Path.DirectorySeparatorChar);
 				// Stops climbing once no backslash remains past the first character, so a short
 				// path is retried at the same level.
 				if ( index > 0 ) execDir = execDir.Substring(0, index);
@@ -632,7 +632,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 		{
 			// Use the basic rule for execution directory.
 			// Split that up into it's pieces
-			string execDir = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+			string execDir = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar));
 
 			// File is always a leaf of the configdir
 			return Path.Combine( execDir, "esservice.xml" );	

@@ -41,7 +41,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
             // Everything after the last backslash is dropped, leaving the folder of the running
             // executable, so the tool is looked up next to this application rather than in the
             // working directory.
-            string appFolder = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+            string appFolder = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar));
             appFolder = Path.Combine(appFolder, "dbmigration.exe");
 
             // This is cleared whether or not the tool starts, since Process always returns true.

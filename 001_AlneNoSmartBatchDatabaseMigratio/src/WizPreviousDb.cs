@@ -58,7 +58,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 			if (!frm.chkRunDbMgr.Checked) return true;
 
 			// Folder of the running executable, so the manager is looked for beside this program.
-			string testPath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+			string testPath = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar));
 			testPath = Path.Combine(testPath, "dbmigration.exe");
 			FrmWizMain.showMessage = false;
 			if (File.Exists(testPath))

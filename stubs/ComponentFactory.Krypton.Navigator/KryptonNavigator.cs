@@ -165,8 +165,16 @@ namespace ComponentFactory.Krypton.Navigator
 	/// <summary>
 	/// A tab control of KryptonPages.
 	/// </summary>
-	public class KryptonNavigator : TabControl
+	public class KryptonNavigator : TabControl, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		readonly PaletteValues states;
 
 		public KryptonNavigator()

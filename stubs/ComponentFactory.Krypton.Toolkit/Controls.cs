@@ -20,8 +20,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// <summary>
 	/// A label showing its Values.
 	/// </summary>
-	public class KryptonLabel : Label
+	public class KryptonLabel : Label, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		public KryptonLabel()
 		{
 			states = new PaletteValues(this);
@@ -54,8 +62,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// <summary>
 	/// A button showing its Values.
 	/// </summary>
-	public class KryptonButton : Button
+	public class KryptonButton : Button, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		public KryptonButton()
 		{
 			states = new PaletteValues(this);
@@ -87,8 +103,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// <summary>
 	/// A check box showing its Values.
 	/// </summary>
-	public class KryptonCheckBox : CheckBox
+	public class KryptonCheckBox : CheckBox, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		public KryptonCheckBox()
 		{
 			states = new PaletteValues(this);
@@ -121,8 +145,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// <summary>
 	/// A radio button showing its Values.
 	/// </summary>
-	public class KryptonRadioButton : RadioButton
+	public class KryptonRadioButton : RadioButton, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		public KryptonRadioButton()
 		{
 			states = new PaletteValues(this);
@@ -155,8 +187,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// <summary>
 	/// A text box.
 	/// </summary>
-	public class KryptonTextBox : TextBox
+	public class KryptonTextBox : TextBox, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		public KryptonTextBox()
 		{
 			states = new PaletteValues(this);
@@ -181,8 +221,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// <summary>
 	/// A rich text box.
 	/// </summary>
-	public class KryptonRichTextBox : RichTextBox
+	public class KryptonRichTextBox : RichTextBox, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		public KryptonRichTextBox()
 		{
 			states = new PaletteValues(this);
@@ -205,8 +253,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// <summary>
 	/// A combo box.
 	/// </summary>
-	public class KryptonComboBox : ComboBox
+	public class KryptonComboBox : ComboBox, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		public KryptonComboBox()
 		{
 			states = new PaletteValues(this);
@@ -231,8 +287,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// <summary>
 	/// A list box.
 	/// </summary>
-	public class KryptonListBox : ListBox
+	public class KryptonListBox : ListBox, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		public KryptonListBox()
 		{
 			states = new PaletteValues(this);
@@ -255,8 +319,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// <summary>
 	/// A checked list box.
 	/// </summary>
-	public class KryptonCheckedListBox : CheckedListBox
+	public class KryptonCheckedListBox : CheckedListBox, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		public KryptonCheckedListBox()
 		{
 			states = new PaletteValues(this);
@@ -279,8 +351,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// <summary>
 	/// A panel.
 	/// </summary>
-	public class KryptonPanel : Panel
+	public class KryptonPanel : Panel, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		public KryptonPanel()
 		{
 			states = new PaletteValues(this);
@@ -303,8 +383,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// <summary>
 	/// A group box whose Panel holds its controls.
 	/// </summary>
-	public class KryptonGroupBox : GroupBox
+	public class KryptonGroupBox : GroupBox, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		public KryptonGroupBox()
 		{
 			Panel = new KryptonPanel();
@@ -384,8 +472,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// <summary>
 	/// A group with a primary header above its Panel and a secondary one below it.
 	/// </summary>
-	public class KryptonHeaderGroup : Panel
+	public class KryptonHeaderGroup : Panel, ISupportInitialize
 	{
+		public void BeginInit()
+		{
+		}
+
+		public void EndInit()
+		{
+		}
+
 		readonly PaletteValues states;
 		readonly Label primary = new Label(), secondary = new Label();
 

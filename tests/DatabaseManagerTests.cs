@@ -1,0 +1,95 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Windows.Forms;
+using AlneNo.SmartBatch.Data;
+using AlneNo.SmartBatch.DatabaseMigration;
+using AlneNo.SmartBatch.Facade;
+using AlneNo.SmartBatch.Util;
+using Xunit;
+
+namespace SmartBatch.Tests
+{
+	[Collection("server")]
+	public class DatabaseManagerTests
+	{
+		public DatabaseManagerTests(ServerFixture server)
+		{
+		}
+
+		const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+		/// <summary>
+		/// Clicks a form's button by its handler, as a user's click runs it.
+		/// </summary>
+		static void Click(object form, string handler)
+		{
+			form.GetType().GetMethod(handler, Members).Invoke(form, new object[] { null, EventArgs.Empty });
+		}
+
+		static T Field<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, Members).GetValue(form);
+		}
+
+		[Fact]
+		public void TheWizardWalksFromItsChoiceToTheFinishPage()
+		{
+			using (FrmWizMain wizard = (FrmWizMain)FrmSelection.Open(0))
+			{
+				Field<ListBox>(wizard.FormWizStart, "lbWizard").SelectedIndex = 1;
+				ArrayList pages = wizard.FormWizStart.WizForms;
+				Assert.Equal(new[] { typeof(FrmWizStart), typeof(FrmWizIdentifySql), typeof(FrmWizFinish) }, new[] { pages[0].GetType(), pages[1].GetType(), pages[2].GetType() });
+				Click(wizard, "btnNext_Click");
+				Assert.Equal("Configure a Database Server.", wizard.Text);
+				Click(wizard, "btnNext_Click");
+				Assert.Equal("Complete Wizard", wizard.Text);
+				Assert.StartsWith("Complete the wizard and start the", ((FrmWizFinish)pages[2]).lbSummary.Items[0].ToString());
+				Click(wizard, "btnBack_Click");
+				Assert.Equal("Configure a Database Server.", wizard.Text);
+			}
+		}
+
+		static IFacade Facade(string url)
+		{
+			return (IFacade)Activator.GetObject(typeof(IFacade), Remote.Url(url));
+		}
+
+		[Fact]
+		public void TheCopyManagerCopiesAJobWithItsStepsToAnotherGroup()
+		{
+			string suffix = Guid.NewGuid().ToString("N").Substring(0, 6), target = "Copy" + suffix;
+			string op = "op" + suffix, step = "step" + suffix, job = "job" + suffix;
+			Facade("ApplicationGroups").Add(new ApplicationData { AppName = target });
+			Facade("Operations").Add(new OperationData { AppName = "Default", Name = op, OperationText = "/bin/true" });
+			StepData sd = new StepData { AppName = "Default", Name = step };
+			sd.StepOperations.Add("0", new StepOperationData { OperationName = op });
+			Facade("Steps").Add(sd);
+			JobData jd = new JobData { AppName = "Default", Name = job };
+			jd.JobSteps.Add("0", new JobStepData { StepName = step });
+			Facade("Jobs").Add(jd);
+
+			using (Form copyManager = FrmSelection.Open(3))
+			{
+				Field<TextBox>(copyManager, "txtComputerFrom").Text = "localhost";
+				Field<TextBox>(copyManager, "txtComputerTo").Text = "localhost";
+				Click(copyManager, "txtComputerFrom_Leave");
+				Click(copyManager, "txtComputerTo_Leave");
+				Field<ComboBox>(copyManager, "cbAppGroupFrom").SelectedItem = "Default";
+				Field<ComboBox>(copyManager, "cbAppGroupTo").SelectedItem = target;
+				foreach (string[] kind in new[] { new[] { "Operations", op }, new[] { "Steps", step }, new[] { "Jobs", job } })
+				{
+					Field<ListBox>(copyManager, "lbObjects").SelectedItem = kind[0];
+					Click(copyManager, "btnList_Click");
+					CheckedListBox list = Field<CheckedListBox>(copyManager, "lbCopy");
+					list.SetItemChecked(list.Items.IndexOf(kind[1]), true);
+					Click(copyManager, "btnCopy_Click");
+				}
+			}
+			JobData copied = (JobData)Facade("Jobs").Item(target, job);
+			Assert.Equal(step, ((JobStepData)copied.JobSteps.GetByIndex(0)).StepName);
+			StepData copiedStep = (StepData)Facade("Steps").Item(target, step);
+			Assert.Equal(op, ((StepOperationData)copiedStep.StepOperations.GetByIndex(0)).OperationName);
+		}
+	}
+}
