@@ -269,8 +269,8 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 			SetEnabled(chkUseIntegrated.Checked);
 
 			string enc = SqlUtil.GetConfigPassword();
-			// The stored password is kept encrypted and decrypted only for display.
-			txtPassword.Text = Crypto.Decrypt(enc);
+			// GetConfigPassword has already decrypted the stored password.
+			txtPassword.Text = enc;
 			txtUserId.Text = SqlUtil.GetConfigUser();
 
       AdminHelp.SetHelp(this, hlpDbMgmtHtml, Enum.GetName (typeof (HelpTopics), (HelpTopics)MyHelpTopics.SQL_DATABASE_ESTABLISH));
