@@ -205,7 +205,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
             }
             if (this.sourceDbms == DbmsName.MySQL)
             {
-                if (this.connFromSql.State == ConnectionState.Closed)
+                if (this.connFromMySql.State == ConnectionState.Closed)
                 {
                     this.connFromMySql.ConnectionString = this.FormatConnectString(this.txtConnect.Text, this.txtPassword.Text, this.txtUserId.Text);
                     this.connFromMySql.Open();

@@ -1,7 +1,7 @@
 // Stand-in for SQL Server, which these machines lack: a small TDS listener that Mono's SqlClient
-// can log in to. It accepts any SQL login, answers every SQL batch and RPC request with a done
-// token, and appends each statement with its database to a log file. It keeps no data and
-// computes no query, so a reader gets no rows.
+// can log in to. It accepts any SQL login, answers every SQL batch with an empty result set (one column, no rows) and
+// every RPC request with a done token, and appends each statement with its database to a log
+// file. It keeps no data and computes no query, so a reader gets no rows.
 //
 // usage: mono SqlServerStandIn.exe [port (1433)] [log file (SqlServerStandIn.log)]
 using System;
@@ -67,7 +67,7 @@ namespace SqlServerStandIn
 									database = use.Groups[1].Value;
 								}
 								Log(database, sql);
-								Send(stream, Done(0xFD, 0));
+								Send(stream, EmptyResult());
 								break;
 							case Rpc:
 								Log(database, RpcText(message));
@@ -201,6 +201,21 @@ namespace SqlServerStandIn
 			byte[] done = Done(0xFD, 0);
 			ack.Write(done, 0, done.Length);
 			return ack.ToArray();
+		}
+
+		/// <summary>
+		/// An empty result set (one nullable int column named Empty, no rows) and a final DONE:
+		/// what a reader of the batch gets; a caller that reads none skips it.
+		/// </summary>
+		static byte[] EmptyResult()
+		{
+			MemoryStream result = new MemoryStream();
+			byte[] name = Encoding.Unicode.GetBytes("Empty");
+			result.Write(new byte[] { 0x81, 1, 0, 0, 0, 0, 0, 1, 0, 0x26, 4, (byte)(name.Length / 2) }, 0, 12);
+			result.Write(name, 0, name.Length);
+			byte[] done = Done(0xFD, 0);
+			result.Write(done, 0, done.Length);
+			return result.ToArray();
 		}
 
 		/// <summary>
