@@ -121,8 +121,9 @@ namespace SmartBatch.Tests
 			string op = Unique("tick"), step = Unique("s"), job = Unique("job");
 			ScheduleData sd = new ScheduleData { AppName = "Default", SchedName = Unique("minute"), FrequencyType = ScheduleTypes.dtDaily,
 				RunBetween = ScheduleRecurringOptions.AllDay, FreqMinutes = 1, StartTime = DateTime.Today };
+			DateTime before = DateTime.Now;
 			DateTime next = ((ISchedules)Facade("Schedules")).AddEx(sd);
-			Assert.True(next > DateTime.Now && next <= DateTime.Now.AddMinutes(1));
+			Assert.True(next > before && next <= before.AddMinutes(1));
 			AddOperation(op, "/bin/true");
 			AddStep(step, op);
 			AddJob(job, sd.SchedName, step);
