@@ -91,5 +91,63 @@ namespace SmartBatch.Tests
 			StepData copiedStep = (StepData)Facade("Steps").Item(target, step);
 			Assert.Equal(op, ((StepOperationData)copiedStep.StepOperations.GetByIndex(0)).OperationName);
 		}
+	
+		/// <summary>
+		/// Runs action while a user answers each message box it shows with Enter.
+		/// </summary>
+		static void AnsweringMessageBoxes(Action action)
+		{
+			bool done = false;
+			System.Threading.Thread user = new System.Threading.Thread(() =>
+			{
+				while (!done)
+				{
+					System.Threading.Thread.Sleep(700);
+					System.Diagnostics.Process.Start("xdotool", "key Return").WaitForExit();
+				}
+			});
+			user.Start();
+			try
+			{
+				action();
+			}
+			finally
+			{
+				done = true;
+				user.Join();
+			}
+		}
+
+		[Fact]
+		public void TheDatabaseConfigurationTestsAndSavesASqlServerConnection()
+		{
+			using (SqlServerFixture sql = new SqlServerFixture())
+			{
+				// The form keeps its settings beside the running program.
+				string settings = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "esservice.xml");
+				System.IO.File.Copy(System.IO.Path.Combine(Programs.Bin, "esservice.xml"), settings, true);
+				try
+				{
+					using (Form form = FrmSelection.Open(1))
+					{
+						Field<ComboBox>(form, "cbDbType").SelectedItem = "SQL Server";
+						Field<TextBox>(form, "txtInstanceName").Text = "127.0.0.1";
+						Field<TextBox>(form, "txtDatabaseName").Text = "Demo";
+						Field<TextBox>(form, "txtUserId").Text = "sa";
+						Field<TextBox>(form, "txtPassword").Text = "x";
+						AnsweringMessageBoxes(() => Click(form, "btnTest_Click"));
+						Assert.Contains("[Demo] sp_help", sql.Statements());
+						AnsweringMessageBoxes(() => Click(form, "btnSave_Click"));
+					}
+					Assert.Equal("SQLServer", Crypto.GetAttribute(settings, "DatabaseType"));
+					Assert.Contains("initial catalog=Demo", Crypto.GetAttribute(settings, "Connect"));
+					Assert.Equal("x", Crypto.Decrypt(Crypto.GetAttribute(settings, "DatabasePassword")));
+				}
+				finally
+				{
+					System.IO.File.Delete(settings);
+				}
+			}
+		}
 	}
 }
