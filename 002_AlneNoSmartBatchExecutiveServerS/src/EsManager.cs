@@ -73,13 +73,14 @@ namespace AlneNo.SmartBatch.ExecutiveServer
 			{
 				return;
 			}
-			DateTime next = new ScheduleUtil(sd).GetNextRunDate(now);
-			if (nextRunDate <= ScheduleData.LowDate || nextRunDate > now)
+			if (nextRunDate > now)
 			{
-				if (nextRunDate <= ScheduleData.LowDate)
-				{
-					SetNextRunDate(table, appName, name, next);
-				}
+				return;
+			}
+			DateTime next = new ScheduleUtil(sd).GetNextRunDate(now);
+			if (nextRunDate <= ScheduleData.LowDate)
+			{
+				SetNextRunDate(table, appName, name, next);
 				return;
 			}
 			SetNextRunDate(table, appName, name, runOnce ? ScheduleData.HighDate : next);

@@ -23,50 +23,14 @@ namespace AlneNo.SmartBatch.Facade
 		{
 		}
 
-		static SortedList Members(string appName, string name)
+		protected override void Load(AlertData alert)
 		{
-			return Children<AlertOperatorData>("AlertOperList", "AlertListName", appName, name, "OperatorName", op => op.AppName + op.AlertListName + op.OperatorName);
+			alert.AlertOperators = Children<AlertOperatorData>("AlertOperList", "AlertListName", alert.AppName, alert.Name, "OperatorName", op => op.AppName + op.AlertListName + op.OperatorName);
 		}
 
-		public override SortedList Items(string appName)
+		protected override void Save(AlertData alert, bool keep)
 		{
-			SortedList alerts = base.Items(appName);
-			foreach (AlertData alert in alerts.Values)
-			{
-				alert.AlertOperators = Members(alert.AppName, alert.Name);
-			}
-			return alerts;
-		}
-
-		public override object Item(string appName, string name)
-		{
-			AlertData alert = (AlertData)base.Item(appName, name);
-			if (alert != null)
-			{
-				alert.AlertOperators = Members(appName, name);
-			}
-			return alert;
-		}
-
-		public override void Add(object data)
-		{
-			base.Add(data);
-			AlertData alert = (AlertData)data;
-			SaveChildren("AlertOperList", "AlertListName", alert.AppName, alert.Name, alert.AlertOperators);
-		}
-
-		public override void Update(object data)
-		{
-			base.Update(data);
-			AlertData alert = (AlertData)data;
-			SaveChildren("AlertOperList", "AlertListName", alert.AppName, alert.Name, alert.AlertOperators);
-		}
-
-		public override void Delete(object data)
-		{
-			AlertData alert = (AlertData)data;
-			SaveChildren("AlertOperList", "AlertListName", alert.AppName, alert.Name, null);
-			base.Delete(data);
+			SaveChildren("AlertOperList", "AlertListName", alert.AppName, alert.Name, keep ? alert.AlertOperators : null);
 		}
 	}
 

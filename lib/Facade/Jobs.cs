@@ -44,45 +44,14 @@ namespace AlneNo.SmartBatch.Facade
 			return Children<JobStepData>("JobStep", "JobName", appName, name, "SeqNbr", step => step.AppName + step.JobName + step.SeqNbr.ToString("000000000"));
 		}
 
-		public override SortedList Items(string appName)
+		protected override void Load(JobData job)
 		{
-			SortedList jobs = base.Items(appName);
-			foreach (JobData job in jobs.Values)
-			{
-				job.JobSteps = Steps(job.AppName, job.Name);
-			}
-			return jobs;
+			job.JobSteps = Steps(job.AppName, job.Name);
 		}
 
-		public override object Item(string appName, string name)
+		protected override void Save(JobData job, bool keep)
 		{
-			JobData job = (JobData)base.Item(appName, name);
-			if (job != null)
-			{
-				job.JobSteps = Steps(appName, name);
-			}
-			return job;
-		}
-
-		public override void Add(object data)
-		{
-			base.Add(data);
-			JobData job = (JobData)data;
-			SaveChildren("JobStep", "JobName", job.AppName, job.Name, job.JobSteps);
-		}
-
-		public override void Update(object data)
-		{
-			base.Update(data);
-			JobData job = (JobData)data;
-			SaveChildren("JobStep", "JobName", job.AppName, job.Name, job.JobSteps);
-		}
-
-		public override void Delete(object data)
-		{
-			JobData job = (JobData)data;
-			SaveChildren("JobStep", "JobName", job.AppName, job.Name, null);
-			base.Delete(data);
+			SaveChildren("JobStep", "JobName", job.AppName, job.Name, keep ? job.JobSteps : null);
 		}
 
 		public void Execute(JobData data, string args)

@@ -22,56 +22,14 @@ namespace AlneNo.SmartBatch.Facade
 		{
 		}
 
-		/// <summary>
-		/// The groups with their parameters.
-		/// </summary>
-		public override SortedList Items(string appName)
+		protected override void Load(ParamGroupData group)
 		{
-			SortedList groups = base.Items(appName);
-			foreach (ParamGroupData group in groups.Values)
-			{
-				group.ParamGroupParams = Members(group.AppName, group.Name);
-			}
-			return groups;
+			group.ParamGroupParams = Children<ParamGroupParamData>("ParamgroupParam", "Name", group.AppName, group.Name, "ParamName", member => member.AppName + member.Name + member.ParamName);
 		}
 
-		public override object Item(string appName, string name)
+		protected override void Save(ParamGroupData group, bool keep)
 		{
-			ParamGroupData group = (ParamGroupData)base.Item(appName, name);
-			if (group != null)
-			{
-				group.ParamGroupParams = Members(appName, name);
-			}
-			return group;
-		}
-
-		static SortedList Members(string appName, string name)
-		{
-			return Children<ParamGroupParamData>("ParamgroupParam", "Name", appName, name, "ParamName", member => member.AppName + member.Name + member.ParamName);
-		}
-
-		public override void Add(object data)
-		{
-			base.Add(data);
-			Save((ParamGroupData)data);
-		}
-
-		public override void Update(object data)
-		{
-			base.Update(data);
-			Save((ParamGroupData)data);
-		}
-
-		public override void Delete(object data)
-		{
-			((ParamGroupData)data).ParamGroupParams = null;
-			Save((ParamGroupData)data);
-			base.Delete(data);
-		}
-
-		static void Save(ParamGroupData group)
-		{
-			SaveChildren("ParamgroupParam", "Name", group.AppName, group.Name, group.ParamGroupParams);
+			SaveChildren("ParamgroupParam", "Name", group.AppName, group.Name, keep ? group.ParamGroupParams : null);
 		}
 
 		/// <summary>

@@ -36,7 +36,7 @@ namespace AlneNo.SmartBatch.Facade
 		{
 		}
 
-		static void Load(ScheduleData schedule)
+		protected override void Load(ScheduleData schedule)
 		{
 			schedule.SpecificDates = Children<SpecificDateData>("SchedSpecificDates", "SchedName", schedule.AppName, schedule.SchedName, "Date",
 				date => date.AppName + date.SchedName + date.Date.ToShortDateString() + date.Type);
@@ -44,30 +44,10 @@ namespace AlneNo.SmartBatch.Facade
 				time => time.AppName + time.SchedName + time.DayOfWeek + time.Time.ToString("HHmmss"));
 		}
 
-		static void Save(ScheduleData schedule, bool keep)
+		protected override void Save(ScheduleData schedule, bool keep)
 		{
 			SaveChildren("SchedSpecificDates", "SchedName", schedule.AppName, schedule.SchedName, keep ? schedule.SpecificDates : null);
 			SaveChildren("SchedSpecificTime", "SchedName", schedule.AppName, schedule.SchedName, keep ? schedule.SpecificTimes : null);
-		}
-
-		public override SortedList Items(string appName)
-		{
-			SortedList schedules = base.Items(appName);
-			foreach (ScheduleData schedule in schedules.Values)
-			{
-				Load(schedule);
-			}
-			return schedules;
-		}
-
-		public override object Item(string appName, string name)
-		{
-			ScheduleData schedule = (ScheduleData)base.Item(appName, name);
-			if (schedule != null)
-			{
-				Load(schedule);
-			}
-			return schedule;
 		}
 
 		public override void Add(object data)
@@ -75,7 +55,6 @@ namespace AlneNo.SmartBatch.Facade
 			ScheduleData schedule = (ScheduleData)data;
 			schedule.NextRunDate = new ScheduleUtil(schedule).GetNextRunDate(DateTime.Now);
 			base.Add(data);
-			Save(schedule, true);
 		}
 
 		/// <summary>
@@ -86,17 +65,10 @@ namespace AlneNo.SmartBatch.Facade
 			ScheduleData schedule = (ScheduleData)data;
 			schedule.NextRunDate = new ScheduleUtil(schedule).GetNextRunDate(DateTime.Now);
 			base.Update(data);
-			Save(schedule, true);
 			foreach (string table in ScheduledTables)
 			{
 				Db.Execute("UPDATE `" + table + "` SET NextRunDate = @p0 WHERE AppName = @p1 AND SchedName = @p2", ScheduleData.LowDate, schedule.AppName, schedule.SchedName);
 			}
-		}
-
-		public override void Delete(object data)
-		{
-			Save((ScheduleData)data, false);
-			base.Delete(data);
 		}
 
 		public DateTime AddEx(ScheduleData data)

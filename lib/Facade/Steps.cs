@@ -44,45 +44,14 @@ namespace AlneNo.SmartBatch.Facade
 			return Children<StepOperationData>("StepOper", "StepName", appName, name, "SeqNbr", op => op.AppName + op.StepName + op.SeqNbr.ToString("000000000"));
 		}
 
-		public override SortedList Items(string appName)
+		protected override void Load(StepData step)
 		{
-			SortedList steps = base.Items(appName);
-			foreach (StepData step in steps.Values)
-			{
-				step.StepOperations = Operations(step.AppName, step.Name);
-			}
-			return steps;
+			step.StepOperations = Operations(step.AppName, step.Name);
 		}
 
-		public override object Item(string appName, string name)
+		protected override void Save(StepData step, bool keep)
 		{
-			StepData step = (StepData)base.Item(appName, name);
-			if (step != null)
-			{
-				step.StepOperations = Operations(appName, name);
-			}
-			return step;
-		}
-
-		public override void Add(object data)
-		{
-			base.Add(data);
-			StepData step = (StepData)data;
-			SaveChildren("StepOper", "StepName", step.AppName, step.Name, step.StepOperations);
-		}
-
-		public override void Update(object data)
-		{
-			base.Update(data);
-			StepData step = (StepData)data;
-			SaveChildren("StepOper", "StepName", step.AppName, step.Name, step.StepOperations);
-		}
-
-		public override void Delete(object data)
-		{
-			StepData step = (StepData)data;
-			SaveChildren("StepOper", "StepName", step.AppName, step.Name, null);
-			base.Delete(data);
+			SaveChildren("StepOper", "StepName", step.AppName, step.Name, keep ? step.StepOperations : null);
 		}
 
 		public void Execute(StepData data, string args)

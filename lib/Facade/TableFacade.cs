@@ -59,9 +59,24 @@ namespace AlneNo.SmartBatch.Facade
 			foreach (DataRow row in Db.GetDataSet(sql, values).Tables[0].Rows)
 			{
 				T data = RowMapper.ToData<T>(row);
+				Load(data);
 				list[Key(data)] = data;
 			}
 			return list;
+		}
+
+		/// <summary>
+		/// Reads the rows of data's child tables into it; the objects without children have none.
+		/// </summary>
+		protected virtual void Load(T data)
+		{
+		}
+
+		/// <summary>
+		/// Writes data's children to their tables, or deletes them when not keep.
+		/// </summary>
+		protected virtual void Save(T data, bool keep)
+		{
 		}
 
 		public virtual SortedList Items(string appName)
@@ -83,6 +98,7 @@ namespace AlneNo.SmartBatch.Facade
 		{
 			SetModDate(data);
 			Insert(table, data);
+			Save((T)data, true);
 		}
 
 		/// <summary>
@@ -148,10 +164,12 @@ namespace AlneNo.SmartBatch.Facade
 				}
 			}
 			Db.Execute("UPDATE `" + table + "` SET " + sets + Where(values, data), values.ToArray());
+			Save((T)data, true);
 		}
 
 		public virtual void Delete(object data)
 		{
+			Save((T)data, false);
 			List<object> values = new List<object>();
 			Db.Execute("DELETE FROM `" + table + "`" + Where(values, data), values.ToArray());
 		}
