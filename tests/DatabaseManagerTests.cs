@@ -7,6 +7,7 @@ using AlneNo.SmartBatch.DatabaseMigration;
 using AlneNo.SmartBatch.Facade;
 using AlneNo.SmartBatch.Util;
 using Xunit;
+using static SmartBatch.Tests.ServerFixture;
 
 namespace SmartBatch.Tests
 {
@@ -48,11 +49,6 @@ namespace SmartBatch.Tests
 				Click(wizard, "btnBack_Click");
 				Assert.Equal("Configure a Database Server.", wizard.Text);
 			}
-		}
-
-		static IFacade Facade(string url)
-		{
-			return (IFacade)Activator.GetObject(typeof(IFacade), Remote.Url(url));
 		}
 
 		[Fact]

@@ -15,7 +15,7 @@ namespace SmartBatch.Tests
 
 		static SecurityAccess Access()
 		{
-			return (SecurityAccess)Activator.GetObject(typeof(SecurityAccess), Remote.Url("Security"));
+			return ServerFixture.Facade<SecurityAccess>("Security");
 		}
 
 		[Fact]

@@ -6,6 +6,7 @@ using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.Facade;
 using AlneNo.SmartBatch.Util;
 using Xunit;
+using static SmartBatch.Tests.ServerFixture;
 
 namespace SmartBatch.Tests
 {
@@ -20,11 +21,6 @@ namespace SmartBatch.Tests
 			this.server = server;
 			server.Db.Execute("DELETE FROM NotifyConfig WHERE AppName = @p0", App);
 			server.Db.Execute("INSERT INTO NotifyConfig (AppName, SmtpMailServerName, SmtpMailServerPort, SmtpSendFromAddr) VALUES (@p0, '127.0.0.1', 2526, 'ns@example.org')", App);
-		}
-
-		static IFacade Facade(string url)
-		{
-			return (IFacade)Activator.GetObject(typeof(IFacade), Remote.Url(url));
 		}
 
 		/// <summary>
@@ -43,7 +39,7 @@ namespace SmartBatch.Tests
 		static void Store(NotifyData nd)
 		{
 			nd.AppName = App;
-			((INotifications)Activator.GetObject(typeof(INotifications), Remote.Url("Notifications"))).Add(nd);
+			Facade<INotifications>("Notifications").Add(nd);
 		}
 
 		/// <summary>

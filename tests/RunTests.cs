@@ -6,6 +6,7 @@ using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.Facade;
 using AlneNo.SmartBatch.Util;
 using Xunit;
+using static SmartBatch.Tests.ServerFixture;
 
 namespace SmartBatch.Tests
 {
@@ -17,11 +18,6 @@ namespace SmartBatch.Tests
 		public RunTests(ServerFixture server)
 		{
 			this.server = server;
-		}
-
-		static IFacade Facade(string url)
-		{
-			return (IFacade)Activator.GetObject(typeof(IFacade), Remote.Url(url));
 		}
 
 		static string Unique(string name)

@@ -39,6 +39,19 @@ namespace SmartBatch.Tests
 			Remote.Initialize("0");
 		}
 
+		/// <summary>
+		/// The server's facade served under url.
+		/// </summary>
+		public static T Facade<T>(string url)
+		{
+			return (T)Activator.GetObject(typeof(T), Remote.Url(url));
+		}
+
+		public static AlneNo.SmartBatch.Facade.IFacade Facade(string url)
+		{
+			return Facade<AlneNo.SmartBatch.Facade.IFacade>(url);
+		}
+
 		public void Dispose()
 		{
 			Process.Start("kill", File.ReadAllText(lockFile).Trim()).WaitForExit();

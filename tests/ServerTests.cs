@@ -6,6 +6,7 @@ using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.Facade;
 using AlneNo.SmartBatch.Util;
 using Xunit;
+using static SmartBatch.Tests.ServerFixture;
 
 namespace SmartBatch.Tests
 {
@@ -17,11 +18,6 @@ namespace SmartBatch.Tests
 		public ServerTests(ServerFixture server)
 		{
 			this.server = server;
-		}
-
-		static T Facade<T>(string url)
-		{
-			return (T)Activator.GetObject(typeof(T), Remote.Url(url));
 		}
 
 		static void AddParam(string name, string value, string format, string validate)
