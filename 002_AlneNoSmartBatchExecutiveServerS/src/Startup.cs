@@ -31,7 +31,7 @@ namespace AlneNo.SmartBatch.ExecutiveServer
 			{ typeof(AlertLists), new[] { FacadeUrl.AlertLists, FacadeUrl.AlertFacade, FacadeUrl.ALERT } },
 			{ typeof(NotifyConfigs), new[] { FacadeUrl.NotifyConfigs } },
 			{ typeof(CommonFacade.FileData), new[] { FacadeUrl.FileData, FacadeUrl.File, FacadeUrl.Data, FacadeUrl.IFileData } },
-			{ typeof(Dependencies), new[] { FacadeUrl.Dependency, FacadeUrl.Dependencies } },
+			{ typeof(Dependency), new[] { FacadeUrl.Dependency, FacadeUrl.Dependencies } },
 			{ typeof(Runbooks), new[] { FacadeUrl.Runbooks } },
 			{ typeof(ComputerGroups), new[] { FacadeUrl.ComputerGroups, FacadeUrl.ComputerGroup, FacadeUrl.COMPUTER_GROUP, FacadeUrl.ComputerGroupFacade, FacadeUrl.ComputerGroupUrl } },
 			{ typeof(History), new[] { FacadeUrl.History } },

@@ -6,9 +6,6 @@ using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.Facade;
 using AlneNo.SmartBatch.Util;
 using AlneNo.SmartBatch.SbAdmin;
-using AlneNo.SmartBatch.SbAdmin.Frm;
-using AlneNo.SmartBatch.SbAdmin.Frm.AdministrationTabs;
-using AlneNo.SmartBatch.Version;
 
 namespace AlneNo.SmartBatch.SbAdmin
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms.Design;
 using Northwoods.Go;
 
 using AlneNo.SmartBatch.Data;
-using AlneNo.SmartBatch.Security.Service;
 
 namespace AlneNo.SmartBatch.SbAdmin
 {

@@ -12,7 +12,6 @@ using ActiproSoftware.SyntaxEditor.Addons.CSharp;
 using ActiproSoftware.SyntaxEditor.Addons.Simple;
 using ActiproSoftware.SyntaxEditor.Addons.VB;
 using ActiproSoftware.SyntaxEditor.Commands;
-using ActiproSoftware.SyntaxEditor.Outlining;
 using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.Facade;
 using AlneNo.SmartBatch.Util;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ActiproSoftware.SyntaxEditor;
 using ActiproSoftware.WinUICore;
-using HTMLEditorControl;
 
 namespace AlneNo.SmartBatch.SbAdmin
 {

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using ActiproSoftware.Drawing;
-using ActiproSoftware.StringParsing;
-using ActiproSoftware.ComponentModel;
 using ActiproSoftware.WinUICore;
 using ActiproSoftware.SyntaxEditor;
 using ActiproSoftware.SyntaxEditor.Addons.DotNet;

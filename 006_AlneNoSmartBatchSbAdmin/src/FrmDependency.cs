@@ -132,7 +132,6 @@ namespace AlneNo.SmartBatch.SbAdmin
         private ButtonSpecAny btnCopy;
         private ButtonSpecAny btnRunbook;
         private KryptonPalette kryptonPalette1;
-        private System.ComponentModel.IContainer components;
 
 		private void PopulateDependsTypes()
 		{

@@ -8,8 +8,6 @@ namespace AlneNo.SmartBatch.SbAdmin
   using AlneNo.SmartBatch.Data;
   using AlneNo.SmartBatch.Util;
   using AlneNo.SmartBatch.Facade;
-  using AlneNo.SmartBatch.Facade.CommonFacade;
-  using AlneNo.SmartBatch.Facade.Untyped;
 
 	/// <summary>
 	/// Dialog that sends a test notification message to an alert list.

@@ -11,10 +11,8 @@ using System.Data.SqlClient;
 using ComponentFactory.Krypton.Toolkit;
 using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.Util;
-using AlneNo.SmartBatch.AdminFacade;
 using AlneNo.SmartBatch.Security;
 using AlneNo.SmartBatch.Facade;
-using AlneNo.SmartBatch.Win;
 using ComponentFactory.Krypton.Navigator;
 using AlneNo.SmartBatch.DateSupport;
 
@@ -22,7 +20,7 @@ using AlneNo.SmartBatch.DateSupport;
 
 namespace AlneNo.SmartBatch.SbAdmin
 {
-    public partial class FrmOperation : AlneNo.SmartBatch.Win.BaseMultiListUpdateForm
+    public partial class FrmOperation : BaseMultiListUpdateForm
     {
         private string appName;
         private string operationName;

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Security.Principal;
 using System.Windows.Forms;
-using CmnFacade;
-using CmnFacade.Remoting;
 using ComponentFactory.Krypton.Toolkit;
 using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.Facade;

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using AlneNo.SmartBatch.DateSupport;
-using WizardControlLibrary;
 
 namespace AlneNo.SmartBatch.SbAdmin
 {

@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using AlneNo.SmartBatch.DateSupport;
-using WizardControlLibrary;
 using System.Windows.Forms;
 
 namespace AlneNo.SmartBatch.SbAdmin

@@ -13,7 +13,6 @@ using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.Facade;
 using AlneNo.SmartBatch.Security;
 using AlneNo.SmartBatch.DateSupport;
-using WizardControlLibrary;
 using ActiproSoftware.WinUICore;
 using ComponentFactory.Krypton.Navigator;
 

@@ -8,7 +8,6 @@ using AlneNo.SmartBatch.Util;
 using AlneNo.SmartBatch.Security;
 using AlneNo.SmartBatch.SbAdmin.Reports;
 using AlneNo.SmartBatch.DateSupport;
-using AlneNo.SmartBatch.Exceptions;
 
 namespace AlneNo.SmartBatch.SbAdmin
 {

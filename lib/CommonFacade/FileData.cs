@@ -57,3 +57,59 @@ namespace AlneNo.SmartBatch.CommonFacade
 		}
 	}
 }
+
+namespace AlneNo.SmartBatch.CommonFacade
+{
+	/// <summary>
+	/// The processes of a computer, served by its executive server or remote agent.
+	/// </summary>
+	public interface IProcessManager
+	{
+		System.Collections.ArrayList GetProcessList();
+
+		void Terminate(int processId);
+	}
+
+	/// <summary>
+	/// The processes of this computer.
+	/// </summary>
+	public class ProcessManager : MarshalByRefObject, IProcessManager
+	{
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+
+		public System.Collections.ArrayList GetProcessList()
+		{
+			System.Collections.ArrayList list = new System.Collections.ArrayList();
+			foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcesses())
+			{
+				try
+				{
+					list.Add(new ProcessInfoData
+					{
+						ProcessName = process.ProcessName,
+						ProcessId = process.Id,
+						UserProcessorTime = process.UserProcessorTime,
+						ProcessorTime = process.TotalProcessorTime,
+						WorkingSet = process.WorkingSet64,
+						HandleCount = process.HandleCount,
+						ThreadCount = process.Threads.Count,
+						MainWindowTitle = process.MainWindowTitle ?? ""
+					});
+				}
+				catch (Exception)
+				{
+					// The process ended while it was read.
+				}
+			}
+			return list;
+		}
+
+		public void Terminate(int processId)
+		{
+			System.Diagnostics.Process.GetProcessById(processId).Kill();
+		}
+	}
+}

@@ -8,6 +8,22 @@ namespace AlneNo.SmartBatch.Facade
 	public interface IServerSettings
 	{
 		bool Connect();
+
+		/// <summary>
+		/// The computers of a domain, by name.
+		/// </summary>
+		System.Collections.SortedList DomainComputers(string domain);
+
+		/// <summary>
+		/// The server's clock.
+		/// </summary>
+		DateTime GetServerDateTime();
+
+		/// <summary>
+		/// Drops the responses the server keeps for remote computers; this server answers each
+		/// request at once and keeps none.
+		/// </summary>
+		void DeleteESResponseQueue();
 	}
 
 	/// <summary>
@@ -27,6 +43,20 @@ namespace AlneNo.SmartBatch.Facade
 		{
 			DataServices.Database.SB32Database().GetDataSet("SELECT 1");
 			return true;
+		}
+	
+		public System.Collections.SortedList DomainComputers(string domain)
+		{
+			return Util.DirectoryUtil.Names(domain, "computer");
+		}
+
+		public DateTime GetServerDateTime()
+		{
+			return DateTime.Now;
+		}
+
+		public void DeleteESResponseQueue()
+		{
 		}
 	}
 }

@@ -1,6 +1,4 @@
 using ActiproSoftware.SyntaxEditor;
-using ActiproSoftware.SyntaxEditor.Addons.Simple.Resources;
-using ActiproSoftware.ComponentModel;
 namespace ActiproSoftware.SyntaxEditor.Addons.Simple.Ast {
 
 	/// <summary>

@@ -18,9 +18,9 @@ namespace AlneNo.SmartBatch.Facade
 	/// <summary>
 	/// The dependencies (table Depend).
 	/// </summary>
-	public class Dependencies : TableFacade<DependencyData>, IDependency
+	public class Dependency : TableFacade<DependencyData>, IDependency
 	{
-		public Dependencies() : base("Depend", "AppName", "Name")
+		public Dependency() : base("Depend", "AppName", "Name")
 		{
 		}
 
