@@ -14,22 +14,22 @@ namespace AlneNo.SmartBatch.SbAdmin
 	/// </summary>
 	public class BaseNode
 	{
-		protected string appName;
-		protected string displayName;
-		protected SortedList sortedList;
-		protected FrmMain frmMain;
-		protected TreeView tv;
-		protected ListView lv;
-		protected ImageList il;
-		protected ListView lvProcess;
-		protected ListView lvStatus;
-		protected ListView lvHistory;
-		protected ListView lvScheduled;
-		protected ContextMenuStrip cmTv;
-		protected ContextMenuStrip cmLv;
-		protected ContextMenuStrip cmSv;
-		protected ToolStrip tbMain;
-		protected CrystalReportViewer crViewer;
+		internal string appName;
+		internal string displayName;
+		internal SortedList sortedList;
+		internal FrmMain frmMain;
+		internal TreeView tv;
+		internal ListView lv;
+		internal ImageList il;
+		internal ListView lvProcess;
+		internal ListView lvStatus;
+		internal ListView lvHistory;
+		internal ListView lvScheduled;
+		internal ContextMenuStrip cmTv;
+		internal ContextMenuStrip cmLv;
+		internal ContextMenuStrip cmSv;
+		internal ToolStrip tbMain;
+		internal CrystalReportViewer crViewer;
 
 		/// <summary>
 		/// The index of the main list's selected item, kept while the list is filled again.

@@ -1023,15 +1023,15 @@ namespace AlneNo.SmartBatch.SbAdmin
             }
             PointF lastPosition = PointF.Empty;
 
-            if (od.AlertName != null && od.AlertName.Length != 0 && od.AlertName != "<none>")
+            if (od.AlertNameFailure != null && od.AlertNameFailure.Length != 0 && od.AlertNameFailure != "<none>")
             {
 
                 GoIconicNode alertNode = null;
                 AlertData ad = null;
-                if (od.AlertName != "<none>")
+                if (od.AlertNameFailure != "<none>")
                 {
-                    ad = (AlertData)GetAlerts().Item(FrmMain.CurrentAppName, od.AlertName);
-                    alertNode = MakeIconicNode(new DvAlert(true, ad, od), 3, "Alert List", od.AlertName, ad, xLoc, first ? yLoc : GetyLoc());
+                    ad = (AlertData)GetAlerts().Item(FrmMain.CurrentAppName, od.AlertNameFailure);
+                    alertNode = MakeIconicNode(new DvAlert(true, ad, od), 3, "Alert List", od.AlertNameFailure, ad, xLoc, first ? yLoc : GetyLoc());
 
                     LinkObjects l = new LinkObjects(od, ad);
                     l.LinkToText = String.Format(AlertLinkMsg, od.Name);

@@ -601,18 +601,12 @@ namespace AlneNo.SmartBatch.SbAdmin
 		}
 
 		/// <summary>
-		/// Lets the user pick a parameter and puts "@Name" into the text box (after its text where
-		/// append is set).
+		/// Lets the user pick a parameter for the text box (FrmLvParams writes it there).
 		/// </summary>
-		internal static void ShowParameter(Control textBox, bool append, string appName, Point location)
+		internal static void ShowParameter(ComponentFactory.Krypton.Toolkit.KryptonTextBox textBox, bool replaceAll, string appName, Point location)
 		{
-			FrmLvParams frm = new FrmLvParams(appName);
-			frm.StartPosition = FormStartPosition.Manual;
-			frm.Location = new Point(location.X + 40, location.Y + 40);
-			if (frm.ShowDialog() == DialogResult.OK && frm.ParamName.Length > 0)
-			{
-				textBox.Text = (append ? textBox.Text : string.Empty) + "@" + frm.ParamName;
-			}
+			FrmLvParams frm = new FrmLvParams(appName, new Point(location.X + 40, location.Y + 40), textBox, replaceAll);
+			frm.ShowDialog();
 		}
 
 		/// <summary>

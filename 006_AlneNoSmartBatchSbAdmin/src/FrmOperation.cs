@@ -441,15 +441,15 @@ namespace AlneNo.SmartBatch.SbAdmin
                 // Only one exit action radio button can be shown, so the flags are tested in a
                 // fixed order: Next wins over Stop, Stop over StopAndRescheduleJob, and no
                 // matching flag falls back to Continue.
-                if ((od.OnExitAction & (int)Behavior.Next) == (int)Behavior.Next)
+                if (od.OnExitAction == OnExit.NextOperation)
                 {
                     rbNextStep.Checked = true;
                 }
-                else if ((od.OnExitAction & (int)Behavior.Stop) == (int)Behavior.Stop)
+                else if (od.OnExitAction == OnExit.Stop)
                 {
                     rbStop.Checked = true;
                 }
-                else if ((od.OnExitAction & (int)Behavior.StopAndRescheduleJob) == (int)Behavior.StopAndRescheduleJob)
+                else if (od.OnExitAction == OnExit.StopAndReschedule)
                 {
                     rbStopAndResched.Checked = true;
                 }
@@ -460,47 +460,47 @@ namespace AlneNo.SmartBatch.SbAdmin
 
                 // NotifyOn, Logging and LogTo are bit masks; each checkbox reflects one bit, so
                 // several can be checked at once.
-                if ((od.NotifyOn & (int)NotifyType.Start) == (int)NotifyType.Start)
+                if ((od.NotifyOn & NotifyOption.Start) == NotifyOption.Start)
                     chkStart.Checked = true;
                 else
                     chkStart.Checked = false;
 
-                if ((od.NotifyOn & (int)NotifyType.Success) == (int)NotifyType.Success)
+                if ((od.NotifyOn & NotifyOption.Success) == NotifyOption.Success)
                     chkSuccess.Checked = true;
                 else
                     chkSuccess.Checked = false;
 
-                if ((od.NotifyOn & (int)NotifyType.Failure) == (int)NotifyType.Failure)
+                if ((od.NotifyOn & NotifyOption.Failure) == NotifyOption.Failure)
                     chkFailure.Checked = true;
                 else
                     chkFailure.Checked = false;
 
-                if ((od.Logging & (int)LogType.Start) == (int)LogType.Start)
+                if ((od.Logging & LogOption.Start) == LogOption.Start)
                     chkStartLog.Checked = true;
                 else
                     chkStartLog.Checked = false;
 
-                if ((od.Logging & (int)LogType.Success) == (int)LogType.Success)
+                if ((od.Logging & LogOption.Success) == LogOption.Success)
                     chkSuccessLog.Checked = true;
                 else
                     chkSuccessLog.Checked = false;
 
-                if ((od.Logging & (int)LogType.Failure) == (int)LogType.Failure)
+                if ((od.Logging & LogOption.Failure) == LogOption.Failure)
                     chkFailureLog.Checked = true;
                 else
                     chkFailureLog.Checked = false;
 
-                if ((od.LogTo & (int)LogLocation.History) == (int)LogLocation.History)
+                if ((od.LogTo & LogLocation.History) == LogLocation.History)
                     chkHistory.Checked = true;
                 else
                     chkHistory.Checked = false;
 
-                if ((od.LogTo & (int)LogLocation.Event) == (int)LogLocation.Event)
+                if ((od.LogTo & LogLocation.Event) == LogLocation.Event)
                     chkWindowsEvent.Checked = true;
                 else
                     chkWindowsEvent.Checked = false;
 
-                if ((od.LogTo & (int)LogLocation.Custom) == (int)LogLocation.Custom)
+                if ((od.LogTo & LogLocation.Custom) == LogLocation.Custom)
                     chkCustom.Checked = true;
                 else
                     chkCustom.Checked = false;

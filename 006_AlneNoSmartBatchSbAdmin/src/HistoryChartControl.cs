@@ -1395,7 +1395,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 					RunInstance runInstance = new RunInstance();
 					runInstance.InstanceId = historyData.InstanceId.ToString();
 					runInstance.EntryDate = historyData.EntryDate;
-					runInstance.LogEventCd = historyData.LogEventCd;
+					runInstance.LogEventCd = (LogEventCodes)historyData.LogEventCd;
 					runInstance.Name = historyData.ObjectName;
 					// The key sorts by second, then by instance id. "t" adds only the first letter
 					// of the AM/PM marker and fractions are dropped. Two entries in the same

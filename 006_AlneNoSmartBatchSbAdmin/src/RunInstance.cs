@@ -1,4 +1,5 @@
 using System;
+using AlneNo.SmartBatch.Data;
 
 namespace AlneNo.SmartBatch.SbAdmin
 {
@@ -12,7 +13,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 		/// </summary>
 		public string InstanceId;
 		public DateTime EntryDate;
-		public int LogEventCd;
+		public LogEventCodes LogEventCd;
 		public string Name;
 		public RunInstance()
 		{

@@ -33,6 +33,11 @@ namespace AlneNo.SmartBatch.Facade
 			get { return Item(appName, name); }
 		}
 
+		protected override void Load(OperationData operation)
+		{
+			ScheduleInfo(operation.AppName, operation.SchedName, ObjectTypes.Operation.ToString(), operation.Name, LogEventCodes.OpStarted, out operation.runBetween, out operation.scheduleStartTime, out operation.scheduleEnabled, out operation.dateTime);
+		}
+
 		public void Execute(OperationData data)
 		{
 			Runner.Start(delegate { Runner.RunOperation(data, "", "", ""); });

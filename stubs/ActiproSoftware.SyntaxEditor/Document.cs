@@ -27,11 +27,11 @@ namespace ActiproSoftware.SyntaxEditor
 	}
 
 	/// <summary>A line and character position.</summary>
-	public struct Position
+	public struct DocumentPosition
 	{
 		public int Line;
 		public int Character;
-		public Position(int line, int character) { Line = line; Character = character; }
+		public DocumentPosition(int line, int character) { Line = line; Character = character; }
 	}
 
 	public enum LineTerminator { CarriageReturnLineFeed, LineFeed }
@@ -192,13 +192,13 @@ namespace ActiproSoftware.SyntaxEditor
 		public TextStream GetTextStream(int offset) { return new TextStream(this, offset); }
 		public TokenStream GetTokenStream(int index) { return new TokenStream(Tokens, index); }
 
-		public Position OffsetToPosition(int offset)
+		public DocumentPosition OffsetToPosition(int offset)
 		{
 			int line = Lines.IndexOf(offset);
-			return new Position(line, offset - Lines[line].StartOffset);
+			return new DocumentPosition(line, offset - Lines[line].StartOffset);
 		}
 
-		public int PositionToOffset(Position position)
+		public int PositionToOffset(DocumentPosition position)
 		{
 			if (position.Line >= Lines.Count)
 				return text.Length;

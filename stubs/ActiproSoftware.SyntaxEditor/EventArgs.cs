@@ -97,7 +97,7 @@ namespace ActiproSoftware.SyntaxEditor
 
 	public class SelectionEventArgs : EventArgs
 	{
-		public Position DisplayCaretDocumentPosition;
+		public DocumentPosition DisplayCaretDocumentPosition;
 		public int DisplayCaretCharacterColumn;
 	}
 

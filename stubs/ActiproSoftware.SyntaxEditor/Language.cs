@@ -439,3 +439,65 @@ namespace ActiproSoftware.SyntaxEditor.Addons.Dynamic
 		public DynamicSyntaxLanguage(string key) : base(key) { }
 	}
 }
+
+namespace ActiproSoftware.SyntaxEditor
+{
+	/// <summary>A syntax error found by a semantic parse.</summary>
+	public class SyntaxError
+	{
+		public SyntaxError(TextRange textRange, string message) { TextRange = textRange; Message = message; }
+		public TextRange TextRange { get; }
+		public string Message { get; }
+	}
+
+	/// <summary>The result of a language's semantic parse.</summary>
+	public interface ICompilationUnit
+	{
+		IList SyntaxErrors { get; }
+	}
+
+	/// <summary>Shows a compilation unit's nodes as a tree, each node's Tag its syntax node.</summary>
+	public class DocumentOutlineUpdater
+	{
+		private readonly TreeView treeView;
+		public DocumentOutlineUpdater(Guid documentGuid, TreeView treeView) { this.treeView = treeView; }
+		public void Process(ICompilationUnit compilationUnit)
+		{
+			treeView.BeginUpdate();
+			treeView.Nodes.Clear();
+			AstNodeBase root = compilationUnit as AstNodeBase;
+			if (root != null)
+				Add(treeView.Nodes, root);
+			treeView.EndUpdate();
+		}
+		private static void Add(TreeNodeCollection nodes, AstNodeBase node)
+		{
+			foreach (AstNodeBase child in node.ChildNodes)
+			{
+				TreeNode treeNode = new TreeNode(child.DisplayText, child.ImageIndex, child.ImageIndex) { Tag = child };
+				nodes.Add(treeNode);
+				Add(treeNode.Nodes, child);
+			}
+		}
+	}
+
+	/// <summary>Asks for a line number and moves the editor's caret to it.</summary>
+	public class GoToLineForm : Form
+	{
+		private readonly SyntaxEditor editor;
+		private readonly NumericUpDown lineNumber = new NumericUpDown { Minimum = 1, Left = 10, Top = 10, Width = 120 };
+		public GoToLineForm(SyntaxEditor editor)
+		{
+			this.editor = editor;
+			Text = "Go To Line";
+			ClientSize = new Size(230, 45);
+			lineNumber.Maximum = Math.Max(1, editor.Document.Lines.Count);
+			lineNumber.Value = editor.Document.Lines.IndexOf(editor.Caret.Offset) + 1;
+			Button ok = new Button { Text = "OK", Left = 140, Top = 8, DialogResult = DialogResult.OK };
+			ok.Click += delegate { editor.SelectedView.GoToLine((int)lineNumber.Value - 1); };
+			Controls.Add(lineNumber);
+			Controls.Add(ok);
+			AcceptButton = ok;
+		}
+	}
+}

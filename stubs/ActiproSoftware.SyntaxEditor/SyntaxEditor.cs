@@ -236,10 +236,10 @@ namespace ActiproSoftware.SyntaxEditor
 		internal void RaiseSelectionChanged()
 		{
 			if (SelectionChanged == null) return;
-			Position position = document.OffsetToPosition(Caret.Offset);
+			DocumentPosition position = document.OffsetToPosition(Caret.Offset);
 			SelectionChanged(this, new SelectionEventArgs
 			{
-				DisplayCaretDocumentPosition = new Position(position.Line + 1, position.Character + 1),
+				DisplayCaretDocumentPosition = new DocumentPosition(position.Line + 1, position.Character + 1),
 				DisplayCaretCharacterColumn = position.Character + 1
 			});
 		}
@@ -287,7 +287,7 @@ namespace ActiproSoftware.SyntaxEditor
 			get { return editor.TextBox.SelectionStart; }
 			set { editor.TextBox.SelectionStart = Math.Max(0, Math.Min(value, editor.TextBox.TextLength)); editor.TextBox.SelectionLength = 0; editor.RaiseSelectionChanged(); }
 		}
-		public Position DocumentPosition { get { return editor.Document.OffsetToPosition(Offset); } }
+		public DocumentPosition DocumentPosition { get { return editor.Document.OffsetToPosition(Offset); } }
 	}
 
 	/// <summary>The selection of the editor.</summary>

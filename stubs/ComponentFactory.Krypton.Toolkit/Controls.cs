@@ -13,8 +13,16 @@ namespace ComponentFactory.Krypton.Toolkit
 	/// </summary>
 	public class KryptonForm : Form
 	{
+		readonly PaletteValues states;
+
+		public KryptonForm()
+		{
+			states = new PaletteValues(this);
+		}
+
 		public KryptonPalette Palette { get; set; }
 		public PaletteMode PaletteMode { get; set; }
+		public PaletteValues StateCommon { get { return states.StateCommon; } }
 	}
 
 	/// <summary>

@@ -51,6 +51,8 @@ namespace ComponentFactory.Krypton.Toolkit
 			set { extraText = value ?? ""; Show(); }
 		}
 
+		public Color ImageTransparentColor { get; set; }
+
 		public Image Image
 		{
 			get { return image; }

@@ -100,6 +100,17 @@ namespace Northwoods.Go
 			Position = new PointF(Position.X + point.X - now.X, Position.Y + point.Y - now.Y);
 		}
 
+		/// <summary>
+		/// Moves the object so that its spot is at another object's spot.
+		/// </summary>
+		public void SetSpotLocation(int spot, GoObject obj, int otherSpot)
+		{
+			SetSpotLocation(spot, obj.GetSpotLocation(otherSpot));
+		}
+
+		public float Left { get { return Bounds.Left; } set { Position = new PointF(value, Bounds.Top); } }
+		public float Top { get { return Bounds.Top; } set { Position = new PointF(Bounds.Left, value); } }
+
 		public virtual void Paint(Graphics g, GoView view)
 		{
 		}
@@ -249,6 +260,15 @@ namespace Northwoods.Go
 	/// <summary>
 	/// A port that links connect to.
 	/// </summary>
+	/// <summary>
+	/// A link between two ports.
+	/// </summary>
+	public interface IGoLink
+	{
+		IGoPort FromPort { get; set; }
+		IGoPort ToPort { get; set; }
+	}
+
 	public interface IGoPort
 	{
 		GoObject GoObject { get; }
@@ -274,6 +294,7 @@ namespace Northwoods.Go
 		public GoObject PortObject { get; set; }
 		public GoObject GoObject { get { return this; } }
 		public IEnumerable<GoLink> Links { get { return links; } }
+		public int LinksCount { get { return links.Count; } }
 
 		/// <summary>
 		/// The node that the port belongs to.
@@ -366,6 +387,11 @@ namespace Northwoods.Go
 	[Serializable]
 	public class GoTextNode : GoNode
 	{
+		/// <summary>
+		/// True while the node is being built; layout waits until it is done.
+		/// </summary>
+		public bool Initializing { get; set; }
+
 		GoObject background;
 		GoPort leftPort, rightPort, topPort, bottomPort;
 
@@ -440,7 +466,7 @@ namespace Northwoods.Go
 	/// A line between two ports.
 	/// </summary>
 	[Serializable]
-	public class GoLink : GoObject
+	public class GoLink : GoObject, IGoLink
 	{
 		IGoPort fromPort, toPort;
 
@@ -494,7 +520,7 @@ namespace Northwoods.Go
 	/// A link with labels at its ends and middle.
 	/// </summary>
 	[Serializable]
-	public class GoLabeledLink : GoGroup
+	public class GoLabeledLink : GoGroup, IGoLink
 	{
 		GoObject fromLabel, midLabel, toLabel;
 
@@ -547,6 +573,9 @@ namespace Northwoods.Go
 		string text = "";
 
 		public Color TextColor { get; set; } = Color.Black;
+		public bool Bordered { get; set; }
+		public string FamilyName { get; set; } = "Microsoft Sans Serif";
+		public int Alignment { get; set; } = MiddleLeft;
 		public Color BackgroundColor { get; set; } = Color.White;
 		public bool TransparentBackground { get; set; } = true;
 		public float FontSize { get; set; } = 8.25f;
@@ -611,16 +640,18 @@ namespace Northwoods.Go
 	/// A view's gradient background.
 	/// </summary>
 	[Serializable]
-	public class GoViewGradient : GoObject
+	public class GoViewGradient : GoView
 	{
 		public Color StartColor { get; set; } = Color.White;
 		public Color EndColor { get; set; } = Color.LightSteelBlue;
 
-		public override void Paint(Graphics g, GoView view)
+		protected override void OnPaintBackground(PaintEventArgs e)
 		{
-			using (Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(view.ClientRectangle, StartColor, EndColor, 90f))
+			if (ClientRectangle.Width == 0 || ClientRectangle.Height == 0)
+				return;
+			using (Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle, StartColor, EndColor, 90f))
 			{
-				g.FillRectangle(brush, view.ClientRectangle);
+				e.Graphics.FillRectangle(brush, ClientRectangle);
 			}
 		}
 	}
@@ -634,6 +665,26 @@ namespace Northwoods.Go
 		internal readonly List<GoView> views = new List<GoView>();
 
 		public int Count { get { return objects.Count; } }
+		public bool SuspendsUpdates { get; set; }
+		public SizeF Size { get; set; }
+		public PointF TopLeft { get; set; }
+
+		/// <summary>
+		/// The layer links are added to: the document itself.
+		/// </summary>
+		public GoDocument LinksLayer { get { return this; } }
+
+		public void RaiseChanging(int hint, int subhint, object obj)
+		{
+		}
+
+		/// <summary>
+		/// Repaints the views after a change.
+		/// </summary>
+		public void RaiseChanged(int hint, int subhint, object obj, int oldI, object oldVal, RectangleF oldRect, int newI, object newVal, RectangleF newRect)
+		{
+			InvalidateViews();
+		}
 
 		public void Add(GoObject obj)
 		{
@@ -686,6 +737,7 @@ namespace Northwoods.Go
 	public class GoSelection : List<GoObject>
 	{
 		public GoObject Primary { get { return Count == 0 ? null : this[0]; } }
+		public GoObject First { get { return Primary; } }
 
 		public void Select(GoObject obj)
 		{
@@ -766,6 +818,14 @@ namespace Northwoods.Go
 		public bool AllowMove { get; set; } = true;
 		public bool AllowDelete { get; set; }
 		public bool AllowCopy { get; set; }
+		public Border3DStyle Border3DStyle { get; set; } = Border3DStyle.Flat;
+		public BorderStyle BorderStyle { get; set; }
+		public float BoundingHandlePenWidth { get; set; } = 1f;
+		public bool DragsRealtime { get; set; }
+		public int HoverDelay { get; set; } = 1000;
+		public ImageList ImageList { get; set; }
+		public Color PrimarySelectionColor { get; set; } = Color.Green;
+		public Color SecondarySelectionColor { get; set; } = Color.Cyan;
 
 		public event GoObjectEventHandler ObjectHover;
 		public event GoObjectEventHandler ObjectSingleClicked;

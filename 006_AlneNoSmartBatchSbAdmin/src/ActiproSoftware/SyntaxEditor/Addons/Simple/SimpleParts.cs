@@ -125,7 +125,7 @@ namespace ActiproSoftware.SyntaxEditor.Addons.Simple
 				int j = i + 3;
 				for (; j < t.Count && t[j].Value != SimpleTokenID.CloseParen; j++)
 					if (t[j].Value == SimpleTokenID.Identifier)
-						function.Parameters.Add(new Identifier(Text(t[j].Key), t[j].Key));
+						((AstNodeListWrapper)function.Parameters).Add(new Identifier(Text(t[j].Key), t[j].Key));
 				if (++j < t.Count && t[j].Value == SimpleTokenID.OpenCurlyBrace)
 				{
 					int depth = 0, k = j;
@@ -139,7 +139,7 @@ namespace ActiproSoftware.SyntaxEditor.Addons.Simple
 					function.TextRange = new TextRange(t[i].Key.StartOffset, end);
 					i = k;
 				}
-				CompilationUnit.Functions.Add(function);
+				((AstNodeListWrapper)CompilationUnit.Functions).Add(function);
 			}
 		}
 

@@ -1,0 +1,171 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+using Northwoods.Go;
+using AlneNo.SmartBatch.Data;
+
+namespace AlneNo.SmartBatch.SbAdmin
+{
+	/// <summary>
+	/// What a diagram link joins: the object it comes from and the one it goes to, and its text.
+	/// </summary>
+	public class LinkObjects
+	{
+		public LinkObjects(object fromObject, object toObject)
+		{
+			FromObject = fromObject;
+			ToObject = toObject;
+		}
+
+		public object FromObject { get; set; }
+		public object ToObject { get; set; }
+		public string LinkToText { get; set; } = string.Empty;
+	}
+
+	/// <summary>
+	/// A diagram link whose tooltip is its LinkObjects' text.
+	/// </summary>
+	public class LabeledLink : GoLabeledLink
+	{
+		public override string ToolTipText
+		{
+			get
+			{
+				LinkObjects linkObjects = UserObject as LinkObjects;
+				return linkObjects == null ? base.ToolTipText : linkObjects.LinkToText;
+			}
+			set { base.ToolTipText = value; }
+		}
+	}
+
+	/// <summary>
+	/// An operation in a diagram: properties, runbook and its own diagram.
+	/// </summary>
+	public class DvOperation : SbIconicNode
+	{
+		private OperationData od;
+
+		public DvOperation(bool expandable, OperationData od)
+		{
+			this.expandable = expandable;
+			this.od = od;
+		}
+
+		public override bool OnContextClick(GoInputEventArgs evt, GoView view)
+		{
+			ContextMenuStrip menu = new ContextMenuStrip();
+			menu.Items.Add("Properties", FrmMain.MyFrmMain.ilToolBar.Images["Properties"], new EventHandler(Properties_Command));
+			menu.Items.Add("Runbook", FrmMain.MyFrmMain.ilToolBar.Images["Runbook"], new EventHandler(Runbook_Command));
+			menu.Items.Add("Diagram View", FrmMain.MyFrmMain.ilToolBar.Images["DiagramView"], new EventHandler(DiagramView_Command));
+			menu.Show(view.PointToScreen(evt.ViewPoint));
+			return true;
+		}
+
+		public override bool OnDoubleClick(GoInputEventArgs evt, GoView view)
+		{
+			Properties_Command(this, EventArgs.Empty);
+			return base.OnDoubleClick(evt, view);
+		}
+
+		public void Properties_Command(object sender, EventArgs e)
+		{
+			FrmOperation frm = new FrmOperation(od, FrmMain.MyFrmMain.ilToolBar);
+			frm.ShowDialog();
+		}
+
+		public void Runbook_Command(object sender, EventArgs e)
+		{
+			new FrmRunbook(FrmMain.CurrentAppName, ObjectTypes.Operation.ToString(), od.Name).ShowDialog();
+		}
+
+		public void DiagramView_Command(object sender, EventArgs e)
+		{
+			FrmMain.MyFrmMain.diagramViewControl.DiagramOperation(od.Name);
+		}
+	}
+
+	/// <summary>
+	/// An operation's alert list in a diagram; expanding it adds its operators.
+	/// </summary>
+	public class DvAlert : SbIconicNode
+	{
+		private AlertData ad;
+		private OperationData od;
+
+		public DvAlert(bool expandable, AlertData ad, OperationData od)
+		{
+			this.expandable = expandable;
+			this.ad = ad;
+			this.od = od;
+		}
+
+		internal PointF ExpandNode()
+		{
+			PointF last = Position;
+			float y = Position.Y;
+			foreach (DictionaryEntry de in ad.AlertOperators)
+			{
+				AlertOperatorData aod = (AlertOperatorData)de.Value;
+				GoIconicNode node = DiagramViewControl.MakeIconicNode(new SbIconicNode(), 3, "Operator", aod.OperatorName, aod, Position.X + DiagramViewControl.xIncrement, y);
+				LinkObjects link = new LinkObjects(ad, aod);
+				link.LinkToText = string.Format(DiagramViewControl.ObjectInObjectLinkMsg, "Alert List", ad.Name, "Operator", aod.OperatorName);
+				DiagramViewControl.AddLink(Port, node.Port, link, Arrows.None);
+				last = node.Position;
+				y += 60f;
+			}
+			expandable = false;
+			return last;
+		}
+	}
+
+	/// <summary>
+	/// An operation's computer group in a diagram; expanding it adds its computers.
+	/// </summary>
+	public class DvComputerGroup : SbIconicNode
+	{
+		private ComputerGroupData cg;
+		private OperationData od;
+
+		public DvComputerGroup(bool expandable, ComputerGroupData cg, OperationData od)
+		{
+			this.expandable = expandable;
+			this.cg = cg;
+			this.od = od;
+		}
+
+		internal PointF ExpandNode()
+		{
+			PointF last = Position;
+			float y = Position.Y;
+			foreach (ComputerGroupComputerData cgcd in cg.Computers)
+			{
+				GoIconicNode node = DiagramViewControl.MakeIconicNode(new SbIconicNode(), 11, "Computer", cgcd.ComputerName, cgcd, Position.X + DiagramViewControl.xIncrement, y);
+				LinkObjects link = new LinkObjects(cg, cgcd);
+				link.LinkToText = string.Format(DiagramViewControl.ObjectInObjectLinkMsg, "Computer Group", cg.Name, "Computer", cgcd.ComputerName);
+				DiagramViewControl.AddLink(Port, node.Port, link, Arrows.None);
+				last = node.Position;
+				y += 60f;
+			}
+			expandable = false;
+			return last;
+		}
+	}
+
+	/// <summary>
+	/// The object of a calendar appointment: its type and name, and the schedule it runs by.
+	/// </summary>
+	public class AppItem
+	{
+		public AppItem(string objectType, string objectName, string scheduleName)
+		{
+			ObjectType = objectType;
+			ObjectName = objectName;
+			ScheduleName = scheduleName;
+		}
+
+		public string ObjectType { get; set; }
+		public string ObjectName { get; set; }
+		public string ScheduleName { get; set; }
+	}
+}
