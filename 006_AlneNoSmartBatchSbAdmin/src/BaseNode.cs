@@ -17,6 +17,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 		internal string appName;
 		internal string displayName;
 		internal SortedList sortedList;
+		internal ArrayList items = new ArrayList();
+		internal bool dirtyList = true;
 		internal FrmMain frmMain;
 		internal TreeView tv;
 		internal ListView lv;

@@ -29,6 +29,21 @@ namespace AlneNo.SmartBatch.Data
 	}
 
 	/// <summary>
+	/// The changes a user confirms before they are made.
+	/// </summary>
+	[Serializable, Flags]
+	public enum EditConfirmation
+	{
+		None = 0,
+		Add = 1,
+		Modify = 2,
+		Delete = 4,
+		ToggleExecute = 8,
+		ToggleHold = 16,
+		ToggleResume = 32
+	}
+
+	/// <summary>
 	/// A user's preferences.
 	/// </summary>
 	[Serializable]
@@ -36,7 +51,7 @@ namespace AlneNo.SmartBatch.Data
 	{
 		public string DomainName { get; set; } = "";
 		public string UserName { get; set; } = "";
-		public bool EditConfirm { get; set; }
+		public EditConfirmation EditConfirm { get; set; }
 	}
 
 	/// <summary>
