@@ -38,6 +38,7 @@ namespace AlneNo.SmartBatch.ExecutiveServer
 			{ typeof(Notifications), new[] { FacadeUrl.Notifications, FacadeUrl.Notification } },
 			{ typeof(ServerSettings), new[] { FacadeUrl.ServerSettings } },
 			{ typeof(SecurityAccess), new[] { FacadeUrl.SecurityAccess, FacadeUrl.Security } },
+			{ typeof(CommonFacade.ProcessManager), new[] { FacadeUrl.ProcessManager } },
 		};
 
 		/// <summary>

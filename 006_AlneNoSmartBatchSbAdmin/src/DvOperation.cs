@@ -167,5 +167,19 @@ namespace AlneNo.SmartBatch.SbAdmin
 		public string ObjectType { get; set; }
 		public string ObjectName { get; set; }
 		public string ScheduleName { get; set; }
+		public string Message { get; set; }
+	}
+
+	/// <summary>
+	/// The tool tips of the edit forms' buttons, one shared ToolTip.
+	/// </summary>
+	public static class MyToolTip
+	{
+		private static readonly ToolTip toolTip = new ToolTip();
+
+		public static void SetToolTip(Control control, string caption)
+		{
+			toolTip.SetToolTip(control, caption);
+		}
 	}
 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using AlneNo.SmartBatch.CommonFacade;
 using AlneNo.SmartBatch.Util;
 using AlneNo.SmartBatch.Data;
+using AlneNo.SmartBatch.Facade;
 
 namespace AlneNo.SmartBatch.SbAdmin
 {
@@ -160,6 +161,12 @@ namespace AlneNo.SmartBatch.SbAdmin
 
         internal static IProcessManager Mgr
         {
+            get
+            {
+                if (mgr == null)
+                    mgr = (IProcessManager)RemoteRequest.Instance().GetFacadeObject(FacadeUrl.ProcessManager.ToString());
+                return mgr;
+            }
             set {mgr = value;}
         }
 

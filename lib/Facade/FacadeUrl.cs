@@ -33,6 +33,9 @@ namespace AlneNo.SmartBatch.Facade
 		FileData, File, Data, IFileData,
 		// Security
 		UserRoles, SecurityAccess, Security,
+		UserObjectAccess,
+		// Processes of a computer
+		ProcessManager,
 		Runbooks,
 		History,
 		Notifications, Notification,
