@@ -145,7 +145,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             node.SelectedImageIndex = AlertNode.ALERT_IMAGE_INDEX;
             // nodeType is given a folder image while the tree node itself uses the alert image,
             // 13.
-            nodeType = new TVNode(displayName, (int)TVImageIndex.TYPE_FOLDER);
+            nodeType = new TVNode(displayName, (int)TVNode.TVNodeType.AlertLists);
             node.Tag = this;
             // The node is added under whatever node is selected in the tree, so a parent must be
             // selected when this is called.

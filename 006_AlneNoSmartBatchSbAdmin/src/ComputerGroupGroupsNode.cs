@@ -146,7 +146,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			this.node = new TreeNode(displayName);
 			node.ImageIndex = COMPUTER_GROUP_IMAGE_INDEX;
 			node.SelectedImageIndex = COMPUTER_GROUP_IMAGE_INDEX;
-			this.nodeType = new TVNode (displayName, TVChildNodeType.Groups);
+			this.nodeType = new TVNode (displayName, (int)TVNode.TVNodeType.ComputerGroups);
 
 			node.Tag = this;
 			// The node is added under the tree's current selection, so a node must be selected

@@ -131,7 +131,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			node = new TreeNode( displayName );
 			node.ImageIndex = DEPENDENCY_IMAGE_INDEX;
 			node.SelectedImageIndex = DEPENDENCY_IMAGE_INDEX;
-			nodeType = new TVNode( displayName, (int)nodeTypes.Dependency );
+			nodeType = new TVNode( displayName, (int)TVNode.TVNodeType.Dependencies );
 			node.Tag = this;
 			// The node is added under the tree's current selection, so a node must be selected
 			// before this runs.

@@ -551,7 +551,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			ShowDiagram();
 			if (objectType == ObjectTypes.Operation.ToString())
 				diagramViewControl.DiagramOperation(name);
-			else if (objectType == ObjectTypes.Step.ToString() || objectType == ObjectTypes.STEP.ToString())
+			else if (objectType == ObjectTypes.Step.ToString())
 				diagramViewControl.DiagramStep(name);
 			else
 				diagramViewControl.DiagramJob(name);

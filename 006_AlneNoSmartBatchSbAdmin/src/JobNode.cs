@@ -199,7 +199,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			node.ImageIndex = JOB_IMAGE_INDEX;
 			node.SelectedImageIndex = JOB_IMAGE_INDEX;
 			
-			nodeType = new TVNode(displayName, (int)ScreenType.Job);
+			nodeType = new TVNode(displayName, (int)TVNode.TVNodeType.Jobs);
 			node.Tag = this;
 			
 			tv.SelectedNode.Nodes.Add(node);

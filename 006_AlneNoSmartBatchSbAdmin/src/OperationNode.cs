@@ -128,7 +128,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			node = new TreeNode( displayName );
 			node.ImageIndex = OPERATION_IMAGE_INDEX;
 			node.SelectedImageIndex = OPERATION_IMAGE_INDEX;
-			nodeType = new TVNode( node.Text, (int)ApplicationNodes.Operation );
+			nodeType = new TVNode( node.Text, (int)TVNode.TVNodeType.Operations );
 
 			// The Tag ties the tree node back to this handler, which lets selection events reach
 			// it.

@@ -160,7 +160,7 @@ namespace AlneNo.SmartBatch.SbAdmin
       node.ImageIndex = PARAMETER_GROUP_IMAGE_INDEX;
       node.SelectedImageIndex = PARAMETER_GROUP_IMAGE_INDEX;
 
-      nodeType = new TVNode(displayName, (int)NodeType.ParameterGroups);
+      nodeType = new TVNode(displayName, (int)TVNode.TVNodeType.ParemterGroups);
       // Tag holds this node object, so tree selection can get back to it.
       node.Tag = this;
 

@@ -136,7 +136,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			node = new TreeNode(displayName);
 			node.ImageIndex = ROLE_IMAGE_INDEX;
 			node.SelectedImageIndex = ROLE_IMAGE_INDEX;		
-			nodeType = new TVNode(displayName, TVNode.NodeType.Roles);
+			nodeType = new TVNode(displayName, (int)TVNode.TVNodeType.Role);
 			node.Tag = this;
 			// Attached under the security node, not under the selected tree node.
 			frmMain.securityNode.node.Nodes.Add(node);

@@ -132,7 +132,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			node = new TreeNode(displayName);
 			node.ImageIndex = SCHEDULE_IMAGE_INDEX;
 			node.SelectedImageIndex = SCHEDULE_IMAGE_INDEX;		
-			nodeType = new TVNode(displayName, TVNode.NodeType.Schedules);
+			nodeType = new TVNode(displayName, (int)TVNode.TVNodeType.Schedules);
 			node.Tag = this;
 			tv.SelectedNode.Nodes.Add(node);
 		}

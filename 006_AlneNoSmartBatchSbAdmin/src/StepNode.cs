@@ -144,7 +144,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             node.ImageIndex = STEP_IMAGE_INDEX;
             node.SelectedImageIndex = STEP_IMAGE_INDEX;
                      
-            nodeType = new TVNode(displayName, (int)Categories.Objects);
+            nodeType = new TVNode(displayName, (int)TVNode.TVNodeType.Steps);
             node.Tag = this;
                         
             // Attaches under the tree's selected node, so a node must be selected when this is

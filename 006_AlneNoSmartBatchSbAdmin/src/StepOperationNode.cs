@@ -110,7 +110,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             // differ.
             node.ImageIndex = OperationNode.OPERATION_IMAGE_INDEX;
             node.SelectedImageIndex = StepOperationNode.OPERATION_IMAGE_INDEX;
-            nodeType = new TVNode(displayName, (int)TVImageIndex.TYPE_FOLDER);
+            nodeType = new TVNode(displayName, (int)TVNode.TVNodeType.Operations);
             node.Tag = this;
             tv.SelectedNode.Nodes.Add(node);
         }
