@@ -20,6 +20,14 @@ namespace AlneNo.SmartBatch.SbAdmin
 	}
 
 	/// <summary>
+	/// The parameter groups' toolbar button, which their node enables.
+	/// </summary>
+	internal enum ToolBarOption
+	{
+		Paste = tbButtons.PARAMETER_GROUPS_BUTTON
+	}
+
+	/// <summary>
 	/// The main toolbar's help-pointer button.
 	/// </summary>
 	internal enum ToolBarButtonIndex

@@ -76,6 +76,15 @@ namespace AlneNo.SmartBatch.SbAdmin
 			return this.userRoles;
 		}
 
+		private IUserObjectAccess GetUserObjectAccess()
+		{
+			if (this.userObjectAccess == null)
+			{
+				this.userObjectAccess = (IUserObjectAccess) RemoteRequest.Instance().GetFacadeObject(FacadeUrl.UserObjectAccess.ToString());
+			}
+			return this.userObjectAccess;
+		}
+
 		#region FrmObjectAccess
 		//
 		// Constructor added to display access privileges for a role.

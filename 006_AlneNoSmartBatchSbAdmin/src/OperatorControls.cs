@@ -16,6 +16,17 @@ namespace AlneNo.SmartBatch.SbAdmin
 	}
 
 	/// <summary>
+	/// Powers of two: the bit of a day in an operator's DaysAvailable.
+	/// </summary>
+	public static class MyMathUtil
+	{
+		public static int Exp(int power)
+		{
+			return 1 << power;
+		}
+	}
+
+	/// <summary>
 	/// The operator form's start-time pickers, Sunday first.
 	/// </summary>
 	public class OperatorStartTime : CollectionBase

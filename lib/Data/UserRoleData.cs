@@ -52,6 +52,7 @@ namespace AlneNo.SmartBatch.Data
 		public string DomainName { get; set; } = "";
 		public string UserName { get; set; } = "";
 		public EditConfirmation EditConfirm { get; set; }
+		public string Account { get; set; } = "";
 	}
 
 	/// <summary>
