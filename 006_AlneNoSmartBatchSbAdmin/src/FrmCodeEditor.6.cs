@@ -11,6 +11,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 	using OCF = AlneNo.SmartBatch.CommonFacade;
 	using OD = AlneNo.SmartBatch.Data;
 	using AlneNo.SmartBatch.Util;
+	using AlneNo.SmartBatch.Data;
 
   
 	/// <summary>

@@ -18,6 +18,40 @@ namespace AlneNo.SmartBatch.CommonFacade
 		/// The file with its contents as bytes.
 		/// </summary>
 		FileInfoData GetFile(string fileName);
+
+		/// <summary>
+		/// Writes the text as the file.
+		/// </summary>
+		void SaveFile(string fileName, string contents);
+
+		/// <summary>
+		/// The drives, folders or files of a folder.
+		/// </summary>
+		FileReference[] GetDrives();
+
+		FileReference[] GetDirectories(string path);
+
+		FileReference[] GetFiles(string path);
+
+		/// <summary>
+		/// The files under a folder (and its subfolders) whose full name matches a regular
+		/// expression.
+		/// </summary>
+		FileReference[] GetMatchingFiles(string location, string match);
+
+		/// <summary>
+		/// The assemblies a source file compiles against, kept beside it in "name.refs" and
+		/// separated by ';'.
+		/// </summary>
+		FileInfoData GetReferenceFile(string fileName);
+
+		void SaveReferenceFile(string fileName, string[] references);
+
+		/// <summary>
+		/// Compiles a C# or VB source into an executable with its references; the errors are in
+		/// CompilerErrors.
+		/// </summary>
+		FileInfoData Compile(string fileName, string outputFile);
 	}
 
 	/// <summary>
@@ -53,6 +87,87 @@ namespace AlneNo.SmartBatch.CommonFacade
 		{
 			FileInfoData info = Info(fileName);
 			info.ContentsBinary = File.ReadAllBytes(fileName);
+			info.Contents = File.ReadAllText(fileName);
+			return info;
+		}
+
+		public void SaveFile(string fileName, string contents)
+		{
+			File.WriteAllText(fileName, contents);
+		}
+
+		static FileReference[] References(string[] paths, string fileType)
+		{
+			FileReference[] references = new FileReference[paths.Length];
+			for (int i = 0; i < paths.Length; i++)
+			{
+				references[i] = new FileReference(paths[i], fileType);
+			}
+			return references;
+		}
+
+		public FileReference[] GetDrives()
+		{
+			return References(Directory.GetLogicalDrives(), "drive");
+		}
+
+		public FileReference[] GetDirectories(string path)
+		{
+			return References(Directory.GetDirectories(path), "dir");
+		}
+
+		public FileReference[] GetFiles(string path)
+		{
+			return References(Directory.GetFiles(path), "file");
+		}
+
+		public FileReference[] GetMatchingFiles(string location, string match)
+		{
+			System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(match, System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+			return References(Array.FindAll(Directory.GetFiles(location, "*", SearchOption.AllDirectories), f => regex.IsMatch(f)), "file");
+		}
+
+		static string ReferenceFile(string fileName)
+		{
+			return fileName + ".refs";
+		}
+
+		public FileInfoData GetReferenceFile(string fileName)
+		{
+			FileInfoData info = new FileInfoData();
+			info.FullName = ReferenceFile(fileName);
+			if (File.Exists(info.FullName))
+			{
+				info.Contents = File.ReadAllText(info.FullName);
+			}
+			return info;
+		}
+
+		public void SaveReferenceFile(string fileName, string[] references)
+		{
+			File.WriteAllText(ReferenceFile(fileName), string.Join(";", references));
+		}
+
+		public FileInfoData Compile(string fileName, string outputFile)
+		{
+			System.CodeDom.Compiler.CodeDomProvider provider = System.CodeDom.Compiler.CodeDomProvider.CreateProvider(
+				Path.GetExtension(fileName).ToLower() == ".vb" ? "VisualBasic" : "CSharp");
+			System.CodeDom.Compiler.CompilerParameters parameters = new System.CodeDom.Compiler.CompilerParameters();
+			parameters.GenerateExecutable = true;
+			parameters.OutputAssembly = outputFile;
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(outputFile)));
+			foreach (string reference in GetReferenceFile(fileName).Contents.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				parameters.ReferencedAssemblies.Add(reference.EndsWith(".dll") ? reference : reference + ".dll");
+			}
+			System.CodeDom.Compiler.CompilerResults results = provider.CompileAssemblyFromFile(parameters, fileName);
+			FileInfoData info = new FileInfoData();
+			info.FullName = outputFile;
+			info.CompilerErrors = new System.Collections.ArrayList();
+			foreach (System.CodeDom.Compiler.CompilerError error in results.Errors)
+			{
+				info.CompilerErrors.Add(new CompileError(error.Line, error.Column, error.ErrorText, error.IsWarning));
+			}
 			return info;
 		}
 	}

@@ -131,5 +131,42 @@ namespace AlneNo.SmartBatch.Data
 		public DateTime CreationTime { get; set; }
 		public DateTime LastWriteTime { get; set; }
 		public long Size { get; set; }
+		public System.Collections.ArrayList CompilerErrors { get; set; }
+	}
+
+	/// <summary>
+	/// A drive, folder or file of a computer: its path and its type ("drive", "dir", "file").
+	/// </summary>
+	[Serializable]
+	public class FileReference
+	{
+		public FileReference(string path, string fileType)
+		{
+			Path = path;
+			FileType = fileType;
+		}
+
+		public string Path { get; set; }
+		public string FileType { get; set; }
+	}
+
+	/// <summary>
+	/// An error or warning of a compile.
+	/// </summary>
+	[Serializable]
+	public class CompileError
+	{
+		public CompileError(int line, int column, string errorText, bool isWarning)
+		{
+			Line = line;
+			Column = column;
+			ErrorText = errorText;
+			IsWarning = isWarning;
+		}
+
+		public int Line { get; set; }
+		public int Column { get; set; }
+		public string ErrorText { get; set; }
+		public bool IsWarning { get; set; }
 	}
 }
