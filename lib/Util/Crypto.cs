@@ -63,5 +63,54 @@ namespace AlneNo.SmartBatch.Util
 			XmlNode node = doc.GetElementsByTagName(name).Item(0);
 			return node == null ? null : node.InnerText;
 		}
+
+		/// <summary>
+		/// The product's public key (RSA key XML) that licence files are signed with. It is not
+		/// part of this source, so no signature verifies.
+		/// </summary>
+		static readonly string ProductPublicKey = null;
+
+		/// <summary>
+		/// True when the XML file carries a signature that the product's public key verifies.
+		/// </summary>
+		public static bool XmlSignatureVerify(string fileName)
+		{
+			if (ProductPublicKey == null || !File.Exists(fileName))
+			{
+				return false;
+			}
+			XmlDocument doc = new XmlDocument();
+			doc.PreserveWhitespace = true;
+			doc.Load(fileName);
+			XmlNodeList signatures = doc.GetElementsByTagName("Signature", System.Security.Cryptography.Xml.SignedXml.XmlDsigNamespaceUrl);
+			if (signatures.Count != 1)
+			{
+				return false;
+			}
+			System.Security.Cryptography.Xml.SignedXml signed = new System.Security.Cryptography.Xml.SignedXml(doc);
+			signed.LoadXml((XmlElement)signatures[0]);
+			using (System.Security.Cryptography.RSACryptoServiceProvider rsa = new System.Security.Cryptography.RSACryptoServiceProvider())
+			{
+				rsa.FromXmlString(ProductPublicKey);
+				return signed.CheckSignature(rsa);
+			}
+		}
+
+		/// <summary>
+		/// The licence file's expiration date.
+		/// </summary>
+		public static DateTime GetExpireDate(string fileName)
+		{
+			string date = GetAttribute(fileName, "ExpirationDate");
+			return date == null ? DateTime.MinValue : DateTime.Parse(date, System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// The computer the licence file is for ("*": any).
+		/// </summary>
+		public static string GetComputerName(string fileName)
+		{
+			return GetAttribute(fileName, "ComputerName") ?? string.Empty;
+		}
 	}
 }

@@ -10,6 +10,13 @@ namespace AlneNo.SmartBatch.Util
 	{
 		static readonly Hashtable texts = new Hashtable
 		{
+			{ 11, "Are you sure you want to delete the {0} ({1})?" },
+			{ 71, "Are you sure you want to remove the {0} ({1}) from the step?" },
+			{ 101, "The license expired on {0}.  Please register the product again." },
+			{ 102, "The number of login attempts was exceeded." },
+			{ 103, "The Executive Server is not started on {0}.  Do you want to start it?" },
+			{ 104, "A valid computer name is required ({0})." },
+			{ 105, "Do you want to exit?" },
 			{ 134, "Do you want to stop the Notification Server?  Notifications are not sent while it is stopped." },
 			{ 140, "The e-mail was sent to ({0})." },
 			{ 141, "The e-mail to ({0}) could not be sent. {1}" },
@@ -18,10 +25,44 @@ namespace AlneNo.SmartBatch.Util
 		/// <summary>
 		/// The text of message id with args put in its place holders.
 		/// </summary>
+		/// <summary>
+		/// The messages of the programs' start.
+		/// </summary>
+		public enum MsgNum
+		{
+			APP_INFO_EXPIRED = 101,
+			APP_INFO_LOGIN_TRIES_EXCEEDED = 102,
+			APP_INFO_ES_IS_NOT_STARTED_ON = 103,
+			APP_INFO_VALID_COMPUTER_REQUIRED = 104,
+			APP_INFO_SMARTBATCH_EXIT = 105
+		}
+
+		public static string GetMsg(MsgNum id, params object[] args)
+		{
+			return GetMsg((int)id, args);
+		}
+
 		public static string GetMsg(int id, params object[] args)
 		{
 			string text = (string)texts[id];
 			return text == null ? "Message " + id + "." : String.Format(text, args);
 		}
+	}
+
+	/// <summary>
+	/// Message ids by number.
+	/// </summary>
+	public enum MsgIndex
+	{
+		MSG11 = 11,
+		MSG71 = 71
+	}
+
+	/// <summary>
+	/// Message ids of the admin forms: a delete is confirmed with message 11.
+	/// </summary>
+	public enum UserMsg
+	{
+		frmDeleteMe = MsgIndex.MSG11
 	}
 }
