@@ -37,6 +37,14 @@ namespace AlneNo.SmartBatch.Util
 			APP_INFO_SMARTBATCH_EXIT = 105
 		}
 
+		/// <summary>
+		/// The message named by a MsgNum member's name.
+		/// </summary>
+		public static string GetMsg(string name, params object[] args)
+		{
+			return GetMsg((MsgNum)Enum.Parse(typeof(MsgNum), name), args);
+		}
+
 		public static string GetMsg(MsgNum id, params object[] args)
 		{
 			return GetMsg((int)id, args);
