@@ -84,7 +84,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 		void GetStepLb()
 		{
 			lbSteps.Items.Clear();
-			StepFacade stepObject = GetStepObject();
+			Facade.IFacade stepObject = RemoteRequest.Instance().GetFacadeObject(Facade.FacadeUrl.Step.ToString());
 			SortedList sl = stepObject.Items(appName);
 			StepData sd;
 			foreach (DictionaryEntry de in sl)

@@ -309,7 +309,7 @@ namespace AlneNo.SmartBatch.SbAdmin
                         // "Payroll" and step "Load" give the key "PayrollLoad".
                         StepData jd = (StepData)((IFacade)jf).Items(appName)[appName + lv.SelectedItems[i].Text]; ;
                         jd.ModUser = Thread.CurrentPrincipal.Identity.Name;
-                        FrmSelectObjectExecute f = new FrmSelectObjectExecute(appName, jd, Facade.ObjectAction.ExecuteNow);
+                        FrmSelectObjectExecute f = new FrmSelectObjectExecute(appName, jd, ObjectAction.ExecuteNow);
                         // The step runs only if the user confirms the execute dialog; Cancel there
                         // skips this step and the loop goes on.
                         if (f.ShowDialog() == DialogResult.OK)

@@ -299,7 +299,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             {
                 if (this.ExecuteIt(tv.SelectedNode.Text))
                 {
-                    IOperations bc = (IOperations)AlneNo.SmartBatch.Facade.RemoteRequest.Instance().GetFacadeObject(FacadeUrl.OperationFacade.ToString());
+                    IOperations bc = (IOperations)RemoteRequest.Instance().GetFacadeObject(FacadeUrl.OperationFacade.ToString());
                     // The tree-view run records the current thread principal as ModUser; the
                     // list-view run below sends the operation without setting it.
                     od.ModUser = System.Threading.Thread.CurrentPrincipal.Identity.Name; 
@@ -323,7 +323,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             {
                 if (this.ExecuteIt(lv.SelectedItems[0].Text))
                 {
-                    IOperations bc = (IOperations)AlneNo.SmartBatch.Facade.RemoteRequest.Instance().GetFacadeObject(FacadeUrl.OperationFacade.ToString());
+                    IOperations bc = (IOperations)RemoteRequest.Instance().GetFacadeObject(FacadeUrl.OperationFacade.ToString());
                     // A fresh copy is fetched by name so the run uses what the server has now, not
                     // the cached od.
                     OperationData od = (OperationData)Operation.Item(appName, lv.SelectedItems[0].Text); 
