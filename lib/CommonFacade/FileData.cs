@@ -87,7 +87,10 @@ namespace AlneNo.SmartBatch.CommonFacade
 		{
 			FileInfoData info = Info(fileName);
 			info.ContentsBinary = File.ReadAllBytes(fileName);
-			info.Contents = File.ReadAllText(fileName);
+			using (StreamReader reader = new StreamReader(new MemoryStream(info.ContentsBinary)))
+			{
+				info.Contents = reader.ReadToEnd();
+			}
 			return info;
 		}
 

@@ -79,7 +79,7 @@ namespace AlneNo.SmartBatch.Data
 	/// A command that the server runs as a process: the smallest object that runs.
 	/// </summary>
 	[Serializable]
-	public class OperationData : IData
+	public class OperationData : ScheduledObjectData, IData
 	{
 		public string AppName { get; set; } = "";
 		public string Name { get; set; } = "";
@@ -160,18 +160,6 @@ namespace AlneNo.SmartBatch.Data
 		public ProcessPriorityClass Priority { get; set; } = ProcessPriorityClass.Normal;
 		public DateTime NextRunDate { get; set; } = ScheduleData.LowDate;
 		public DateTime CompletedDateTime { get; set; } = ScheduleData.LowDate;
-		/// <summary>
-		/// The recurrence, start time and state of the object's schedule, and the start of its
-		/// last run: filled by the server as the object is read, not stored.
-		/// </summary>
-		public ScheduleRecurringOptions RunBetween { get { return runBetween; } }
-		public DateTime ScheduleStartTime { get { return scheduleStartTime; } }
-		public bool ScheduleEnabled { get { return scheduleEnabled; } }
-		public DateTime DateTime { get { return dateTime; } }
-		internal ScheduleRecurringOptions runBetween;
-		internal DateTime scheduleStartTime = ScheduleData.LowDate;
-		internal bool scheduleEnabled;
-		internal DateTime dateTime = ScheduleData.LowDate;
 
 		public string ModUser { get; set; } = "";
 		public DateTime ModDate { get; set; } = DateTime.Now;

@@ -239,4 +239,21 @@ namespace AlneNo.SmartBatch.Data
 		public string ModUser { get; set; } = "";
 		public DateTime ModDate { get; set; } = DateTime.Now;
 	}
+
+	/// <summary>
+	/// An operation, step or job with the recurrence, start time and state of its schedule, and
+	/// the start of its last run: filled by the server as the object is read, not stored.
+	/// </summary>
+	[Serializable]
+	public abstract class ScheduledObjectData
+	{
+		public ScheduleRecurringOptions RunBetween { get { return runBetween; } }
+		public DateTime ScheduleStartTime { get { return scheduleStartTime; } }
+		public bool ScheduleEnabled { get { return scheduleEnabled; } }
+		public DateTime DateTime { get { return dateTime; } }
+		internal ScheduleRecurringOptions runBetween;
+		internal DateTime scheduleStartTime = ScheduleData.LowDate;
+		internal bool scheduleEnabled;
+		internal DateTime dateTime = ScheduleData.LowDate;
+	}
 }

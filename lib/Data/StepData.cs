@@ -8,7 +8,7 @@ namespace AlneNo.SmartBatch.Data
 	/// AppName + StepName + SeqNbr (nine digits).
 	/// </summary>
 	[Serializable]
-	public class StepData : IData
+	public class StepData : ScheduledObjectData, IData
 	{
 		public string AppName { get; set; } = "";
 		public string Name { get; set; } = "";
@@ -23,18 +23,6 @@ namespace AlneNo.SmartBatch.Data
 		public string ParamList { get; set; } = "";
 		public DateTime NextRunDate { get; set; } = ScheduleData.LowDate;
 		public DateTime CompletedDateTime { get; set; } = ScheduleData.LowDate;
-		/// <summary>
-		/// The recurrence, start time and state of the object's schedule, and the start of its
-		/// last run: filled by the server as the object is read, not stored.
-		/// </summary>
-		public ScheduleRecurringOptions RunBetween { get { return runBetween; } }
-		public DateTime ScheduleStartTime { get { return scheduleStartTime; } }
-		public bool ScheduleEnabled { get { return scheduleEnabled; } }
-		public DateTime DateTime { get { return dateTime; } }
-		internal ScheduleRecurringOptions runBetween;
-		internal DateTime scheduleStartTime = ScheduleData.LowDate;
-		internal bool scheduleEnabled;
-		internal DateTime dateTime = ScheduleData.LowDate;
 
 		public string ModUser { get; set; } = "";
 		public DateTime ModDate { get; set; } = DateTime.Now;
@@ -65,7 +53,7 @@ namespace AlneNo.SmartBatch.Data
 	/// AppName + JobName + SeqNbr (nine digits).
 	/// </summary>
 	[Serializable]
-	public class JobData : IData
+	public class JobData : ScheduledObjectData, IData
 	{
 		public string AppName { get; set; } = "";
 		public string Name { get; set; } = "";
@@ -77,18 +65,6 @@ namespace AlneNo.SmartBatch.Data
 		public string ComputerGroup { get; set; } = "";
 		public DateTime NextRunDate { get; set; } = ScheduleData.LowDate;
 		public DateTime CompletedDateTime { get; set; } = ScheduleData.LowDate;
-		/// <summary>
-		/// The recurrence, start time and state of the object's schedule, and the start of its
-		/// last run: filled by the server as the object is read, not stored.
-		/// </summary>
-		public ScheduleRecurringOptions RunBetween { get { return runBetween; } }
-		public DateTime ScheduleStartTime { get { return scheduleStartTime; } }
-		public bool ScheduleEnabled { get { return scheduleEnabled; } }
-		public DateTime DateTime { get { return dateTime; } }
-		internal ScheduleRecurringOptions runBetween;
-		internal DateTime scheduleStartTime = ScheduleData.LowDate;
-		internal bool scheduleEnabled;
-		internal DateTime dateTime = ScheduleData.LowDate;
 
 		public string ModUser { get; set; } = "";
 		public DateTime ModDate { get; set; } = DateTime.Now;

@@ -47,7 +47,7 @@ namespace AlneNo.SmartBatch.Facade
 		protected override void Load(JobData job)
 		{
 			job.JobSteps = Steps(job.AppName, job.Name);
-			ScheduleInfo(job.AppName, job.SchedName, ObjectTypes.Job.ToString(), job.Name, LogEventCodes.JobStarted, out job.runBetween, out job.scheduleStartTime, out job.scheduleEnabled, out job.dateTime);
+			ScheduleInfo(job, job.AppName, job.SchedName, ObjectTypes.Job, job.Name, LogEventCodes.JobStarted);
 		}
 
 		protected override void Save(JobData job, bool keep)

@@ -35,7 +35,7 @@ namespace AlneNo.SmartBatch.Facade
 
 		protected override void Load(OperationData operation)
 		{
-			ScheduleInfo(operation.AppName, operation.SchedName, ObjectTypes.Operation.ToString(), operation.Name, LogEventCodes.OpStarted, out operation.runBetween, out operation.scheduleStartTime, out operation.scheduleEnabled, out operation.dateTime);
+			ScheduleInfo(operation, operation.AppName, operation.SchedName, ObjectTypes.Operation, operation.Name, LogEventCodes.OpStarted);
 		}
 
 		public void Execute(OperationData data)

@@ -47,7 +47,7 @@ namespace AlneNo.SmartBatch.Facade
 		protected override void Load(StepData step)
 		{
 			step.StepOperations = Operations(step.AppName, step.Name);
-			ScheduleInfo(step.AppName, step.SchedName, ObjectTypes.Step.ToString(), step.Name, LogEventCodes.StepStarted, out step.runBetween, out step.scheduleStartTime, out step.scheduleEnabled, out step.dateTime);
+			ScheduleInfo(step, step.AppName, step.SchedName, ObjectTypes.Step, step.Name, LogEventCodes.StepStarted);
 		}
 
 		protected override void Save(StepData step, bool keep)

@@ -102,28 +102,26 @@ namespace AlneNo.SmartBatch.Facade
 		}
 
 		/// <summary>
-		/// The recurrence, start time and state of the schedule schedName, and the start of the
-		/// object's last run (its latest history entry with the started code).
+		/// Fills the recurrence, start time and state of the object's schedule schedName, and the
+		/// start of its last run (its latest history entry with the started code).
 		/// </summary>
-		protected static void ScheduleInfo(string appName, string schedName, string objectType, string name, AlneNo.SmartBatch.Data.LogEventCodes started,
-			out AlneNo.SmartBatch.Data.ScheduleRecurringOptions runBetween, out DateTime startTime, out bool enabled, out DateTime lastStart)
+		protected static void ScheduleInfo(AlneNo.SmartBatch.Data.ScheduledObjectData data, string appName, string schedName, AlneNo.SmartBatch.Data.ObjectTypes objectType, string name, AlneNo.SmartBatch.Data.LogEventCodes started)
 		{
-			runBetween = AlneNo.SmartBatch.Data.ScheduleRecurringOptions.Once;
-			startTime = AlneNo.SmartBatch.Data.ScheduleData.LowDate;
-			enabled = false;
-			lastStart = AlneNo.SmartBatch.Data.ScheduleData.LowDate;
 			DataTable schedule = Db.GetDataSet("SELECT RunBetween, StartTime, Enabled FROM Schedule WHERE AppName = @p0 AND SchedName = @p1", appName, schedName).Tables[0];
 			if (schedule.Rows.Count > 0)
 			{
 				DataRow row = schedule.Rows[0];
-				runBetween = (AlneNo.SmartBatch.Data.ScheduleRecurringOptions)Convert.ToInt32(row[0]);
-				startTime = row[1] == DBNull.Value ? startTime : Convert.ToDateTime(row[1]);
-				enabled = Convert.ToBoolean(row[2]);
+				data.runBetween = (AlneNo.SmartBatch.Data.ScheduleRecurringOptions)Convert.ToInt32(row[0]);
+				if (row[1] != DBNull.Value)
+				{
+					data.scheduleStartTime = Convert.ToDateTime(row[1]);
+				}
+				data.scheduleEnabled = Convert.ToBoolean(row[2]);
 			}
-			object last = Db.GetDataSet("SELECT MAX(EntryDate) FROM History WHERE AppName = @p0 AND ObjectType = @p1 AND ObjectName = @p2 AND LogEventCd = @p3", appName, objectType, name, (int)started).Tables[0].Rows[0][0];
+			object last = Db.GetDataSet("SELECT MAX(EntryDate) FROM History WHERE AppName = @p0 AND ObjectType = @p1 AND ObjectName = @p2 AND LogEventCd = @p3", appName, objectType.ToString(), name, (int)started).Tables[0].Rows[0][0];
 			if (last != DBNull.Value)
 			{
-				lastStart = Convert.ToDateTime(last);
+				data.dateTime = Convert.ToDateTime(last);
 			}
 		}
 
