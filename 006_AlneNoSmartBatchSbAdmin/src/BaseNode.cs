@@ -129,4 +129,43 @@ namespace AlneNo.SmartBatch.SbAdmin
 			SetViewerOptions(report);
 		}
 	}
+
+	/// <summary>
+	/// A node that only lists its objects: the node members it does not use do nothing, and
+	/// refreshing lists again.
+	/// </summary>
+	public abstract class ListNode : BaseNode, INode
+	{
+		protected ListNode(string displayName)
+		{
+			this.displayName = displayName;
+		}
+
+		public string DisplayName { get { return displayName; } }
+
+		public string AppName
+		{
+			get { return appName; }
+			set { appName = value; }
+		}
+
+		public abstract void FillList(string appName);
+
+		public virtual void RefreshTv() { }
+		public void RefreshList() { FillList(appName); }
+		public void InitialNode() { }
+		public void FillTv() { }
+		public void FillTvMenu() { }
+		public void FillLvMenu() { }
+		public void FillToolBar() { }
+		public void DeleteTvNode() { }
+		public void DeleteListNode() { }
+		public void AddTvNode() { }
+		public void AddListNode() { }
+		public int GetHelpContextId() { return 0; }
+		public void CreateReport() { }
+		public void UpdateToolBar(ToolStrip tb) { }
+		public void UpdateToolBarLv(ToolStrip tb) { }
+		public void ShowForm(bool addNew) { }
+	}
 }

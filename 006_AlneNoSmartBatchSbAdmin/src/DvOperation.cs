@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Northwoods.Go;
@@ -86,9 +87,36 @@ namespace AlneNo.SmartBatch.SbAdmin
 	}
 
 	/// <summary>
+	/// A diagram node whose expansion adds its members beside it, each linked to it.
+	/// </summary>
+	public abstract class DvGroupNode : SbIconicNode
+	{
+		/// <summary>
+		/// Adds a node per member (name and object) one row apart, and returns the last one's
+		/// position (the node's own when it has none).
+		/// </summary>
+		protected PointF ExpandMembers(object groupObject, string groupType, string groupName, string memberType, int imageIndex, IEnumerable<KeyValuePair<string, object>> members)
+		{
+			PointF last = Position;
+			float y = Position.Y;
+			foreach (KeyValuePair<string, object> member in members)
+			{
+				GoIconicNode node = DiagramViewControl.MakeIconicNode(new SbIconicNode(), imageIndex, memberType, member.Key, member.Value, Position.X + DiagramViewControl.xIncrement, y);
+				LinkObjects link = new LinkObjects(groupObject, member.Value);
+				link.LinkToText = string.Format(DiagramViewControl.ObjectInObjectLinkMsg, groupType, groupName, memberType, member.Key);
+				DiagramViewControl.AddLink(Port, node.Port, link, Arrows.None);
+				last = node.Position;
+				y += 60f;
+			}
+			expandable = false;
+			return last;
+		}
+	}
+
+	/// <summary>
 	/// An operation's alert list in a diagram; expanding it adds its operators.
 	/// </summary>
-	public class DvAlert : SbIconicNode
+	public class DvAlert : DvGroupNode
 	{
 		private AlertData ad;
 		private OperationData od;
@@ -102,27 +130,17 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 		internal PointF ExpandNode()
 		{
-			PointF last = Position;
-			float y = Position.Y;
-			foreach (DictionaryEntry de in ad.AlertOperators)
-			{
-				AlertOperatorData aod = (AlertOperatorData)de.Value;
-				GoIconicNode node = DiagramViewControl.MakeIconicNode(new SbIconicNode(), 3, "Operator", aod.OperatorName, aod, Position.X + DiagramViewControl.xIncrement, y);
-				LinkObjects link = new LinkObjects(ad, aod);
-				link.LinkToText = string.Format(DiagramViewControl.ObjectInObjectLinkMsg, "Alert List", ad.Name, "Operator", aod.OperatorName);
-				DiagramViewControl.AddLink(Port, node.Port, link, Arrows.None);
-				last = node.Position;
-				y += 60f;
-			}
-			expandable = false;
-			return last;
+			List<KeyValuePair<string, object>> operators = new List<KeyValuePair<string, object>>();
+			foreach (AlertOperatorData aod in ad.AlertOperators.Values)
+				operators.Add(new KeyValuePair<string, object>(aod.OperatorName, aod));
+			return ExpandMembers(ad, "Alert List", ad.Name, "Operator", 3, operators);
 		}
 	}
 
 	/// <summary>
 	/// An operation's computer group in a diagram; expanding it adds its computers.
 	/// </summary>
-	public class DvComputerGroup : SbIconicNode
+	public class DvComputerGroup : DvGroupNode
 	{
 		private ComputerGroupData cg;
 		private OperationData od;
@@ -136,19 +154,10 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 		internal PointF ExpandNode()
 		{
-			PointF last = Position;
-			float y = Position.Y;
+			List<KeyValuePair<string, object>> computers = new List<KeyValuePair<string, object>>();
 			foreach (ComputerGroupComputerData cgcd in cg.Computers)
-			{
-				GoIconicNode node = DiagramViewControl.MakeIconicNode(new SbIconicNode(), 11, "Computer", cgcd.ComputerName, cgcd, Position.X + DiagramViewControl.xIncrement, y);
-				LinkObjects link = new LinkObjects(cg, cgcd);
-				link.LinkToText = string.Format(DiagramViewControl.ObjectInObjectLinkMsg, "Computer Group", cg.Name, "Computer", cgcd.ComputerName);
-				DiagramViewControl.AddLink(Port, node.Port, link, Arrows.None);
-				last = node.Position;
-				y += 60f;
-			}
-			expandable = false;
-			return last;
+				computers.Add(new KeyValuePair<string, object>(cgcd.ComputerName, cgcd));
+			return ExpandMembers(cg, "Computer Group", cg.Name, "Computer", 11, computers);
 		}
 	}
 

@@ -11,15 +11,14 @@ namespace AlneNo.SmartBatch.SbAdmin
 	/// The status list of an application group: each object's latest history event of the day,
 	/// refreshed by a timer while the status pane shows it.
 	/// </summary>
-	public class StatusNode : BaseNode, INode
+	public class StatusNode : ListNode
 	{
-		private static string displayName = "Status";
 		internal static IHistory status = null;
 		internal Timer statusTimer = new Timer();
 		private StatusControl statusControl;
 		private TreeNode node;
 
-		public StatusNode(string appName, StatusControl statusControl)
+		public StatusNode(string appName, StatusControl statusControl) : base("Status")
 		{
 			this.appName = appName;
 			this.statusControl = statusControl;
@@ -37,27 +36,15 @@ namespace AlneNo.SmartBatch.SbAdmin
 			}
 		}
 
-		public string DisplayName { get { return displayName; } }
-
-		public string AppName
-		{
-			get { return appName; }
-			set { appName = value; }
-		}
-
 		private void StatusTimer_Tick(object sender, EventArgs e)
 		{
 			RefreshList();
 		}
 
-		public void InitialNode()
-		{
-		}
-
 		/// <summary>
 		/// Lists the latest event of each object run today.
 		/// </summary>
-		public void FillList(string appName)
+		public override void FillList(string appName)
 		{
 			this.appName = appName;
 			if (lvStatus == null)
@@ -99,22 +86,6 @@ namespace AlneNo.SmartBatch.SbAdmin
 				lvStatus.EndUpdate();
 			}
 		}
-
-		public void FillTv() { }
-		public void FillTvMenu() { }
-		public void FillLvMenu() { }
-		public void FillToolBar() { }
-		public void RefreshTv() { }
-		public void RefreshList() { FillList(appName); }
-		public void DeleteTvNode() { }
-		public void DeleteListNode() { }
-		public void AddTvNode() { }
-		public void AddListNode() { }
-		public int GetHelpContextId() { return 0; }
-		public void CreateReport() { }
-		public void UpdateToolBar(ToolStrip tb) { }
-		public void UpdateToolBarLv(ToolStrip tb) { }
-		public void ShowForm(bool addNew) { }
 	}
 
 	/// <summary>

@@ -12,12 +12,11 @@ namespace AlneNo.SmartBatch.SbAdmin
 	/// The server status list: the executive server's computer and the computers of the
 	/// application group's computer groups, each pinged and asked whether its server answers.
 	/// </summary>
-	public class StatusServerNode : BaseNode, INode
+	public class StatusServerNode : ListNode
 	{
-		private static string displayName = "Server Status";
 		private ListView lvServer;
 
-		public StatusServerNode(string appName, ListView lvServer)
+		public StatusServerNode(string appName, ListView lvServer) : base("Server Status")
 		{
 			this.appName = appName;
 			this.lvServer = lvServer;
@@ -26,18 +25,6 @@ namespace AlneNo.SmartBatch.SbAdmin
 		internal int GetHdrComputerNameSize { get; set; } = 150;
 		internal int GetHdrPingSize { get; set; } = 100;
 		internal int GetHdrStatusPingSize { get; set; } = 150;
-
-		public string DisplayName { get { return displayName; } }
-
-		public string AppName
-		{
-			get { return appName; }
-			set { appName = value; }
-		}
-
-		public void InitialNode()
-		{
-		}
 
 		/// <summary>
 		/// The computers to check: the server's first, then each computer group's.
@@ -64,7 +51,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			return computers;
 		}
 
-		public void FillList(string appName)
+		public override void FillList(string appName)
 		{
 			this.appName = appName;
 			StatusServer statusServer = FrmMain.MyFrmMain.statusServer;
@@ -100,7 +87,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 		{
 			try
 			{
-				((IFacade)Activator.GetObject(typeof(IFacade), Remote.Url(FacadeUrl.Application.ToString(), computer, Remote.EsPort))).Items(appName);
+				RemoteRequest.Instance().GetFacadeObject(FacadeUrl.Application.ToString(), computer, Remote.EsPort).Items(appName);
 				return "Running";
 			}
 			catch (Exception ex)
@@ -121,21 +108,5 @@ namespace AlneNo.SmartBatch.SbAdmin
 				return ex.GetBaseException().Message;
 			}
 		}
-
-		public void FillTv() { }
-		public void FillTvMenu() { }
-		public void FillLvMenu() { }
-		public void FillToolBar() { }
-		public void RefreshTv() { }
-		public void RefreshList() { FillList(appName); }
-		public void DeleteTvNode() { }
-		public void DeleteListNode() { }
-		public void AddTvNode() { }
-		public void AddListNode() { }
-		public int GetHelpContextId() { return 0; }
-		public void CreateReport() { }
-		public void UpdateToolBar(ToolStrip tb) { }
-		public void UpdateToolBarLv(ToolStrip tb) { }
-		public void ShowForm(bool addNew) { }
 	}
 }

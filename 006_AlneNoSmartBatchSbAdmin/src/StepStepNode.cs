@@ -10,14 +10,13 @@ namespace AlneNo.SmartBatch.SbAdmin
 	/// <summary>
 	/// A step under the Steps node: lists the step and expands to its operations.
 	/// </summary>
-	public class StepStepNode : BaseNode, INode
+	public class StepStepNode : ListNode
 	{
-		private static string displayName = "Steps";
 		internal static IFacade stepFacade = null;
 		private TreeNode node;
 		private StepData sd;
 
-		public StepStepNode(string appName, StepData sd, ImageList il, TreeNode node)
+		public StepStepNode(string appName, StepData sd, ImageList il, TreeNode node) : base("Steps")
 		{
 			this.appName = appName;
 			this.sd = sd;
@@ -39,14 +38,6 @@ namespace AlneNo.SmartBatch.SbAdmin
 		internal StepData StepData
 		{
 			get { return sd; }
-		}
-
-		public string DisplayName { get { return displayName; } }
-
-		public string AppName
-		{
-			get { return appName; }
-			set { appName = value; }
 		}
 
 		private void Edit_Click(object sender, EventArgs e)
@@ -75,11 +66,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			cm.Items.Add("Refresh", FrmMain.MyFrmMain.ilToolBar.Images["Refresh"], new EventHandler(Refresh_Click));
 		}
 
-		public void InitialNode()
-		{
-		}
-
-		public void FillList(string appName)
+		public override void FillList(string appName)
 		{
 			this.appName = appName;
 			lv.Clear();
@@ -133,33 +120,21 @@ namespace AlneNo.SmartBatch.SbAdmin
 			node.Expand();
 		}
 
-		public void FillTv() { }
-		public void FillTvMenu() { }
-		public void FillLvMenu() { }
-		public void FillToolBar() { }
-		public void RefreshTv() { FrmMain.MyFrmMain.StepNodeValue.RefreshTv(); }
-		public void RefreshList() { FillList(appName); }
-		public void DeleteTvNode() { }
-		public void DeleteListNode() { }
-		public void AddTvNode() { }
-		public void AddListNode() { }
-		public int GetHelpContextId() { return 0; }
-		public void CreateReport() { }
-		public void UpdateToolBar(ToolStrip tb) { }
-		public void UpdateToolBarLv(ToolStrip tb) { }
-		public void ShowForm(bool addNew) { }
+		public override void RefreshTv()
+		{
+			FrmMain.MyFrmMain.StepNodeValue.RefreshTv();
+		}
 	}
 
 	/// <summary>
 	/// A computer of a computer group.
 	/// </summary>
-	public class ComputerGroupComputerNode : BaseNode, INode
+	public class ComputerGroupComputerNode : ListNode
 	{
-		private static string displayName = "Computers";
 		internal static IFacade computerGroupFacade = null;
 		private ComputerGroupComputerData cgcd;
 
-		public ComputerGroupComputerNode(string appName, ComputerGroupComputerData cgcd)
+		public ComputerGroupComputerNode(string appName, ComputerGroupComputerData cgcd) : base("Computers")
 		{
 			this.appName = appName;
 			this.cgcd = cgcd;
@@ -176,19 +151,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			set { computerGroupFacade = null; }
 		}
 
-		public string DisplayName { get { return displayName; } }
-
-		public string AppName
-		{
-			get { return appName; }
-			set { appName = value; }
-		}
-
-		public void InitialNode()
-		{
-		}
-
-		public void FillList(string appName)
+		public override void FillList(string appName)
 		{
 			this.appName = appName;
 			lv.Clear();
@@ -208,22 +171,6 @@ namespace AlneNo.SmartBatch.SbAdmin
 			cmTv.Items.Clear();
 			cmLv.Items.Clear();
 		}
-
-		public void FillTv() { }
-		public void FillTvMenu() { }
-		public void FillLvMenu() { }
-		public void FillToolBar() { }
-		public void RefreshTv() { }
-		public void RefreshList() { FillList(appName); }
-		public void DeleteTvNode() { }
-		public void DeleteListNode() { }
-		public void AddTvNode() { }
-		public void AddListNode() { }
-		public int GetHelpContextId() { return 0; }
-		public void CreateReport() { }
-		public void UpdateToolBar(ToolStrip tb) { }
-		public void UpdateToolBarLv(ToolStrip tb) { }
-		public void ShowForm(bool addNew) { }
 	}
 
 	/// <summary>
