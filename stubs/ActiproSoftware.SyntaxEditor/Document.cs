@@ -55,13 +55,20 @@ namespace ActiproSoftware.SyntaxEditor
 	{
 		private readonly Document document;
 		public DocumentLineCollection(Document document) { this.document = document; }
+		private string startsText;
+		private List<int> starts;
+
+		/// <summary>The offsets the lines start at, worked out again only when the text changed.</summary>
 		private List<int> Starts()
 		{
-			List<int> starts = new List<int> { 0 };
 			string text = document.Text;
+			if ((object)text == startsText)
+				return starts;
+			starts = new List<int> { 0 };
 			for (int i = 0; i < text.Length; i++)
 				if (text[i] == '\n')
 					starts.Add(i + 1);
+			startsText = text;
 			return starts;
 		}
 		public int Count { get { return Starts().Count; } }

@@ -128,10 +128,17 @@ namespace ActiproSoftware.SyntaxEditor
 		private readonly Document document;
 		public TokenCollection(Document document) { this.document = document; }
 
+		private string scannedText;
+		private SyntaxLanguage scannedLanguage;
+		private List<IToken> scanned;
+
+		/// <summary>The tokens, scanned again only when the text or the language changed.</summary>
 		internal List<IToken> Scan()
 		{
-			List<IToken> tokens = new List<IToken>();
 			string text = document.Text;
+			if ((object)text == scannedText && document.Language == scannedLanguage)
+				return scanned;
+			List<IToken> tokens = new List<IToken>();
 			int depth = 0;
 			int i = 0;
 			while (i < text.Length)
@@ -155,6 +162,9 @@ namespace ActiproSoftware.SyntaxEditor
 				if (flags == LexicalParseFlags.StartsHierarchy) depth++;
 			}
 			tokens.Add(new Token(text.Length, 0, LexicalParseFlags.None, null, null) { Key = "DocumentEndToken", Language = document.Language, NestingDepth = depth });
+			scannedText = text;
+			scannedLanguage = document.Language;
+			scanned = tokens;
 			return tokens;
 		}
 
