@@ -2,7 +2,7 @@
 // load and the repository does not hold). Mono cannot serialize an ImageListStreamer, so image
 // lists are written as ImageList_Write data ("MSFt", run-length encoded) that Mono reads.
 // usage: mcs scripts/resgen.cs -r:System.Windows.Forms -r:System.Drawing -out:/tmp/resgen.exe
-//        mono /tmp/resgen.exe (from the repository root) path/Form.resx name:bitmap|icon|imagelist:WxH[:count] ...
+//        mono /tmp/resgen.exe (from the repository root) path/Form.resx name:bitmap|icon|imagelist:WxH[:count] ... name:string:text
 using System; using System.Drawing; using System.IO; using System.Resources; using System.Runtime.Serialization; using System.Windows.Forms;
 [Serializable] class Streamer : ISerializable {
   byte[] data; public Streamer(byte[] d) { data = d; }
@@ -31,7 +31,7 @@ class G {
   static void Main(string[] a) {
     using (var w = new ResXResourceWriter(a[0])) {
       for (int i = 1; i < a.Length; i++) {
-        var p = a[i].Split(':'); var s = p[2].Split('x'); int wd = int.Parse(s[0]), ht = int.Parse(s[1]);
+        var p = a[i].Split(':'); if (p[1] == "string") { w.AddResource(p[0], a[i].Substring(p[0].Length + 8)); continue; } var s = p[2].Split('x'); int wd = int.Parse(s[0]), ht = int.Parse(s[1]);
         if (p[1] == "bitmap") w.AddResource(p[0], new Bitmap(wd, ht));
         else if (p[1] == "icon") { using (var ms = new MemoryStream(File.ReadAllBytes("005_AlneNoSmartBatchNotify/Resources/NotificationServer.ico"))) w.AddResource(p[0], new Icon(ms)); }
         else w.AddResource(p[0], new Streamer(Streamed(wd, ht, p.Length > 3 ? int.Parse(p[3]) : 1)));

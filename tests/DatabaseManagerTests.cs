@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Reflection;
 using System.Windows.Forms;
 using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.DatabaseMigration;
@@ -8,6 +7,7 @@ using AlneNo.SmartBatch.Facade;
 using AlneNo.SmartBatch.Util;
 using Xunit;
 using static SmartBatch.Tests.ServerFixture;
+using static SmartBatch.Tests.Gui;
 
 namespace SmartBatch.Tests
 {
@@ -16,21 +16,6 @@ namespace SmartBatch.Tests
 	{
 		public DatabaseManagerTests(ServerFixture server)
 		{
-		}
-
-		const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-		/// <summary>
-		/// Clicks a form's button by its handler, as a user's click runs it.
-		/// </summary>
-		static void Click(object form, string handler)
-		{
-			form.GetType().GetMethod(handler, Members).Invoke(form, new object[] { null, EventArgs.Empty });
-		}
-
-		static T Field<T>(object form, string name)
-		{
-			return (T)form.GetType().GetField(name, Members).GetValue(form);
 		}
 
 		[Fact]
@@ -88,32 +73,6 @@ namespace SmartBatch.Tests
 			Assert.Equal(op, ((StepOperationData)copiedStep.StepOperations.GetByIndex(0)).OperationName);
 		}
 	
-		/// <summary>
-		/// Runs action while a user answers each message box it shows with Enter.
-		/// </summary>
-		static void AnsweringMessageBoxes(Action action)
-		{
-			bool done = false;
-			System.Threading.Thread user = new System.Threading.Thread(() =>
-			{
-				while (!done)
-				{
-					System.Threading.Thread.Sleep(700);
-					System.Diagnostics.Process.Start("xdotool", "key Return").WaitForExit();
-				}
-			});
-			user.Start();
-			try
-			{
-				action();
-			}
-			finally
-			{
-				done = true;
-				user.Join();
-			}
-		}
-
 		[Fact]
 		public void TheDatabaseConfigurationTestsAndSavesASqlServerConnection()
 		{

@@ -30,7 +30,7 @@ namespace AlneNo.SmartBatch.SbAdmin {
 			get {
 				// Keeps the trailing backslash, so "C:\Apps\Admin.exe" run by user "ops" gives
 				// "C:\Apps\ops.config".
-				return System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf("\\") + 1) +
+				return System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) +
 									System.Environment.UserName + ".config";
 			}
 		}

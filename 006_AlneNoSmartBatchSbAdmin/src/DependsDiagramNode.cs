@@ -137,8 +137,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 			string appPath = System.Windows.Forms.Application.ExecutablePath;
 			// Two cuts remove the executable file name and then its folder, so images are looked
 			// up under the folder above the one holding the executable.
-			appPath = appPath.Substring(0,appPath.LastIndexOf("\\"));
-			appPath = appPath.Substring(0,appPath.LastIndexOf("\\"));
+			appPath = appPath.Substring(0,appPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+			appPath = appPath.Substring(0,appPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 			// FileExists and FileWatch show their own icon only when the dependency needs the
 			// object to complete; otherwise, and for every other type, the icon follows the object
 			// type.

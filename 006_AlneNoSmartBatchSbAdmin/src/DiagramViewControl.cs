@@ -481,14 +481,14 @@ namespace AlneNo.SmartBatch.SbAdmin
             return (Schedules)schedules;
         }
 
-        internal static Dependency GetDependency()
+        internal static AlneNo.SmartBatch.Facade.Dependency GetDependency()
         {
             if (null == depends)
             {
                 depends = (IDependency)Activator.GetObject(typeof(IDependency), Remote.Url(FacadeUrl.Dependency.ToString()));
             }
 
-            return (Dependency)depends;
+            return (AlneNo.SmartBatch.Facade.Dependency)depends;
         }
 
         internal static IFacade GetAlerts()

@@ -41,24 +41,18 @@ namespace AlneNo.SmartBatch.SbAdmin
 	}
 
 	/// <summary>
-	/// An operation in a diagram: properties, runbook and its own diagram.
+	/// An object in a diagram whose menu opens its properties and runbook (and, where it has one,
+	/// its own diagram); a double click opens its properties.
 	/// </summary>
-	public class DvOperation : SbIconicNode
+	public abstract class DvObjectNode : SbIconicNode
 	{
-		private OperationData od;
-
-		public DvOperation(bool expandable, OperationData od)
-		{
-			this.expandable = expandable;
-			this.od = od;
-		}
-
 		public override bool OnContextClick(GoInputEventArgs evt, GoView view)
 		{
 			ContextMenuStrip menu = new ContextMenuStrip();
 			menu.Items.Add("Properties", FrmMain.MyFrmMain.ilToolBar.Images["Properties"], new EventHandler(Properties_Command));
 			menu.Items.Add("Runbook", FrmMain.MyFrmMain.ilToolBar.Images["Runbook"], new EventHandler(Runbook_Command));
-			menu.Items.Add("Diagram View", FrmMain.MyFrmMain.ilToolBar.Images["DiagramView"], new EventHandler(DiagramView_Command));
+			if (HasDiagram)
+				menu.Items.Add("Diagram View", FrmMain.MyFrmMain.ilToolBar.Images["DiagramView"], new EventHandler(DiagramView_Command));
 			menu.Show(view.PointToScreen(evt.ViewPoint));
 			return true;
 		}
@@ -69,20 +63,86 @@ namespace AlneNo.SmartBatch.SbAdmin
 			return base.OnDoubleClick(evt, view);
 		}
 
-		public void Properties_Command(object sender, EventArgs e)
+		protected virtual bool HasDiagram
+		{
+			get { return false; }
+		}
+
+		public abstract void Properties_Command(object sender, EventArgs e);
+
+		public abstract void Runbook_Command(object sender, EventArgs e);
+
+		public virtual void DiagramView_Command(object sender, EventArgs e)
+		{
+		}
+	}
+
+	/// <summary>
+	/// An operation in a diagram: properties, runbook and its own diagram.
+	/// </summary>
+	public class DvOperation : DvObjectNode
+	{
+		private OperationData od;
+
+		public DvOperation(bool expandable, OperationData od)
+		{
+			this.expandable = expandable;
+			this.od = od;
+		}
+
+		protected override bool HasDiagram
+		{
+			get { return true; }
+		}
+
+		public override void Properties_Command(object sender, EventArgs e)
 		{
 			FrmOperation frm = new FrmOperation(od, FrmMain.MyFrmMain.ilToolBar);
 			frm.ShowDialog();
 		}
 
-		public void Runbook_Command(object sender, EventArgs e)
+		public override void Runbook_Command(object sender, EventArgs e)
 		{
 			new FrmRunbook(FrmMain.CurrentAppName, ObjectTypes.Operation.ToString(), od.Name).ShowDialog();
 		}
 
-		public void DiagramView_Command(object sender, EventArgs e)
+		public override void DiagramView_Command(object sender, EventArgs e)
 		{
 			FrmMain.MyFrmMain.diagramViewControl.DiagramOperation(od.Name);
+		}
+	}
+
+	/// <summary>
+	/// A schedule in a diagram: its properties and runbook.
+	/// </summary>
+	public class DvSchedule : DvObjectNode
+	{
+		private ScheduleData sd;
+
+		public DvSchedule(ScheduleData sd)
+		{
+			this.sd = sd;
+		}
+
+		public override void Properties_Command(object sender, EventArgs e)
+		{
+			new FrmSchedule(FrmMain.MyFrmMain.tvMain, FrmMain.MyFrmMain.lvMain, sd.SchedName, null).ShowDialog();
+		}
+
+		public override void Runbook_Command(object sender, EventArgs e)
+		{
+			new FrmRunbook(FrmMain.CurrentAppName, ObjectTypes.Schedule.ToString(), sd.SchedName).ShowDialog();
+		}
+	}
+
+	/// <summary>
+	/// The computer an operation runs on, in a diagram; it links from the operation.
+	/// </summary>
+	public class DvComputer : SbIconicNode
+	{
+		public DvComputer(OperationData od)
+		{
+			fromObject = od;
 		}
 	}
 

@@ -47,7 +47,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			InitializeComponent();
 
 			// see if the license file exists in the startup directory
-			string startupDir=Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf("\\"));
+			string startupDir=Application.ExecutablePath.Substring(0,Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 			this.licenseFile=Path.Combine(startupDir,
 				Configuration.GetStringAppSetting("LicenseFile","license.xml"));
 
@@ -844,7 +844,7 @@ MessageBox.Show(Msg.GetMsg(Msg.MsgNum.APP_INFO_VALID_COMPUTER_REQUIRED,this.txtC
 				{
 					prodName=Application.ProductName;
 				}
-                string startupDir = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf("\\"));
+                string startupDir = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                 startupDir = Path.Combine(startupDir, "register.exe");
                 // The RegisterProgram setting overrides the default register.exe next to the
                 // executable. The dialog then waits, pumping messages once a second, until the

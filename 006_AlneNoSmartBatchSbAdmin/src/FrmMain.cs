@@ -106,9 +106,11 @@ namespace AlneNo.SmartBatch.SbAdmin
 		static void Main()
 		{
 			Application.EnableVisualStyles();
+			// The splash is shown alone: Mono's drawing is not safe while two threads create fonts.
 			SplashScreen splash = new SplashScreen();
-			FrmLogon frmLogon = new FrmLogon(Configuration.GetStringAppSetting("ESComputer", Environment.MachineName));
+			System.Threading.Thread.Sleep(1500);
 			splash.Close();
+			FrmLogon frmLogon = new FrmLogon(Configuration.GetStringAppSetting("ESComputer", Environment.MachineName));
 			if (frmLogon.ShowDialog() == DialogResult.OK)
 			{
 				Application.Run(new FrmMain());
@@ -320,7 +322,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 			splitMain = new SplitContainer();
 			splitMain.Dock = DockStyle.Fill;
-			splitMain.SplitterDistance = 260;
+			splitMain.FixedPanel = FixedPanel.Panel1;
 			splitMain.Panel1.Controls.Add(tvMain);
 			splitMain.Panel2.Controls.Add(lvMain);
 			splitMain.Panel2.Controls.Add(crViewer);
@@ -332,6 +334,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			Controls.Add(tbMain);
 			Controls.Add(sbMain);
 			ClientSize = new Size(1000, 680);
+			splitMain.SplitterDistance = 260;
 			Name = "FrmMain";
 			Text = Configuration.GetStringAppSetting("BaseProductName", Application.ProductName) + " Administrator";
 			StartPosition = FormStartPosition.CenterScreen;

@@ -55,7 +55,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			//// Create the Operation Object
 			System.Text.StringBuilder sbOp = new System.Text.StringBuilder();
 
-			string installPath = System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf("\\"));
+			string installPath = System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 			FrmWizMain.CreateParameter("@InstallPath", installPath);
 
 			sbOp.Append("\"");

@@ -28,21 +28,30 @@ namespace AlneNo.SmartBatch.Data
 	}
 
 	/// <summary>
-	/// How a file's attribute is compared.
+	/// How a file's attribute is compared, or whether the file must exist; several names stand
+	/// for one comparison.
 	/// </summary>
 	[Serializable]
 	public enum DependencyFileCondition
 	{
-		Equal, NonEqual, GREATER, GreaterAndEqual, Less, LessAndEqual
+		Equal = 0,
+		NonEqual = 1, NotEqual = 1,
+		GREATER = 2, GreaterThan = 2,
+		GreaterAndEqual = 3, GreaterThanOrEqual = 3,
+		Less = 4, LessThan = 4,
+		LessAndEqual = 5, LessThanOrEqual = 5,
+		Exists = 6,
+		NotExists = 7
 	}
 
 	/// <summary>
-	/// The attribute of a file that a dependency compares.
+	/// The attributes of a file that a dependency compares, one bit each; none leaves the file
+	/// alone.
 	/// </summary>
-	[Serializable]
+	[Serializable, Flags]
 	public enum FileSetting
 	{
-		SIZE, DATE
+		LeaveAlone = 0, SIZE = 1, DATE = 2, ReadOnly = 4
 	}
 
 	/// <summary>
@@ -67,6 +76,7 @@ namespace AlneNo.SmartBatch.Data
 		public bool SearchSpec { get; set; }
 		public DependencyFileCondition Condition { get; set; }
 		public FileSetting FileAttribute { get; set; }
+		public string NewName { get; set; } = "";
 		public string ParamName { get; set; } = "";
 		public string DirName { get; set; } = "";
 		public NotifyFilters DirFilter { get; set; }

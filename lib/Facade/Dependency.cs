@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.IO;
 using AlneNo.SmartBatch.Data;
+using AlneNo.SmartBatch.Util;
 
 namespace AlneNo.SmartBatch.Facade
 {
@@ -13,6 +15,11 @@ namespace AlneNo.SmartBatch.Facade
 		/// The dependencies of the object objectType / objectName.
 		/// </summary>
 		SortedList ObjectList(string appName, string objectType, string objectName);
+
+		/// <summary>
+		/// Starts the folder watch of a File Watch dependency again, from its saved settings.
+		/// </summary>
+		void ResetFsw(DependencyData data);
 	}
 
 	/// <summary>
@@ -27,6 +34,34 @@ namespace AlneNo.SmartBatch.Facade
 		public SortedList ObjectList(string appName, string objectType, string objectName)
 		{
 			return Select("SELECT * FROM Depend WHERE AppName = @p0 AND ObjectType = @p1 AND ObjectName = @p2", appName, objectType, objectName);
+		}
+
+		static readonly Hashtable watchers = new Hashtable();
+
+		public void ResetFsw(DependencyData data)
+		{
+			lock (watchers)
+			{
+				string key = data.AppName + "/" + data.Name;
+				FileSystemWatcher watcher = (FileSystemWatcher)watchers[key];
+				if (watcher != null)
+				{
+					watcher.Dispose();
+				}
+				watcher = new FileSystemWatcher(data.DirName, data.FileName.Length == 0 ? "*" : data.FileName);
+				watcher.IncludeSubdirectories = data.CheckSubDirs;
+				if (data.DirFilter != 0)
+				{
+					watcher.NotifyFilter = data.DirFilter;
+				}
+				FileSystemEventHandler seen = (sender, e) => MyTrace.WriteLineInfo("File watch " + key + ": " + e.ChangeType + " " + e.FullPath);
+				watcher.Changed += seen;
+				watcher.Created += seen;
+				watcher.Deleted += seen;
+				watcher.Renamed += (sender, e) => seen(sender, e);
+				watcher.EnableRaisingEvents = true;
+				watchers[key] = watcher;
+			}
 		}
 	}
 

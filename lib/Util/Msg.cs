@@ -23,9 +23,6 @@ namespace AlneNo.SmartBatch.Util
 		};
 
 		/// <summary>
-		/// The text of message id with args put in its place holders.
-		/// </summary>
-		/// <summary>
 		/// The messages of the programs' start.
 		/// </summary>
 		public enum MsgNum
@@ -50,11 +47,39 @@ namespace AlneNo.SmartBatch.Util
 			return GetMsg((int)id, args);
 		}
 
+		/// <summary>
+		/// The text of message id with args put in its place holders.
+		/// </summary>
 		public static string GetMsg(int id, params object[] args)
 		{
 			string text = (string)texts[id];
 			return text == null ? "Message " + id + "." : String.Format(text, args);
 		}
+
+		/// <summary>
+		/// Shows the messages of a failed check, one per line.
+		/// </summary>
+		public static void ShowErrors(ICollection errors)
+		{
+			string[] lines = new string[errors.Count];
+			errors.CopyTo(lines, 0);
+			System.Windows.Forms.MessageBox.Show(String.Join(Environment.NewLine, lines), System.Windows.Forms.Application.ProductName,
+				System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+		}
+	}
+
+	/// <summary>
+	/// A check of the user's input that failed: Errors holds one message per failed rule.
+	/// </summary>
+	[Serializable]
+	public class Validate : Exception
+	{
+		public Validate(params string[] errors) : base(String.Join(Environment.NewLine, errors))
+		{
+			Errors = new ArrayList(errors);
+		}
+
+		public ArrayList Errors { get; }
 	}
 
 	/// <summary>

@@ -1,0 +1,52 @@
+using System;
+using System.Reflection;
+
+namespace SmartBatch.Tests
+{
+	/// <summary>
+	/// A user's hand on the windows: clicks, controls by name, and Enter on message boxes.
+	/// </summary>
+	static class Gui
+	{
+		const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+		/// <summary>
+		/// Clicks a form's button by its handler, as a user's click runs it.
+		/// </summary>
+		public static void Click(object form, string handler)
+		{
+			form.GetType().GetMethod(handler, Members).Invoke(form, new object[] { null, EventArgs.Empty });
+		}
+
+		public static T Field<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, Members).GetValue(form);
+		}
+
+		/// <summary>
+		/// Runs action while a user answers each message box it shows with Enter.
+		/// </summary>
+		public static void AnsweringMessageBoxes(Action action)
+		{
+			bool done = false;
+			System.Threading.Thread user = new System.Threading.Thread(() =>
+			{
+				while (!done)
+				{
+					System.Threading.Thread.Sleep(700);
+					System.Diagnostics.Process.Start("xdotool", "key Return").WaitForExit();
+				}
+			});
+			user.Start();
+			try
+			{
+				action();
+			}
+			finally
+			{
+				done = true;
+				user.Join();
+			}
+		}
+	}
+}
