@@ -20,6 +20,23 @@ namespace AlneNo.SmartBatch.Util
 			{ 134, "Do you want to stop the Notification Server?  Notifications are not sent while it is stopped." },
 			{ 140, "The e-mail was sent to ({0})." },
 			{ 141, "The e-mail to ({0}) could not be sent. {1}" },
+			{ 92, "The program {0} could not be started: {1} (error {2})." },
+			{ 128, "{0}  Contact {1} if the problem persists." },
+			{ 132, "The computer {0} is already in the group." },
+			{ 133, "The command is longer than 4096 characters." },
+			{ 142, "The application group {0} has no alert list to notify." },
+			{ 154, "The {0} must not contain a slash or backslash." },
+			{ 167, "The command's opening quote has no closing quote." },
+			{ 172, "Showing the recurring times can take a while for many schedules." },
+			{ 173, "Showing more than 14 days can take a while." },
+			{ 175, "Only the first {0} items are shown." },
+			{ 184, "No time is given for {0}." },
+			{ 1001, "{0} is required." },
+			{ 1006, "Choose one option of {0}." },
+			{ 1014, "Enter the name of a new calendar." },
+			{ 1016, "Choose at least one day of the week." },
+			{ 1019, "Save the operation before previewing it." },
+			{ 1030, "{0} is already in the list." },
 		};
 
 		/// <summary>

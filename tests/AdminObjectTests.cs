@@ -1,0 +1,261 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using AlneNo.SmartBatch.Data;
+using AlneNo.SmartBatch.SbAdmin;
+using ComponentFactory.Krypton.Toolkit;
+using Xunit;
+using static SmartBatch.Tests.Gui;
+using static SmartBatch.Tests.ServerFixture;
+
+namespace SmartBatch.Tests
+{
+	/// <summary>
+	/// The admin GUI's dialogs add, change, copy and delete each kind of object on the server.
+	/// </summary>
+	[Collection("server")]
+	public class AdminObjectTests
+	{
+		readonly string app = "Obj" + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+		public AdminObjectTests(ServerFixture server)
+		{
+			Facade("ApplicationGroups").Add(new ApplicationData { AppName = app });
+		}
+
+		/// <summary>
+		/// Runs test with the main window open on the node of the test's group named kind.
+		/// </summary>
+		void OnNode(string kind, Action<FrmMain, TreeNode> test)
+		{
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				TreeNode group = main.tvMain.Nodes[0].Nodes.Cast<TreeNode>().First(node => node.Text == app);
+				group.Expand();
+				TreeNode node = group.Nodes.Cast<TreeNode>().First(child => child.Text == kind);
+				main.tvMain.SelectedNode = node;
+				test(main, node);
+			}
+		}
+
+		static string[] Listed(FrmMain main)
+		{
+			return main.lvMain.Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
+		}
+
+		/// <summary>
+		/// Selects the row name in the list and deletes it through the node, confirming.
+		/// </summary>
+		static void DeleteListed(FrmMain main, TreeNode node, string name)
+		{
+			((INode)node.Tag).RefreshList();
+			main.lvMain.SelectedItems.Clear();
+			main.lvMain.Items.Cast<ListViewItem>().First(item => item.Text == name).Selected = true;
+			AnsweringMessageBoxes(() => ((INode)node.Tag).DeleteListNode());
+		}
+
+		[Fact]
+		public void AnOperationIsAddedChangedCopiedAndDeleted()
+		{
+			OnNode("Operations", (main, node) =>
+			{
+				using (FrmOperation frm = new FrmOperation(main.tvMain, main.lvMain, (OperationNode)node.Tag))
+				{
+					Field<KryptonTextBox>(frm, "txtName").Text = "nightly";
+					Field<KryptonTextBox>(frm, "txtDescription").Text = "The nightly export";
+					Field<KryptonTextBox>(frm, "txtOperation").Text = "/bin/echo export";
+					Click(frm, "btnOk_Click");
+				}
+				OperationData od = (OperationData)Facade("Operations").Item(app, "nightly");
+				Assert.Equal("/bin/echo export", od.OperationText);
+				Assert.Contains("nightly", Listed(main));
+
+				FrmOperation properties = new FrmOperation(main.tvMain, main.lvMain, "nightly", (OperationNode)node.Tag);
+				Field<KryptonTextBox>(properties, "txtDescription").Text = "Changed";
+				Click(properties, "btnApply_Click");
+				Assert.Equal("Changed", ((OperationData)Facade("Operations").Item(app, "nightly")).Description);
+				CopyAndDelete(main, node, properties, "nightly", "Operations");
+
+			});
+		}
+
+		/// <summary>
+		/// Copies the object name through its dialog's Copy (the prompt answered with its
+		/// suggestion), then deletes the copy from the list; only the original stays.
+		/// </summary>
+		void CopyAndDelete(FrmMain main, TreeNode node, Form properties, string name, string url)
+		{
+			using (properties)
+			{
+				AnsweringMessageBoxes(() => Click(properties, "btnCopy_Click"));
+			}
+			Assert.NotNull(Facade(url).Item(app, "Copy of " + name));
+			DeleteListed(main, node, "Copy of " + name);
+			Assert.Null(Facade(url).Item(app, "Copy of " + name));
+			Assert.Equal(new[] { name }, Listed(main));
+		}
+
+		static void Choose(ListBox list, string item)
+		{
+			list.SelectedItem = item;
+		}
+
+		[Fact]
+		public void AStepAndAJobKeepTheOrderTheirListsWereMovedTo()
+		{
+			foreach (string op in new[] { "extract", "load" })
+			{
+				Facade("Operations").Add(new OperationData { AppName = app, Name = op, OperationText = "/bin/true" });
+			}
+			OnNode("Steps", (main, node) =>
+			{
+				using (FrmStep frm = new FrmStep(main.tvMain, main.lvMain, (StepNode)node.Tag))
+				{
+					Field<KryptonTextBox>(frm, "txtStepName").Text = "etl";
+					Field<KryptonTextBox>(frm, "txtDescription").Text = "Extract and load";
+					foreach (string op in new[] { "extract", "load" })
+					{
+						Choose(Field<KryptonListBox>(frm, "lbOperations"), op);
+						Click(frm, "btnAdd_Click");
+					}
+					Field<KryptonListBox>(frm, "lbStepOperations").SelectedIndex = 1;
+					Click(frm, "btnMoveUp_Click");
+					Click(frm, "btnOk_Click");
+				}
+				StepData sd = (StepData)Facade("Steps").Item(app, "etl");
+				Assert.Equal(new[] { "load", "extract" }, sd.StepOperations.Values.Cast<StepOperationData>().Select(so => so.OperationName));
+				CopyAndDelete(main, node, new FrmStep("etl", (StepNode)node.Tag), "etl", "Steps");
+			});
+			OnNode("Jobs", (main, node) =>
+			{
+				using (FrmJob frm = new FrmJob((JobNode)node.Tag))
+				{
+					Field<KryptonTextBox>(frm, "txtJobName").Text = "nightly";
+					Field<KryptonTextBox>(frm, "txtDescription").Text = "The nightly job";
+					Choose(Field<KryptonListBox>(frm, "lbSteps"), "etl");
+					Click(frm, "btnAdd_Click");
+					Click(frm, "btnAdd_Click");
+					Click(frm, "btnOk_Click");
+				}
+				JobData jd = (JobData)Facade("Jobs").Item(app, "nightly");
+				Assert.Equal(new[] { "etl", "etl" }, jd.JobSteps.Values.Cast<JobStepData>().Select(js => js.StepName));
+				CopyAndDelete(main, node, new FrmJob("nightly", (JobNode)node.Tag), "nightly", "Jobs");
+			});
+		}
+
+		[Fact]
+		public void AWeeklyScheduleShowsItsDaysAndTheServersNextRun()
+		{
+			OnNode("Schedules", (main, node) =>
+			{
+				using (FrmSchedule frm = new FrmSchedule(main.tvMain, main.lvMain, (ScheduleNode)node.Tag))
+				{
+					Field<KryptonTextBox>(frm, "txtSchedName").Text = "weekly";
+					Field<KryptonTextBox>(frm, "txtDescription").Text = "Mondays and Fridays";
+					Field<KryptonRadioButton>(frm, "rbWeekly").Checked = true;
+					Field<KryptonCheckBox>(frm, "chkMonday").Checked = true;
+					Field<KryptonCheckBox>(frm, "chkFriday").Checked = true;
+					Field<DateTimePicker>(frm, "dtPickStart").Value = DateTime.Today.AddHours(2);
+					Click(frm, "btnOk_Click");
+				}
+				ScheduleData sd = (ScheduleData)Facade("Schedules").Item(app, "weekly");
+				Assert.Equal(ScheduleTypes.Weekly, sd.FrequencyType);
+				Assert.Equal(ScheduleData.ScheduleDayOfWeek.Monday | ScheduleData.ScheduleDayOfWeek.Friday, sd.DayOfWeek);
+
+				((INode)node.Tag).RefreshList();
+				ListViewItem row = main.lvMain.Items.Cast<ListViewItem>().First(item => item.Text == "weekly");
+				Assert.StartsWith("Runs weekly every 1 week(s) on : Mon, Fri", row.SubItems[2].Text);
+				DateTime next = DateTime.Now < DateTime.Today.AddHours(2) ? DateTime.Today : DateTime.Today.AddDays(1);
+				while (next.DayOfWeek != DayOfWeek.Monday && next.DayOfWeek != DayOfWeek.Friday)
+				{
+					next = next.AddDays(1);
+				}
+				Assert.StartsWith(next.ToLongDateString(), row.SubItems[3].Text);
+				CopyAndDelete(main, node, new FrmSchedule(main.tvMain, main.lvMain, "weekly", (ScheduleNode)node.Tag), "weekly", "Schedules");
+			});
+		}
+
+		[Fact]
+		public void AHiddenFormattedParameterAndAGroupHoldingItAreSaved()
+		{
+			OnNode("Parameters", (main, node) =>
+			{
+				using (FrmParameters frm = new FrmParameters(main.tvMain, main.lvMain, (ParameterNode)node.Tag, true))
+				{
+					Field<KryptonTextBox>(frm, "txtName").Text = "Password";
+					Field<KryptonTextBox>(frm, "txtDescription").Text = "The export's password";
+					Field<KryptonTextBox>(frm, "txtValue").Text = "secret";
+					Field<KryptonCheckBox>(frm, "chkHide").Checked = true;
+					KryptonComboBox format = Field<KryptonComboBox>(frm, "cbFormat");
+					Assert.Contains("FormatText", format.Items.Cast<object>().Select(item => item.ToString()));
+					format.SelectedItem = "FormatText";
+					Click(frm, "btnOk_Click");
+				}
+				ParamData pd = (ParamData)Facade("Params").Item(app, "Password");
+				Assert.True(pd.Hide);
+				Assert.Equal("FormatText", pd.FormatMethod);
+				Assert.Equal("<hidden>", main.lvMain.Items.Cast<ListViewItem>().First(item => item.Text == "Password").SubItems[2].Text);
+				FrmParameters properties = new FrmParameters("Password", (ParameterNode)node.Tag);
+				Field<KryptonTextBox>(properties, "txtDescription").Text = "Changed";
+				CopyAndDelete(main, node, properties, "Password", "Params");
+			});
+			OnNode("Parameter Groups", (main, node) =>
+			{
+				using (FrmParamGroups frm = new FrmParamGroups(main.tvMain, main.lvMain, (ParameterGroupNode)node.Tag))
+				{
+					Field<KryptonTextBox>(frm, "txtName").Text = "export";
+					Field<KryptonTextBox>(frm, "txtDescription").Text = "The export's parameters";
+					Choose(Field<KryptonListBox>(frm, "lbParameters"), "Password");
+					Click(frm, "btnAdd_Click");
+					Click(frm, "btnOk_Click");
+				}
+				ParamGroupData pgd = (ParamGroupData)Facade("ParameterGroups").Item(app, "export");
+				Assert.Equal(new[] { "Password" }, pgd.ParamGroupParams.Values.Cast<ParamGroupParamData>().Select(p => p.ParamName));
+				FrmParamGroups properties = new FrmParamGroups(main.tvMain, main.lvMain, "export", (ParameterGroupNode)node.Tag);
+				Field<KryptonTextBox>(properties, "txtDescription").Text = "Changed";
+				CopyAndDelete(main, node, properties, "export", "ParameterGroups");
+			});
+		}
+
+		[Fact]
+		public void AnOperatorsDaysAndAnAlertListHoldingHimAreSaved()
+		{
+			OnNode("Operators", (main, node) =>
+			{
+				using (FrmManageOperators frm = new FrmManageOperators(main.tvMain, main.lvMain, (OperatorNode)node.Tag))
+				{
+					Field<KryptonTextBox>(frm, "txtName").Text = "ops";
+					Field<KryptonCheckBox>(frm, "chkEmail").Checked = true;
+					Field<KryptonTextBox>(frm, "txtEmail").Text = "ops@example.org";
+					foreach (string day in new[] { "Sun", "Mon", "Tue", "Wed", "Thu", "Fri", "Sat" })
+					{
+						Field<KryptonCheckBox>(frm, "chk" + day).Checked = day == "Mon" || day == "Wed";
+					}
+					Click(frm, "btnOk_Click");
+				}
+				OperatorData od = (OperatorData)Facade("Operators").Item(app, "ops");
+				Assert.Equal("ops@example.org", od.EmailAddress);
+				Assert.Equal(2 + 8, od.DaysAvailable);
+				FrmManageOperators properties = new FrmManageOperators(main.tvMain, main.lvMain, "ops", (OperatorNode)node.Tag);
+				Assert.True(Field<KryptonCheckBox>(properties, "chkWed").Checked);
+				Assert.False(Field<KryptonCheckBox>(properties, "chkTue").Checked);
+				CopyAndDelete(main, node, properties, "ops", "Operators");
+			});
+			OnNode("Alert Lists", (main, node) =>
+			{
+				using (FrmAlertList frm = new FrmAlertList(main.tvMain, main.lvMain, (AlertNode)node.Tag))
+				{
+					Field<KryptonTextBox>(frm, "txtAlertListName").Text = "oncall";
+					Field<KryptonTextBox>(frm, "txtDescription").Text = "Who is called";
+					Choose(Field<KryptonListBox>(frm, "lbOperators"), "ops");
+					Click(frm, "btnAdd_Click");
+					Click(frm, "btnOk_Click");
+				}
+				AlertData ad = (AlertData)Facade("AlertLists").Item(app, "oncall");
+				Assert.Equal(new[] { "ops" }, ad.AlertOperators.Values.Cast<AlertOperatorData>().Select(ao => ao.OperatorName));
+				CopyAndDelete(main, node, new FrmAlertList(main.tvMain, main.lvMain, "oncall", (AlertNode)node.Tag), "oncall", "AlertLists");
+			});
+		}
+	}
+}
