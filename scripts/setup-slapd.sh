@@ -1,7 +1,8 @@
 #!/bin/bash
 # Makes Debian's slapd (installed) the directory that stands for the Windows domain EXAMPLE:
 # base dc=example,dc=local, admin cn=admin,dc=example,dc=local with password secret (as the
-# DirectoryPath settings name them), and an entry for the user running this script. Run as root.
+# DirectoryPath settings name them), and entries for the user running this script and for this
+# computer. Run as root.
 export DEBIAN_FRONTEND=noninteractive
 printf '%s\n' "slapd slapd/domain string example.local" "slapd shared/organization string Example" \
   "slapd slapd/password1 password secret" "slapd slapd/password2 password secret" \
@@ -16,4 +17,8 @@ dn: cn=$user,dc=example,dc=local
 objectClass: inetOrgPerson
 cn: $user
 sn: $user
+
+dn: cn=$(hostname),dc=example,dc=local
+objectClass: device
+cn: $(hostname)
 LDIF

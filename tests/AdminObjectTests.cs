@@ -257,5 +257,97 @@ namespace SmartBatch.Tests
 				CopyAndDelete(main, node, new FrmAlertList(main.tvMain, main.lvMain, "oncall", (AlertNode)node.Tag), "oncall", "AlertLists");
 			});
 		}
+
+		[Fact]
+		public void AComputerGroupTakesAComputerOfTheDomain()
+		{
+			OnNode("Computer Groups", (main, node) =>
+			{
+				using (FrmComputerGroups frm = new FrmComputerGroups((ComputerGroupNode)node.Tag))
+				{
+					Field<KryptonTextBox>(frm, "txtName").Text = "farm";
+					Field<KryptonTextBox>(frm, "txtDescription").Text = "The batch farm";
+					Field<KryptonComboBox>(frm, "cbComputerType").SelectedItem = "Round Robin";
+					Field<KryptonTextBox>(frm, "txtDomain").Text = "example";
+					Click(frm, "btnListComputers_Click");
+					Choose(Field<ListBox>(frm, "lbComputers"), Environment.MachineName);
+					Field<NumericUpDown>(frm, "udMaxOperations").Value = 3;
+					Click(frm, "btnAdd_Click");
+					Click(frm, "btnOk_Click");
+				}
+				ComputerGroupData cgd = (ComputerGroupData)Facade("ComputerGroups").Item(app, "farm");
+				Assert.Equal(ComputerGroupType.RoundRobin, cgd.Type);
+				ComputerGroupComputerData computer = (ComputerGroupComputerData)Assert.Single(cgd.Computers);
+				Assert.Equal(Environment.MachineName, computer.ComputerName);
+				Assert.Equal(3, computer.MaxOperations);
+				DeleteListed(main, node, "farm");
+				Assert.Null(Facade("ComputerGroups").Item(app, "farm"));
+			});
+		}
+
+		[Fact]
+		public void AFileDependencyReadsBackItsConditionAndAttribute()
+		{
+			Facade("Jobs").Add(new JobData { AppName = app, Name = "nightly" });
+			OnNode("Dependencies", (main, node) =>
+			{
+				using (FrmDependency frm = new FrmDependency(main.tvMain, main.lvMain, (DependencyNode)node.Tag))
+				{
+					Field<KryptonTextBox>(frm, "txtName").Text = "export";
+					Field<KryptonTextBox>(frm, "txtDescription").Text = "The export file is there";
+					Field<KryptonComboBox>(frm, "cbDependType").SelectedItem = "File Existence";
+					Field<KryptonComboBox>(frm, "cbType").SelectedItem = "Job";
+					Field<KryptonComboBox>(frm, "cbObject").SelectedItem = "nightly";
+					Field<KryptonTextBox>(frm, "txtFileDepends").Text = "/tmp/export.csv";
+					Field<KryptonComboBox>(frm, "cbCondition").SelectedItem = ">";
+					Field<KryptonComboBox>(frm, "cbFileAttribute").SelectedItem = "Size/EOF";
+					Field<KryptonTextBox>(frm, "txtValue").Text = "0";
+					Click(frm, "btnOk_Click");
+				}
+				DependencyData dd = (DependencyData)Facade("Dependencies").Item(app, "export");
+				Assert.Equal(DependencyTypes.FileExists, dd.DependencyType);
+				Assert.Equal(DependencyFileCondition.GreaterThan, dd.Condition);
+				Assert.Equal(FileSetting.SIZE, dd.FileAttribute);
+				FrmDependency properties = new FrmDependency(main.tvMain, main.lvMain, "export", (DependencyNode)node.Tag);
+				Assert.Equal(">", Field<KryptonComboBox>(properties, "cbCondition").Text);
+				Assert.Equal("Size/EOF", Field<KryptonComboBox>(properties, "cbFileAttribute").Text);
+				Assert.Equal("File Existence", Field<KryptonComboBox>(properties, "cbDependType").Text);
+				Field<KryptonTextBox>(properties, "txtDescription").Text = "Changed";
+				CopyAndDelete(main, node, properties, "export", "Dependencies");
+			});
+		}
+
+		[Fact]
+		public void AnApplicationGroupIsAddedWithARunbookAndDeletedFromTheTree()
+		{
+			string group = "Grp" + app;
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				using (FrmApp frm = new FrmApp(main))
+				{
+					Field<KryptonTextBox>(frm, "txtName").Text = group;
+					Field<KryptonTextBox>(frm, "txtDescription").Text = "Payroll";
+					Click(frm, "btnOk_Click");
+				}
+				Assert.Equal("Payroll", ((ApplicationData)Facade("ApplicationGroups").Item(group, null)).Description);
+				TreeNode node = main.tvMain.Nodes[0].Nodes.Cast<TreeNode>().First(child => child.Text == group);
+
+				using (FrmRunbook runbook = new FrmRunbook(group, "Application", group))
+				{
+					runbook.txtNotes.Text = "Call the payroll team before a rerun.";
+					runbook.btnSave_Click(null, EventArgs.Empty);
+				}
+				using (FrmRunbook runbook = new FrmRunbook(group, "Application", group))
+				{
+					Assert.Equal("Call the payroll team before a rerun.", runbook.txtNotes.Text);
+				}
+
+				main.tvMain.SelectedNode = node;
+				AnsweringMessageBoxes(() => ((INode)node.Tag).DeleteTvNode());
+				Assert.Null(Facade("ApplicationGroups").Item(group, null));
+				Assert.DoesNotContain(group, main.tvMain.Nodes[0].Nodes.Cast<TreeNode>().Select(child => child.Text));
+			}
+		}
 	}
 }

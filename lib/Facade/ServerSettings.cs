@@ -45,9 +45,18 @@ namespace AlneNo.SmartBatch.Facade
 			return true;
 		}
 	
+		/// <summary>
+		/// The domain's entries of objectClass computer (Active Directory's) and device (the
+		/// standard LDAP schema's).
+		/// </summary>
 		public System.Collections.SortedList DomainComputers(string domain)
 		{
-			return Util.DirectoryUtil.Names(domain, "computer");
+			System.Collections.SortedList computers = Util.DirectoryUtil.Names(domain, "computer");
+			foreach (System.Collections.DictionaryEntry device in Util.DirectoryUtil.Names(domain, "device"))
+			{
+				computers[device.Key] = device.Value;
+			}
+			return computers;
 		}
 
 		public DateTime GetServerDateTime()
