@@ -140,6 +140,12 @@ namespace SmartBatch.Tests
 				}
 				JobData jd = (JobData)Facade("Jobs").Item(app, "nightly");
 				Assert.Equal(new[] { "etl", "etl" }, jd.JobSteps.Values.Cast<JobStepData>().Select(js => js.StepName));
+				node.Expand();
+				TreeNode job = node.Nodes.Cast<TreeNode>().First(child => child.Text == "nightly");
+				job.Expand();
+				Assert.Equal(new[] { "etl", "etl" }, job.Nodes.Cast<TreeNode>().Select(child => child.Text));
+				job.Nodes[0].Expand();
+				Assert.Equal(new[] { "load", "extract" }, job.Nodes[0].Nodes.Cast<TreeNode>().Select(child => child.Text));
 				CopyAndDelete(main, node, new FrmJob("nightly", (JobNode)node.Tag), "nightly", "Jobs");
 			});
 		}
@@ -147,6 +153,11 @@ namespace SmartBatch.Tests
 		[Fact]
 		public void AWeeklyScheduleShowsItsDaysAndTheServersNextRun()
 		{
+			DateTime next = DateTime.Now < DateTime.Today.AddHours(2) ? DateTime.Today : DateTime.Today.AddDays(1);
+			while (next.DayOfWeek != DayOfWeek.Monday && next.DayOfWeek != DayOfWeek.Friday)
+			{
+				next = next.AddDays(1);
+			}
 			OnNode("Schedules", (main, node) =>
 			{
 				using (FrmSchedule frm = new FrmSchedule(main.tvMain, main.lvMain, (ScheduleNode)node.Tag))
@@ -166,13 +177,28 @@ namespace SmartBatch.Tests
 				((INode)node.Tag).RefreshList();
 				ListViewItem row = main.lvMain.Items.Cast<ListViewItem>().First(item => item.Text == "weekly");
 				Assert.StartsWith("Runs weekly every 1 week(s) on : Mon, Fri", row.SubItems[2].Text);
-				DateTime next = DateTime.Now < DateTime.Today.AddHours(2) ? DateTime.Today : DateTime.Today.AddDays(1);
-				while (next.DayOfWeek != DayOfWeek.Monday && next.DayOfWeek != DayOfWeek.Friday)
-				{
-					next = next.AddDays(1);
-				}
 				Assert.StartsWith(next.ToLongDateString(), row.SubItems[3].Text);
 				CopyAndDelete(main, node, new FrmSchedule(main.tvMain, main.lvMain, "weekly", (ScheduleNode)node.Tag), "weekly", "Schedules");
+			});
+			OnNode("Jobs", (main, node) =>
+			{
+				using (FrmJob frm = new FrmJob((JobNode)node.Tag))
+				{
+					Field<KryptonTextBox>(frm, "txtJobName").Text = "report";
+					Field<KryptonTextBox>(frm, "txtDescription").Text = "The weekly report";
+					Field<KryptonComboBox>(frm, "cbSchedName").SelectedItem = "weekly";
+					Click(frm, "btnOk_Click");
+				}
+				Assert.Equal("weekly", ((JobData)Facade("Jobs").Item(app, "report")).SchedName);
+				// The server's schedule loop (every ten seconds) gives the job its next run.
+				string nextRun = "";
+				for (int i = 0; i < 30 && nextRun.Length == 0; i++)
+				{
+					System.Threading.Thread.Sleep(1000);
+					((INode)node.Tag).RefreshList();
+					nextRun = main.lvMain.Items.Cast<ListViewItem>().First(item => item.Text == "report").SubItems[2].Text;
+				}
+				Assert.StartsWith(next.ToLongDateString(), nextRun);
 			});
 		}
 
@@ -196,6 +222,15 @@ namespace SmartBatch.Tests
 				Assert.True(pd.Hide);
 				Assert.Equal("FormatText", pd.FormatMethod);
 				Assert.Equal("<hidden>", main.lvMain.Items.Cast<ListViewItem>().First(item => item.Text == "Password").SubItems[2].Text);
+				KryptonTextBox target = new KryptonTextBox();
+				using (FrmLvParams picker = new FrmLvParams(app, System.Drawing.Point.Empty, target, true))
+				{
+					picker.Show();
+					ListView choices = Field<ListView>(picker, "lvParams");
+					choices.Items.Cast<ListViewItem>().First(item => item.Text == "Password").Selected = true;
+					Click(picker, "lvParams_DoubleClick");
+				}
+				Assert.Equal("Password", target.Text);
 				FrmParameters properties = new FrmParameters("Password", (ParameterNode)node.Tag);
 				Field<KryptonTextBox>(properties, "txtDescription").Text = "Changed";
 				CopyAndDelete(main, node, properties, "Password", "Params");
