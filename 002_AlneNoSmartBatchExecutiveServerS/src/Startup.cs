@@ -38,6 +38,8 @@ namespace AlneNo.SmartBatch.ExecutiveServer
 			{ typeof(Notifications), new[] { FacadeUrl.Notifications, FacadeUrl.Notification } },
 			{ typeof(ServerSettings), new[] { FacadeUrl.ServerSettings } },
 			{ typeof(SecurityAccess), new[] { FacadeUrl.SecurityAccess, FacadeUrl.Security } },
+			{ typeof(UserRoles), new[] { FacadeUrl.UserRoles } },
+			{ typeof(UserObjectAccess), new[] { FacadeUrl.UserObjectAccess } },
 			{ typeof(CommonFacade.ProcessManager), new[] { FacadeUrl.ProcessManager } },
 		};
 

@@ -132,15 +132,13 @@ namespace AlneNo.SmartBatch.SbAdmin
         {
         }
 
-        /// <summary>
-        /// This overload neither calls Init nor sets appName or userName, so the designer controls
-        /// are never created before ListInfo uses lblRole.
-        /// </summary>
         public FrmSecurity(TreeView tv, ListView lv, RoleNode rn)
 		{//User security
 
 			this.tv = tv;
 			this.lv = lv;
+			appName = rn.appName;
+			Init();
 		
 			// Display data
 			ListInfo();

@@ -52,12 +52,12 @@ namespace AlneNo.SmartBatch.Facade
 
 		public SortedList ItemsByType(string appName, string domainName, string userName, string objectType)
 		{
-			return Select("SELECT * FROM UserObjectAccess WHERE AppName = @p0 AND DomainName = @p1 AND UserName = @p2 AND ObjectType = @p3", appName, domainName, userName, objectType);
+			return Select("SELECT * FROM UserObjectAccess WHERE AppName = @p0 AND DomainName = @p1 AND UserName = @p2 AND ObjectType = @p3", appName, domainName, userName, (int)Enum.Parse(typeof(ObjectTypes), objectType));
 		}
 
 		public void Delete(string appName, ObjectTypes objectType, string domainName, string userName)
 		{
-			Db.Execute("DELETE FROM UserObjectAccess WHERE AppName = @p0 AND ObjectType = @p1 AND DomainName = @p2 AND UserName = @p3", appName, objectType.ToString(), domainName, userName);
+			Db.Execute("DELETE FROM UserObjectAccess WHERE AppName = @p0 AND ObjectType = @p1 AND DomainName = @p2 AND UserName = @p3", appName, (int)objectType, domainName, userName);
 		}
 
 		public void Add(ArrayList list)

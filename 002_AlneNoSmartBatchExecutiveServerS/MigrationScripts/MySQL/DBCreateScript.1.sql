@@ -361,3 +361,19 @@ CREATE TABLE ComputerGroupComputer (
 	ModUser VARCHAR(255) NOT NULL DEFAULT '',
 	ModDate DATETIME NULL,
 	PRIMARY KEY (AppName, GroupName, ComputerName));
+
+CREATE TABLE UserRole (
+	RoleName VARCHAR(64) NOT NULL,
+	DomainName VARCHAR(64) NOT NULL,
+	UserName VARCHAR(64) NOT NULL,
+	PRIMARY KEY (RoleName, DomainName, UserName));
+
+CREATE TABLE UserObjectAccess (
+	AppName VARCHAR(64) NOT NULL,
+	DomainName VARCHAR(64) NOT NULL,
+	UserName VARCHAR(64) NOT NULL,
+	ObjectType INT NOT NULL DEFAULT 0,
+	ObjectName VARCHAR(255) NOT NULL,
+	`Match` VARCHAR(255) NOT NULL DEFAULT '',
+	ModUser VARCHAR(255) NOT NULL DEFAULT '',
+	PRIMARY KEY (AppName, DomainName, UserName, ObjectType, ObjectName));

@@ -387,3 +387,21 @@ CREATE TABLE ComputerGroupComputer (
 	ModDate DATETIME NULL,
 	PRIMARY KEY (AppName, GroupName, ComputerName));
 GO
+
+CREATE TABLE UserRole (
+	RoleName NVARCHAR(64) NOT NULL,
+	DomainName NVARCHAR(64) NOT NULL,
+	UserName NVARCHAR(64) NOT NULL,
+	PRIMARY KEY (RoleName, DomainName, UserName));
+GO
+
+CREATE TABLE UserObjectAccess (
+	AppName NVARCHAR(64) NOT NULL,
+	DomainName NVARCHAR(64) NOT NULL,
+	UserName NVARCHAR(64) NOT NULL,
+	ObjectType INT NOT NULL DEFAULT 0,
+	ObjectName NVARCHAR(255) NOT NULL,
+	[Match] NVARCHAR(255) NOT NULL DEFAULT '',
+	ModUser NVARCHAR(255) NOT NULL DEFAULT '',
+	PRIMARY KEY (AppName, DomainName, UserName, ObjectType, ObjectName));
+GO
