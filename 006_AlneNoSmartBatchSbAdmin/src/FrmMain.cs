@@ -391,6 +391,12 @@ namespace AlneNo.SmartBatch.SbAdmin
 			}
 			NodeData.GetNodeDataInstance().AppName = CurrentAppName;
 			ShowList();
+			// The history node lists into the history pane.
+			if (node is HistoryNode)
+			{
+				tabMain.Visible = true;
+				tabMain.SelectedTab = tpHistory;
+			}
 			Cursor.Current = Cursors.WaitCursor;
 			try
 			{

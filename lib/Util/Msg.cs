@@ -20,6 +20,7 @@ namespace AlneNo.SmartBatch.Util
 			{ 134, "Do you want to stop the Notification Server?  Notifications are not sent while it is stopped." },
 			{ 140, "The e-mail was sent to ({0})." },
 			{ 141, "The e-mail to ({0}) could not be sent. {1}" },
+			{ 82, "Do you want to delete {0}?" },
 			{ 92, "The program {0} could not be started: {1} (error {2})." },
 			{ 128, "{0}  Contact {1} if the problem persists." },
 			{ 132, "The computer {0} is already in the group." },

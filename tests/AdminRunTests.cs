@@ -1,0 +1,102 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using AlneNo.SmartBatch.CommonFacade;
+using AlneNo.SmartBatch.Data;
+using AlneNo.SmartBatch.Facade;
+using AlneNo.SmartBatch.SbAdmin;
+using Xunit;
+using static SmartBatch.Tests.Gui;
+using static SmartBatch.Tests.ServerFixture;
+
+namespace SmartBatch.Tests
+{
+	/// <summary>
+	/// The admin GUI runs objects through the server and shows what they did.
+	/// </summary>
+	[Collection("server")]
+	public class AdminRunTests
+	{
+		readonly string app = "Run" + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+		public AdminRunTests(ServerFixture server)
+		{
+			Facade("ApplicationGroups").Add(new ApplicationData { AppName = app });
+			Facade("Operations").Add(new OperationData { AppName = app, Name = "hello", OperationText = "/bin/echo hello from the job" });
+			StepData sd = new StepData { AppName = app, Name = "greet" };
+			sd.StepOperations.Add("0", new StepOperationData { OperationName = "hello" });
+			Facade("Steps").Add(sd);
+			JobData jd = new JobData { AppName = app, Name = "nightly" };
+			jd.JobSteps.Add("0", new JobStepData { StepName = "greet" });
+			Facade("Jobs").Add(jd);
+		}
+
+		static TreeNode Child(TreeNode parent, string text)
+		{
+			parent.Expand();
+			return parent.Nodes.Cast<TreeNode>().First(node => node.Text == text);
+		}
+
+		static void Select(ListView list, Func<ListViewItem, bool> which)
+		{
+			list.SelectedItems.Clear();
+			foreach (ListViewItem item in list.Items.Cast<ListViewItem>().Where(which))
+			{
+				item.Selected = true;
+			}
+		}
+
+		/// <summary>
+		/// The rows the server keeps for the job's run, once it has completed.
+		/// </summary>
+		SortedList JobRuns()
+		{
+			IHistory history = Facade<IHistory>("History");
+			for (int i = 0; i < 60; i++)
+			{
+				SortedList rows = history.Items(app, HistoryListType.Job, ObjectTypes.Job.ToString(), "", null);
+				if (rows.Values.Cast<HistoryData>().Any(row => row.LogEventCd == (int)LogEventCodes.JobEnded))
+				{
+					return rows;
+				}
+				Thread.Sleep(500);
+			}
+			throw new Xunit.Sdk.XunitException("The job did not complete.");
+		}
+
+		[Fact]
+		public void AnExecutedJobShowsItsRunInHistoryWithItsLogAndARowIsDeleted()
+		{
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				TreeNode group = Child(main.tvMain.Nodes[0], app);
+				TreeNode jobs = Child(group, "Jobs");
+				main.tvMain.SelectedNode = jobs;
+				Select(main.lvMain, item => item.Text == "nightly");
+				AnsweringMessageBoxes(() => Click(jobs.Tag, "Execute_Click"));
+				JobRuns();
+
+				TreeNode historyNode = Child(group, "History");
+				main.tvMain.SelectedNode = historyNode;
+				Click(historyNode.Tag, "ListJobs_Click");
+				ListView list = main.cntlHistory.LvHistory;
+				Assert.Equal(new[] { "Started", "Completed" }, list.Items.Cast<ListViewItem>().Where(item => item.SubItems[3].Text == "nightly").Select(item => item.SubItems[6].Text));
+				string run = list.Items[0].SubItems[1].Text;
+
+				Click(historyNode.Tag, "ListOperations_Click");
+				ListViewItem logged = list.Items.Cast<ListViewItem>().First(item => item.SubItems[3].Text == "hello" && item.SubItems[6].Text.Length > 0);
+				FileInfoData log = Facade<IFileData>("FileData").GetApplicationLogFile(new HistoryData { OutputFile = logged.SubItems[6].Text });
+				Assert.Contains("hello from the job", log.Contents);
+
+				Click(historyNode.Tag, "ListJobs_Click");
+				Select(list, item => item.SubItems[1].Text == run);
+				AnsweringMessageBoxes(() => Click(historyNode.Tag, "DeleteSelected_Click"));
+				Assert.Empty(list.Items.Cast<ListViewItem>().Where(item => item.SubItems[3].Text == "nightly"));
+				Assert.Empty(Facade<IHistory>("History").Items(app, HistoryListType.Job, ObjectTypes.Job.ToString(), "", null));
+			}
+		}
+	}
+}
