@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -87,9 +89,22 @@ namespace SmartBatch.Tests
 				string run = list.Items[0].SubItems[1].Text;
 
 				Click(historyNode.Tag, "ListOperations_Click");
-				ListViewItem logged = list.Items.Cast<ListViewItem>().First(item => item.SubItems[3].Text == "hello" && item.SubItems[6].Text.Length > 0);
-				FileInfoData log = Facade<IFileData>("FileData").GetApplicationLogFile(new HistoryData { OutputFile = logged.SubItems[6].Text });
-				Assert.Contains("hello from the job", log.Contents);
+				// The run's computer is this machine by its name, which the admin reaches through its
+				// remote agent.
+				Select(list, item => item.SubItems[3].Text == "hello" && item.SubItems[6].Text.Length > 0);
+				using (Process agent = Process.Start(new ProcessStartInfo("mono", Path.Combine(Programs.Bin, "RemoteAgentStandIn.exe")) { UseShellExecute = false }))
+				{
+					try
+					{
+						Programs.WaitForPort(3232);
+						Inspecting<FrmFileViewer>(() => ((HistoryNode)historyNode.Tag).ViewLogFile_Click(null, EventArgs.Empty),
+							viewer => Assert.Contains("hello from the job", Field<RichTextBox>(viewer, "rtbText").Text));
+					}
+					finally
+					{
+						agent.Kill();
+					}
+				}
 
 				Click(historyNode.Tag, "ListJobs_Click");
 				Select(list, item => item.SubItems[1].Text == run);

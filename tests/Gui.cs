@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 
 namespace SmartBatch.Tests
 {
@@ -21,6 +23,31 @@ namespace SmartBatch.Tests
 		public static T Field<T>(object form, string name)
 		{
 			return (T)form.GetType().GetField(name, Members).GetValue(form);
+		}
+
+		/// <summary>
+		/// Runs action; when it shows a window of type T, hands it to inspect and closes it.
+		/// </summary>
+		public static void Inspecting<T>(Action action, Action<T> inspect) where T : Form
+		{
+			bool shown = false;
+			using (Timer user = new Timer { Interval = 200 })
+			{
+				user.Tick += delegate
+				{
+					T form = Application.OpenForms.OfType<T>().FirstOrDefault(open => open.Visible);
+					if (form != null)
+					{
+						user.Stop();
+						shown = true;
+						inspect(form);
+						form.Close();
+					}
+				};
+				user.Start();
+				action();
+			}
+			Xunit.Assert.True(shown, typeof(T).Name + " was not shown.");
 		}
 
 		/// <summary>

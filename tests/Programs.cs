@@ -37,5 +37,24 @@ namespace SmartBatch.Tests
 			Directory.CreateDirectory(path);
 			return path;
 		}
+
+		/// <summary>
+		/// Waits until a program listens on port of this machine.
+		/// </summary>
+		public static void WaitForPort(int port)
+		{
+			for (int i = 0; i < 100; i++)
+			{
+				try
+				{
+					new System.Net.Sockets.TcpClient("127.0.0.1", port).Close();
+					return;
+				}
+				catch (System.Net.Sockets.SocketException)
+				{
+					System.Threading.Thread.Sleep(200);
+				}
+			}
+		}
 	}
 }

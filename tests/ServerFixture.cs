@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
 using System.Threading;
 using AlneNo.SmartBatch.DataServices;
 using AlneNo.SmartBatch.Util;
@@ -24,18 +23,7 @@ namespace SmartBatch.Tests
 			ProcessStartInfo info = new ProcessStartInfo("mono-service", "-l:" + lockFile + " -d:" + Programs.Bin + " ExecutiveServer.exe");
 			info.UseShellExecute = false;
 			Process.Start(info).WaitForExit();
-			for (int i = 0; i < 100; i++)
-			{
-				try
-				{
-					new TcpClient("127.0.0.1", 3230).Close();
-					break;
-				}
-				catch (SocketException)
-				{
-					Thread.Sleep(200);
-				}
-			}
+			Programs.WaitForPort(3230);
 			Remote.Initialize("0");
 		}
 
