@@ -53,15 +53,15 @@ namespace SmartBatch.Tests
 		/// <summary>
 		/// The rows the server keeps for the job's run, once it has completed.
 		/// </summary>
-		SortedList JobRuns()
+		void JobRuns(int runs)
 		{
 			IHistory history = Facade<IHistory>("History");
 			for (int i = 0; i < 60; i++)
 			{
 				SortedList rows = history.Items(app, HistoryListType.Job, ObjectTypes.Job.ToString(), "", null);
-				if (rows.Values.Cast<HistoryData>().Any(row => row.LogEventCd == (int)LogEventCodes.JobEnded))
+				if (rows.Values.Cast<HistoryData>().Count(row => row.LogEventCd == (int)LogEventCodes.JobEnded) == runs)
 				{
-					return rows;
+					return;
 				}
 				Thread.Sleep(500);
 			}
@@ -79,7 +79,7 @@ namespace SmartBatch.Tests
 				main.tvMain.SelectedNode = jobs;
 				Select(main.lvMain, item => item.Text == "nightly");
 				AnsweringMessageBoxes(() => Click(jobs.Tag, "Execute_Click"));
-				JobRuns();
+				JobRuns(1);
 
 				TreeNode historyNode = Child(group, "History");
 				main.tvMain.SelectedNode = historyNode;
@@ -111,6 +111,44 @@ namespace SmartBatch.Tests
 				AnsweringMessageBoxes(() => Click(historyNode.Tag, "DeleteSelected_Click"));
 				Assert.Empty(list.Items.Cast<ListViewItem>().Where(item => item.SubItems[3].Text == "nightly"));
 				Assert.Empty(Facade<IHistory>("History").Items(app, HistoryListType.Job, ObjectTypes.Job.ToString(), "", null));
+			}
+		}
+
+		[Fact]
+		public void TheChartHasAPointPerRunAndTheCalendarADayPerDailyRun()
+		{
+			JobData jd = (JobData)Facade("Jobs").Item(app, "nightly");
+			Facade("Operations").Update(new OperationData { AppName = app, Name = "hello", OperationText = "/bin/sleep 1.2" });
+			Facade<IJobs>("Jobs").Execute(jd, null);
+			JobRuns(1);
+			// The chart pairs a run's start and end by the second they are shown in.
+			Thread.Sleep(1100);
+			Facade<IJobs>("Jobs").Execute(jd, null);
+			JobRuns(2);
+			ScheduleData sd = new ScheduleData { AppName = app, SchedName = "daily", FrequencyType = ScheduleTypes.Daily, FreqInterval = 1, StartTime = DateTime.Today.AddHours(23.99) };
+			Facade("Schedules").Add(sd);
+			jd.SchedName = "daily";
+			Facade("Jobs").Update(jd);
+
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				main.tvMain.SelectedNode = Child(Child(main.tvMain.Nodes[0], app), "Jobs");
+				HistoryChartControl chart = main.historyChart;
+				Field<ComponentFactory.Krypton.Toolkit.KryptonRadioButton>(chart, "rbJobs").Checked = true;
+				Field<ComponentFactory.Krypton.Toolkit.KryptonListBox>(chart, "lbObjects").SelectedItem = "nightly";
+				Click(chart, "tbChart_Click");
+				ZedGraph.CurveItem curve = Assert.Single(Field<ZedGraph.ZedGraphControl>(chart, "zgChart").GraphPane.CurveList);
+				Assert.Equal(2, curve.Points.Count);
+				Assert.True(curve.Points[0].Y > 0 && curve.Points[1].Y > 0);
+
+				FrmMain.MyTabMain.SelectedTab = FrmMain.MyTabMain.TabPages.Cast<TabPage>().First(page => page.Text == "Schedule Calendar");
+				main.scheduleView.chkJobs.MyCheckBox.Checked = true;
+				Click(main.scheduleView, "chkJobs_Click");
+				DateTime[] days = main.scheduleView.rs.Appointments.Cast<ComponentGo.Calendars.Appointment>()
+					.Where(appointment => ((AppItem)appointment.Tag).ObjectName == "nightly").Select(appointment => appointment.DateBegin.Date).ToArray();
+				Assert.Equal(Enumerable.Range(0, days.Length).Select(day => DateTime.Today.AddDays(day)), days);
+				Assert.True(days.Length >= 7);
 			}
 		}
 	}

@@ -37,8 +37,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 	/// <summary>
 	/// The admin program's main window: the tree of application groups and their objects, the list
-	/// of the selected node, the toolbar, the status bar and the status, history, server, report
-	/// and diagram panes.
+	/// of the selected node, the toolbar, the status bar and the status, history, server, history
+	/// chart, schedule calendar, report and diagram panes.
 	/// </summary>
 	public class FrmMain : Form
 	{
@@ -101,6 +101,10 @@ namespace AlneNo.SmartBatch.SbAdmin
 		private TabPage tpStatus;
 		private TabPage tpHistory;
 		private TabPage tpServer;
+		private TabPage tpChart;
+		private TabPage tpSchedule;
+		internal HistoryChartControl historyChart;
+		internal ScheduleView scheduleView;
 
 		[STAThread]
 		static void Main()
@@ -304,6 +308,10 @@ namespace AlneNo.SmartBatch.SbAdmin
 			cntlHistory.Dock = DockStyle.Fill;
 			statusServer = new StatusServer();
 			statusServer.Dock = DockStyle.Fill;
+			historyChart = new HistoryChartControl();
+			historyChart.Dock = DockStyle.Fill;
+			scheduleView = new ScheduleView();
+			scheduleView.Dock = DockStyle.Fill;
 
 			tabMain = new TabControl();
 			tabMain.Dock = DockStyle.Bottom;
@@ -314,7 +322,11 @@ namespace AlneNo.SmartBatch.SbAdmin
 			tpHistory.Controls.Add(cntlHistory);
 			tpServer = new TabPage("Server Status");
 			tpServer.Controls.Add(statusServer);
-			tabMain.TabPages.AddRange(new TabPage[] { tpStatus, tpHistory, tpServer });
+			tpChart = new TabPage("History Chart");
+			tpChart.Controls.Add(historyChart);
+			tpSchedule = new TabPage("Schedule Calendar");
+			tpSchedule.Controls.Add(scheduleView);
+			tabMain.TabPages.AddRange(new TabPage[] { tpStatus, tpHistory, tpServer, tpChart, tpSchedule });
 			tabMain.SelectedIndexChanged += delegate { RefreshPane(); };
 
 			splitListStatus = new Splitter();
@@ -440,6 +452,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 					statusServerNode = nodes.statusServerNode;
 					statusServerNode.FillList(CurrentAppName);
 				}
+				else if (tabMain.SelectedTab == tpSchedule)
+					scheduleView.Init();
 			}
 			catch (Exception ex)
 			{
