@@ -151,5 +151,42 @@ namespace SmartBatch.Tests
 				Assert.True(days.Length >= 7);
 			}
 		}
+
+		[Fact]
+		public void EndProcessStopsAProcessOfTheServersComputer()
+		{
+			using (Process sleeper = Process.Start(new ProcessStartInfo("sleep", "120") { UseShellExecute = false }))
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				main.tvMain.SelectedNode = Child(main.tvMain.Nodes[0], app);
+				FrmMain.MyTabMain.SelectedTab = FrmMain.MyTabMain.TabPages.Cast<TabPage>().First(page => page.Text == "Processes");
+				Select(main.lvProcess, item => item.SubItems[1].Text == sleeper.Id.ToString());
+				Assert.Equal(1, main.lvProcess.SelectedItems.Count);
+				Click(main.processNode, "Terminate_Click");
+				Assert.True(sleeper.WaitForExit(5000));
+				Assert.DoesNotContain(sleeper.Id.ToString(), main.lvProcess.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text));
+			}
+		}
+
+		[Fact]
+		public void ATestNotificationOfTheGroupsMenuIsSentThroughTheServer()
+		{
+			Facade("AlertLists").Add(new AlertData { AppName = app, Name = "oncall" });
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				main.tvMain.SelectedNode = Child(main.tvMain.Nodes[0], app);
+				Inspecting<FrmNotifyTest>(() => main.cmTv.Items.Cast<ToolStripItem>().First(item => item.Text == "Test Notification").PerformClick(), frm =>
+				{
+					Field<ComponentFactory.Krypton.Toolkit.KryptonComboBox>(frm, "cbAlertList").SelectedItem = "oncall";
+					Field<ComponentFactory.Krypton.Toolkit.KryptonTextBox>(frm, "txtAlphaMessage").Text = "A test from the admin";
+					Click(frm, "btnApply_Click");
+				});
+			}
+			NotifyData sent = Facade("Notifications").Items(app).Values.Cast<NotifyData>().Single();
+			Assert.Equal("oncall", sent.AlertListName);
+			Assert.Equal("A test from the admin", sent.MessageAlpha);
+		}
 	}
 }

@@ -53,6 +53,11 @@ namespace AlneNo.SmartBatch.SbAdmin
             fssf.ShowDialog();
         }
 
+        private void NotifyTest_Click(object sender, System.EventArgs e)
+        {
+            new FrmNotifyTest(appName).ShowDialog();
+        }
+
         private void RunbookTv_Click(object sender, System.EventArgs e)
         {
             ShowRunbook(appName,"Application",appName);
@@ -105,6 +110,7 @@ namespace AlneNo.SmartBatch.SbAdmin
                 cmTv.Items.Add("-");      
             }       
             cmTv.Items.Add("Service Settings", FrmMain.MyFrmMain.ilToolBar.Images["ServiceSettings"], new System.EventHandler(ServiceSettings_Click));
+            cmTv.Items.Add("Test Notification", FrmMain.MyFrmMain.ilToolBar.Images["NotifySetup"], new System.EventHandler(NotifyTest_Click));
             cmTv.Items.Add("-");
             cmTv.Items.Add("Runbook", FrmMain.MyFrmMain.ilToolBar.Images["Runbook"],new System.EventHandler(RunbookTv_Click));
             cmTv.Items.Add("-");

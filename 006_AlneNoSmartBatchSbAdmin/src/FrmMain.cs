@@ -38,7 +38,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 	/// <summary>
 	/// The admin program's main window: the tree of application groups and their objects, the list
 	/// of the selected node, the toolbar, the status bar and the status, history, server, history
-	/// chart, schedule calendar, report and diagram panes.
+	/// chart, schedule calendar, process, report and diagram panes.
 	/// </summary>
 	public class FrmMain : Form
 	{
@@ -103,6 +103,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 		private TabPage tpServer;
 		private TabPage tpChart;
 		private TabPage tpSchedule;
+		private TabPage tpProcess;
+		internal ListView lvProcess;
+		internal ProcessNode processNode;
 		internal HistoryChartControl historyChart;
 		internal ScheduleView scheduleView;
 
@@ -137,6 +140,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			nodeData.Il = ilToolBar;
 			nodeData.LvStatus = cntlStatus.LvStatus;
 			nodeData.LvHistory = cntlHistory.LvHistory;
+			nodeData.LvProcess = lvProcess;
 			nodeData.CmTv = cmTv;
 			nodeData.CmLv = cmLv;
 			nodeData.CmSv = cmSv;
@@ -326,7 +330,13 @@ namespace AlneNo.SmartBatch.SbAdmin
 			tpChart.Controls.Add(historyChart);
 			tpSchedule = new TabPage("Schedule Calendar");
 			tpSchedule.Controls.Add(scheduleView);
-			tabMain.TabPages.AddRange(new TabPage[] { tpStatus, tpHistory, tpServer, tpChart, tpSchedule });
+			lvProcess = new ListView();
+			lvProcess.Dock = DockStyle.Fill;
+			lvProcess.View = View.Details;
+			lvProcess.FullRowSelect = true;
+			tpProcess = new TabPage("Processes");
+			tpProcess.Controls.Add(lvProcess);
+			tabMain.TabPages.AddRange(new TabPage[] { tpStatus, tpHistory, tpServer, tpChart, tpSchedule, tpProcess });
 			tabMain.SelectedIndexChanged += delegate { RefreshPane(); };
 
 			splitListStatus = new Splitter();
@@ -454,6 +464,12 @@ namespace AlneNo.SmartBatch.SbAdmin
 				}
 				else if (tabMain.SelectedTab == tpSchedule)
 					scheduleView.Init();
+				else if (tabMain.SelectedTab == tpProcess)
+				{
+					if (processNode == null)
+						processNode = new ProcessNode(CurrentAppName);
+					processNode.FillList(CurrentAppName);
+				}
 			}
 			catch (Exception ex)
 			{

@@ -123,7 +123,10 @@ namespace AlneNo.SmartBatch.SbAdmin
             // reloaded.
             if (DialogResult.OK == fp.ShowDialog())
                 if (FrmPrompt.ResultText.Trim().Length > 0)
+                {
                     computer = FrmPrompt.ResultText.Trim();
+                    mgr = null;
+                }
 
             FillList(this.AppName);
         }
@@ -164,7 +167,9 @@ namespace AlneNo.SmartBatch.SbAdmin
             get
             {
                 if (mgr == null)
-                    mgr = (IProcessManager)RemoteRequest.Instance().GetFacadeObject(FacadeUrl.ProcessManager.ToString());
+                    mgr = (IProcessManager)(computer == null
+                        ? RemoteRequest.Instance().GetFacadeObject(FacadeUrl.ProcessManager.ToString())
+                        : RemoteRequest.Instance().GetFacadeObject(FacadeUrl.ProcessManager.ToString(), computer, FrmMain.GetRaPort()));
                 return mgr;
             }
             set {mgr = value;}
