@@ -188,5 +188,53 @@ namespace SmartBatch.Tests
 			Assert.Equal("oncall", sent.AlertListName);
 			Assert.Equal("A test from the admin", sent.MessageAlpha);
 		}
+
+		[Fact]
+		public void APreviewedOperationRunsThroughTheServerAndTheStatusAndScheduledPanesShowIt()
+		{
+			Facade("Params").Add(new ParamData { AppName = app, Name = "@Greeting", ParamValue = "hi there" });
+			ParamGroupData greetings = new ParamGroupData { AppName = app, Name = "greetings" };
+			greetings.ParamGroupParams.Add("0", new ParamGroupParamData { ParamName = "@Greeting" });
+			Facade("ParameterGroups").Add(greetings);
+			Facade("Operations").Update(new OperationData { AppName = app, Name = "hello", OperationText = "/bin/echo @Greeting", ParamList = "greetings" });
+			Facade("Schedules").Add(new ScheduleData { AppName = app, SchedName = "daily", FrequencyType = ScheduleTypes.Daily, FreqInterval = 1 });
+			JobData jd = (JobData)Facade("Jobs").Item(app, "nightly");
+			jd.SchedName = "daily";
+			Facade("Jobs").Update(jd);
+
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				TreeNode operations = Child(Child(main.tvMain.Nodes[0], app), "Operations");
+				main.tvMain.SelectedNode = operations;
+				using (FrmOperation frm = new FrmOperation(main.tvMain, main.lvMain, "hello", (OperationNode)operations.Tag))
+				{
+					Inspecting<FrmPreviewOperation>(() => Click(frm, "btnPreview_Click"), preview =>
+					{
+						Field<ComponentFactory.Krypton.Toolkit.KryptonComboBox>(preview, "cbParamGroup").SelectedItem = "greetings";
+						Click(preview, "btnApply_Click");
+						Assert.Equal("/bin/echo hi there", Field<ComponentFactory.Krypton.Toolkit.KryptonTextBox>(preview, "txtOperation").Text);
+						Click(preview, "btnModify_Click");
+						Click(preview, "btnRunThruES_Click");
+					});
+				}
+				Assert.Equal("/bin/echo hi there", ((OperationData)Facade("Operations").Item(app, "hello")).OperationText);
+				IHistory history = Facade<IHistory>("History");
+				for (int i = 0; i < 60 && !history.Items(app, HistoryListType.Operation, ObjectTypes.Operation.ToString(), "", null).Values.Cast<HistoryData>()
+					.Any(row => row.LogEventCd == (int)LogEventCodes.OpCompleted); i++)
+				{
+					Thread.Sleep(500);
+				}
+
+				// The status pane shows first and its timer lists it again.
+				main.cntlStatus.StatusNode.RefreshList();
+				ListViewItem status = main.cntlStatus.LvStatus.Items.Cast<ListViewItem>().First(item => item.Text == "hello");
+				Assert.Contains("complete", status.SubItems[2].Text.ToLower());
+
+				FrmMain.MyTabMain.SelectedTab = FrmMain.MyTabMain.TabPages.Cast<TabPage>().First(page => page.Text == "Scheduled Objects");
+				ListViewItem scheduled = main.lvScheduled.Items.Cast<ListViewItem>().First(item => item.SubItems[1].Text == "nightly");
+				Assert.Equal("daily", scheduled.SubItems[3].Text);
+			}
+		}
 	}
 }

@@ -38,7 +38,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 	/// <summary>
 	/// The admin program's main window: the tree of application groups and their objects, the list
 	/// of the selected node, the toolbar, the status bar and the status, history, server, history
-	/// chart, schedule calendar, process, report and diagram panes.
+	/// chart, schedule calendar, scheduled objects, process, report and diagram panes.
 	/// </summary>
 	public class FrmMain : Form
 	{
@@ -106,6 +106,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 		private TabPage tpProcess;
 		internal ListView lvProcess;
 		internal ProcessNode processNode;
+		private TabPage tpScheduled;
+		internal ListView lvScheduled;
+		internal StatusScheduleNode statusScheduleNode;
 		internal HistoryChartControl historyChart;
 		internal ScheduleView scheduleView;
 
@@ -141,6 +144,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			nodeData.LvStatus = cntlStatus.LvStatus;
 			nodeData.LvHistory = cntlHistory.LvHistory;
 			nodeData.LvProcess = lvProcess;
+			nodeData.LvScheduled = lvScheduled;
 			nodeData.CmTv = cmTv;
 			nodeData.CmLv = cmLv;
 			nodeData.CmSv = cmSv;
@@ -330,13 +334,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 			tpChart.Controls.Add(historyChart);
 			tpSchedule = new TabPage("Schedule Calendar");
 			tpSchedule.Controls.Add(scheduleView);
-			lvProcess = new ListView();
-			lvProcess.Dock = DockStyle.Fill;
-			lvProcess.View = View.Details;
-			lvProcess.FullRowSelect = true;
-			tpProcess = new TabPage("Processes");
-			tpProcess.Controls.Add(lvProcess);
-			tabMain.TabPages.AddRange(new TabPage[] { tpStatus, tpHistory, tpServer, tpChart, tpSchedule, tpProcess });
+			tpProcess = NewListPane("Processes", out lvProcess);
+			tpScheduled = NewListPane("Scheduled Objects", out lvScheduled);
+			tabMain.TabPages.AddRange(new TabPage[] { tpStatus, tpHistory, tpServer, tpChart, tpSchedule, tpScheduled, tpProcess });
 			tabMain.SelectedIndexChanged += delegate { RefreshPane(); };
 
 			splitListStatus = new Splitter();
@@ -441,7 +441,21 @@ namespace AlneNo.SmartBatch.SbAdmin
 		}
 
 		/// <summary>
-		/// Lists the shown pane (status, history or server) for the current application group.
+		/// A pane holding one list.
+		/// </summary>
+		private static TabPage NewListPane(string text, out ListView list)
+		{
+			list = new ListView();
+			list.Dock = DockStyle.Fill;
+			list.View = View.Details;
+			list.FullRowSelect = true;
+			TabPage pane = new TabPage(text);
+			pane.Controls.Add(list);
+			return pane;
+		}
+
+		/// <summary>
+		/// Lists the shown pane for the current application group.
 		/// </summary>
 		private void RefreshPane()
 		{
@@ -469,6 +483,12 @@ namespace AlneNo.SmartBatch.SbAdmin
 					if (processNode == null)
 						processNode = new ProcessNode(CurrentAppName);
 					processNode.FillList(CurrentAppName);
+				}
+				else if (tabMain.SelectedTab == tpScheduled)
+				{
+					if (statusScheduleNode == null)
+						statusScheduleNode = new StatusScheduleNode();
+					statusScheduleNode.FillList(CurrentAppName);
 				}
 			}
 			catch (Exception ex)
