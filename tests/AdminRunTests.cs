@@ -236,5 +236,54 @@ namespace SmartBatch.Tests
 				Assert.Equal("daily", scheduled.SubItems[3].Text);
 			}
 		}
+
+		[Fact]
+		public void TheServerStatusPingsAndAsksTheServersOfTheGroupsComputers()
+		{
+			ComputerGroupData farm = new ComputerGroupData { AppName = app, Name = "farm" };
+			farm.Computers.Add(new ComputerGroupComputerData { AppName = app, GroupName = "farm", ComputerName = Environment.MachineName });
+			Facade("ComputerGroups").Add(farm);
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				main.tvMain.SelectedNode = Child(main.tvMain.Nodes[0], app);
+				FrmMain.MyTabMain.SelectedTab = FrmMain.MyTabMain.TabPages.Cast<TabPage>().First(page => page.Text == "Server Status");
+				ListViewItem[] rows = main.statusServer.lv.Items.Cast<ListViewItem>().ToArray();
+				Assert.Equal(new[] { "localhost", Environment.MachineName }, rows.Select(row => row.Text));
+				Assert.All(rows, row => Assert.Equal("Running", row.SubItems[1].Text));
+				Assert.All(rows, row => Assert.EndsWith(" ms", row.SubItems[2].Text));
+			}
+		}
+
+		[Fact]
+		public void HistoryIsFilteredByNameAndDateAndARangeIsDeleted()
+		{
+			Facade("Operations").Add(new OperationData { AppName = app, Name = "bye", OperationText = "/bin/true" });
+			IOperations operations = Facade<IOperations>("Operations");
+			operations.Execute((OperationData)Facade("Operations").Item(app, "hello"));
+			operations.Execute((OperationData)Facade("Operations").Item(app, "bye"));
+			IHistory history = Facade<IHistory>("History");
+			for (int i = 0; i < 60 && history.Items(app, HistoryListType.Operation, ObjectTypes.Operation.ToString(), "", null).Values.Cast<HistoryData>()
+				.Count(row => row.LogEventCd == (int)LogEventCodes.OpCompleted) < 2; i++)
+			{
+				Thread.Sleep(500);
+			}
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				TreeNode historyNode = Child(Child(main.tvMain.Nodes[0], app), "History");
+				main.tvMain.SelectedNode = historyNode;
+				Click(historyNode.Tag, "ListOperations_Click");
+				HistoryControl control = main.cntlHistory;
+				Field<ToolStripTextBox>(control, "txtFilter").Text = "^bye$";
+				Click(control, "mnuStartWith_Click");
+				Click(control, "tbOne_Click");
+				ListView list = control.LvHistory;
+				Assert.Equal(new[] { "bye", "bye" }, list.Items.Cast<ListViewItem>().Select(item => item.SubItems[3].Text));
+
+				Inspecting<FrmDelHistory>(() => ((INode)historyNode.Tag).DeleteListNode(), range => range.btnOk_Click(null, EventArgs.Empty));
+				Assert.Empty(history.Items(app, HistoryListType.Operation, ObjectTypes.Operation.ToString(), "", null));
+			}
+		}
 	}
 }
