@@ -1,0 +1,77 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using AlneNo.SmartBatch.Data;
+using AlneNo.SmartBatch.SbAdmin;
+using Northwoods.Go;
+using Xunit;
+using static SmartBatch.Tests.Gui;
+using static SmartBatch.Tests.ServerFixture;
+
+namespace SmartBatch.Tests
+{
+	/// <summary>
+	/// The admin GUI's diagrams, reports, code editor, file browser and wizards.
+	/// </summary>
+	[Collection("server")]
+	public class AdminViewTests
+	{
+		readonly string app = "View" + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+		public AdminViewTests(ServerFixture server)
+		{
+			Facade("ApplicationGroups").Add(new ApplicationData { AppName = app });
+		}
+
+		static TreeNode Child(TreeNode parent, string text)
+		{
+			parent.Expand();
+			return parent.Nodes.Cast<TreeNode>().First(node => node.Text == text);
+		}
+
+		[Fact]
+		public void AJobsDiagramShowsItsStepsAndTheirOperations()
+		{
+			JobData jd = new JobData { AppName = app, Name = "nightly" };
+			foreach (string name in new[] { "extract", "load" })
+			{
+				Facade("Operations").Add(new OperationData { AppName = app, Name = name, OperationText = "/bin/true" });
+				StepData sd = new StepData { AppName = app, Name = name + "Step" };
+				sd.StepOperations.Add("0", new StepOperationData { OperationName = name });
+				Facade("Steps").Add(sd);
+				jd.JobSteps.Add(jd.JobSteps.Count.ToString(), new JobStepData { StepName = name + "Step", SeqNbr = jd.JobSteps.Count });
+			}
+			Facade("Jobs").Add(jd);
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				TreeNode jobs = Child(Child(main.tvMain.Nodes[0], app), "Jobs");
+				main.tvMain.SelectedNode = jobs;
+				main.lvMain.Items.Cast<ListViewItem>().First(item => item.Text == "nightly").Selected = true;
+				Click(jobs.Tag, "DiagramView_Click");
+				Assert.True(main.diagramViewControl.Visible);
+				string[] shown = Field<GoView>(main.diagramViewControl, "goView1").Document.OfType<GoIconicNode>().Select(node => node.Text).ToArray();
+				Assert.Contains("nightly", shown);
+				Assert.Contains("extractStep", shown);
+				Assert.Contains("loadStep", shown);
+			}
+		}
+
+		[Fact]
+		public void TheOperationsReportShowsTheGroupsOperations()
+		{
+			Facade("Operations").Add(new OperationData { AppName = app, Name = "export", Description = "The export", OperationText = "/bin/true" });
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				main.tvMain.SelectedNode = Child(Child(main.tvMain.Nodes[0], app), "Operations");
+				main.SetReportView();
+				Assert.True(main.crViewer.Visible);
+				System.Data.DataSet data = (System.Data.DataSet)((CrystalDecisions.CrystalReports.Engine.ReportDocument)main.crViewer.ReportSource).DataSource;
+				System.Data.DataRow row = Assert.Single(data.Tables["Operation"].Rows.Cast<System.Data.DataRow>());
+				Assert.Equal("export", row["Name"]);
+				Assert.Equal("The export", row["Description"]);
+			}
+		}
+	}
+}
