@@ -73,5 +73,44 @@ namespace SmartBatch.Tests
 				Assert.Equal("The export", row["Description"]);
 			}
 		}
+
+		[Fact]
+		public void TheCodeEditorOpensSavesAndCompilesAnOperationsSourceThroughTheServer()
+		{
+			string source = System.IO.Path.Combine(Programs.TempFolder(), "Hello.cs");
+			System.IO.File.WriteAllText(source, "class Hello { static void Main() { System.Console.WriteLine(\"hi\"); } }");
+			OperationData od = new OperationData { AppName = app, Name = "hello", OperationText = "/bin/true" };
+			using (FrmMain main = new FrmMain())
+			using (System.Diagnostics.Process agent = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", System.IO.Path.Combine(Programs.Bin, "RemoteAgentStandIn.exe")) { UseShellExecute = false }))
+			{
+				try
+				{
+					main.Show();
+					Programs.WaitForPort(3232);
+					using (FrmCodeEditor editor = new FrmCodeEditor(od, source, "C#", main.ilToolBar))
+					{
+						ActiproSoftware.SyntaxEditor.SyntaxEditor text = Field<ActiproSoftware.SyntaxEditor.SyntaxEditor>(editor, "editor");
+						Assert.Contains("System.Console.WriteLine", text.Document.Text);
+
+						text.Document.Text = "class Hello { static void Main() { System.Console.WriteLine(\"saved\"); } }";
+						AnsweringMessageBoxes(() => Click(editor, "fileSaveButton_Click"));
+						Assert.Contains("\"saved\"", System.IO.File.ReadAllText(source));
+						Click(editor, "btnBuild_Click");
+						ListView results = Field<ListView>(editor, "errorsListView");
+						Assert.StartsWith("Build successful", results.Items[0].SubItems[2].Text);
+						Assert.True(System.IO.File.Exists(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(source), "bin", "Hello.exe")));
+
+						text.Document.Text = "class Hello {\n static void Main() { undefinedCall(); } }";
+						AnsweringMessageBoxes(() => Click(editor, "btnBuild_Click"));
+						Assert.Equal("2", results.Items[0].Text);
+						Assert.Contains("undefinedCall", results.Items[0].SubItems[2].Text);
+					}
+				}
+				finally
+				{
+					agent.Kill();
+				}
+			}
+		}
 	}
 }

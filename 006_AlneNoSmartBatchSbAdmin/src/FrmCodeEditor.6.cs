@@ -158,16 +158,16 @@ namespace AlneNo.SmartBatch.SbAdmin
       try
       {
         OCF.IFileData eGetFileData = this.GetFileData();
-        // Splits the saved path at its last backslash. A path with no backslash gives -1 and
+        // Splits the saved path at its last separator. A path with no separator gives -1 and
         // Substring throws; the catch below then shows the message, so Build needs a full path.
-        string startFolder = this.startFileName.Substring(0, this.startFileName.LastIndexOf("\\"));
-        string newFile = this.startFileName.Substring(this.startFileName.LastIndexOf("\\") + 1);
+        string startFolder = this.startFileName.Substring(0, this.startFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+        string newFile = this.startFileName.Substring(this.startFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
         // Strips the extension at the last dot, so "C:\Jobs\Nightly.cs" gives "Nightly". A name
         // with no dot gives -1 and Substring throws, which also lands in the catch.
         newFile = newFile.Substring(0, newFile.LastIndexOf("."));
         // The executable goes into a bin folder beside the source. For the example above that is
         // "C:\Jobs\bin\Nightly.exe".
-        newFile = String.Format("{0}\\bin\\{1}.exe", startFolder, newFile);
+        newFile = System.IO.Path.Combine(startFolder, "bin", newFile + ".exe");
         OD.FileInfoData searchFileResults = eGetFileData.Compile(this.startFileName, newFile);
         // Cleared before results are added so the list only shows the latest build. If Compile
         // throws, the list keeps the last build's rows.

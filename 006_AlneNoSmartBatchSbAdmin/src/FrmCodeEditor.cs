@@ -484,7 +484,7 @@ namespace AlneNo.SmartBatch.SbAdmin {
                     // ComputerGroupData. That exception lands in the catch below.
                     ComputerGroupData computerGroupData = (ComputerGroupData)facade.Item(operationData.AppName, operationData.ComputerGroup);
                     for ( int i = 0; i < computerGroupData.Computers.Count; i++ ) {
-                        this.cbComputers.Items.Add(computerGroupData.Computers[i]);
+                        this.cbComputers.Items.Add(((ComputerGroupComputerData)computerGroupData.Computers[i]).ComputerName);
                     }
                 }
 
