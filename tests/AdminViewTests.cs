@@ -112,5 +112,93 @@ namespace SmartBatch.Tests
 				}
 			}
 		}
+
+		/// <summary>
+		/// Picks the wizard's task, lets fill set the pages as they come, and finishes it.
+		/// </summary>
+		static void RunWizard(FrmWizMain wizard, int task, Action<object> fill)
+		{
+			Field<ComponentFactory.Krypton.Toolkit.KryptonListBox>(wizard.FormWizStart, "lbWizard").SelectedIndex = task;
+			for (int page = 1; page < wizard.wizForms.Count; page++)
+			{
+				Click(wizard, "btnNext_Click");
+				fill(wizard.wizForms[page]);
+			}
+			AnsweringMessageBoxes(() => Click(wizard, "btnNext_Click"));
+		}
+
+		[Fact]
+		public void TheWizardsAddAFileDependencyADbOperationAndTheHistoryMaintenance()
+		{
+			Facade("Jobs").Add(new JobData { AppName = app, Name = "nightly" });
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				TreeNode operations = Child(Child(main.tvMain.Nodes[0], app), "Operations");
+				main.tvMain.SelectedNode = operations;
+
+				using (FrmWizMain wizard = new FrmWizMain())
+				{
+					RunWizard(wizard, 0, page =>
+					{
+						if (page is FrmWizFileDependName name)
+						{
+							name.txtName.Text = "exportReady";
+							name.cbObjectType.SelectedItem = "Job";
+							name.cbObjectName.SelectedItem = "nightly";
+							name.txtFileName.Text = "/tmp/export.csv";
+						}
+						if (page is FrmWizFileDependType type)
+							type.rbFileExists.Checked = true;
+					});
+				}
+				DependencyData dd = (DependencyData)Facade("Dependencies").Item(app, "exportReady");
+				Assert.Equal("/tmp/export.csv", dd.FileName);
+				Assert.Equal(DependencyFileCondition.Exists, dd.Condition);
+				Assert.Equal("nightly", dd.ObjectName);
+
+				using (FrmOperation operation = new FrmOperation(main.tvMain, main.lvMain, (OperationNode)operations.Tag))
+				using (FrmWizMain wizard = new FrmWizMain(operation))
+				{
+					RunWizard(wizard, 1, page =>
+					{
+						if (page is FrmDbOperationConnect connect)
+							connect.txtConnectString.Text = "Provider=SQLOLEDB;Data Source=db";
+						if (page is FrmDbOperationSql sql)
+						{
+							sql.cbStatementType.SelectedIndex = 4;
+							sql.txtSql.Text = "DELETE FROM Staging";
+						}
+					});
+					Assert.Equal("\"@InstallPath" + System.IO.Path.DirectorySeparatorChar + "SmartDbOperation.exe\" connect=\"Provider=SQLOLEDB;Data Source=db\" OutFormat=XML Overwrite=False Results=FALSE  SQL=\"DELETE FROM Staging\"",
+						operation.txtOperation.Text);
+					operation.txtName.Text = "purge";
+					operation.txtDescription.Text = "Purge the staging table";
+					Click(operation, "btnOk_Click");
+				}
+				Assert.Equal(System.IO.Path.GetDirectoryName(Application.ExecutablePath), ((ParamData)Facade("Params").Item(app, "@InstallPath")).ParamValue);
+				Assert.Contains("SmartDbOperation.exe", ((OperationData)Facade("Operations").Item(app, "purge")).OperationText);
+
+				using (FrmOperation operation = new FrmOperation(main.tvMain, main.lvMain, (OperationNode)operations.Tag))
+				using (FrmWizMain wizard = new FrmWizMain(operation))
+				{
+					RunWizard(wizard, 2, page =>
+					{
+						if (page is FrmWizHistoryDelete history)
+						{
+							history.udEveryWeeks.Value = 2;
+							history.rbSat.Checked = true;
+						}
+					});
+					Click(operation, "btnOk_Click");
+				}
+				ScheduleData weekly = (ScheduleData)Facade("Schedules").Item(app, "SmartDeleteHistory");
+				Assert.Equal(ScheduleTypes.Weekly, weekly.FrequencyType);
+				Assert.Equal(2, weekly.FreqInterval);
+				OperationData maintain = (OperationData)Facade("Operations").Item(app, "SmartDeleteHistory");
+				Assert.EndsWith("SmartDeleteHistory.exe\" AppName=* DateOffset=14", maintain.OperationText);
+				Assert.Equal("SmartDeleteHistory", maintain.SchedName);
+			}
+		}
 	}
 }

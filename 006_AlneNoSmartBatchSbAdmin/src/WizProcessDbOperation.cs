@@ -60,7 +60,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 			sbOp.Append("\"");
 			sbOp.Append("@InstallPath");
-			sbOp.Append("\\SmartDbOperation.exe").Append("\"").Append(" ");
+			sbOp.Append(System.IO.Path.DirectorySeparatorChar + "SmartDbOperation.exe").Append("\"").Append(" ");
 
 			// The connection string is wrapped in quotes as typed; quotes inside it are not
 			// escaped and would end the argument early.

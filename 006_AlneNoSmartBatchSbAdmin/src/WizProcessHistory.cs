@@ -159,14 +159,14 @@ namespace AlneNo.SmartBatch.SbAdmin
 			string q = "\"";
 			System.Text.StringBuilder sbOp = new System.Text.StringBuilder();
 			
-			// The directory of the running executable, without the trailing backslash, is
+			// The directory of the running executable, without the trailing separator, is
 			// registered as the @InstallPath parameter, so the command below names the parameter
 			// instead of a literal path.
-			string installPath = System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf("\\"));
+			string installPath = System.Windows.Forms.Application.ExecutablePath.Substring(0, System.Windows.Forms.Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 			FrmWizMain.CreateParameter("@InstallPath", installPath);
 			sbOp.Append(q);
 			sbOp.Append("@InstallPath");
-			sbOp.Append("\\SmartDeleteHistory.exe").Append(q);
+			sbOp.Append(System.IO.Path.DirectorySeparatorChar + "SmartDeleteHistory.exe").Append(q);
 			// The offset is in days and matches the run interval, so each run removes history
 			// older than the gap between runs, e.g. every 2 weeks gives DateOffset=14.
 			sbOp.Append(" AppName=* DateOffset=" + (7*Convert.ToInt32(wiz2.udEveryWeeks.Value)));
