@@ -200,5 +200,38 @@ namespace SmartBatch.Tests
 				Assert.Equal("SmartDeleteHistory", maintain.SchedName);
 			}
 		}
+
+		[Fact]
+		public void TheFileBrowserWalksTheServersFoldersAndTheViewerFindsText()
+		{
+			string folder = Programs.TempFolder();
+			string file = System.IO.Path.Combine(folder, "run.log");
+			System.IO.File.WriteAllText(file, "first line\nsecond line with the word found\n");
+			using (FrmMain main = new FrmMain())
+			using (FrmFileBrowser browser = new FrmFileBrowser(main.ilToolBar))
+			{
+				browser.Show();
+				TreeView tree = Field<TreeView>(browser, "tv");
+				TreeNode node = tree.Nodes.Cast<TreeNode>().First(root => root.Text == "/");
+				foreach (string part in file.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+				{
+					node.Expand();
+					node = node.Nodes.Cast<TreeNode>().First(child => child.Text == part);
+				}
+				tree.SelectedNode = node;
+				Click(browser, "btnOk_Click");
+				Assert.Equal(file, FrmFileBrowser.SelectedItem);
+			}
+			FileInfoData info = Facade<AlneNo.SmartBatch.CommonFacade.IFileData>("FileData").GetFile(file);
+			using (FrmFileViewer viewer = new FrmFileViewer(info, file))
+			{
+				viewer.Show();
+				RichTextBox text = Field<RichTextBox>(viewer, "rtbText");
+				Field<ComponentFactory.Krypton.Toolkit.KryptonTextBox>(viewer, "txtFind").Text = "found";
+				Click(viewer, "btnFind_Click");
+				Assert.Equal("found", text.SelectedText);
+				Assert.Equal(info.Contents.IndexOf("found"), text.SelectionStart);
+			}
+		}
 	}
 }

@@ -606,9 +606,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 				for (i=0;i<drive.Length;i++)
 				{
 					entry = drive[i].Path; // e.g. "c:\"
-					// "c:\" becomes "c:". A path with no backslash makes Substring throw, which
-					// stops the loop, and the drives listed after it are not added.
-					file  = entry.Substring(0,entry.IndexOf("\\"));  // drop the trailing backslash
+					// "c:\" becomes "c:"; a root without a drive letter, such as "/", stays whole.
+					file  = entry.TrimEnd('\\');  // drop the trailing backslash
 					node = new TreeNode();
 					node.Text = file;
 					node.Tag = drive[i];
@@ -649,9 +648,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 					for (i=0;i<dirs.Length;i++)
 					{
 						entry = dirs[i].Path;		// e.g. "c:\inetpub
-						// LastIndexOf gives -1 when there is no backslash, so +1 keeps the whole
+						// LastIndexOf gives -1 when there is no separator, so +1 keeps the whole
 						// path. For example, "c:\inetpub" becomes "inetpub".
-						file = entry.Substring(entry.LastIndexOf("\\")+1);	// get everything after the last backslash
+						file = entry.Substring(entry.LastIndexOf(System.IO.Path.DirectorySeparatorChar)+1);	// get everything after the last separator
 						node = new TreeNode(file);
 						node.Tag = dirs[i];			// contains path + type
 						e.Node.Nodes.Add(node);
@@ -667,7 +666,7 @@ namespace AlneNo.SmartBatch.SbAdmin
                     for (i = 0; i < files.Length; i++)
                     {
                         entry = files[i].Path;
-                        file = entry.Substring(entry.LastIndexOf("\\") + 1);	// get everything after the last backslash
+                        file = entry.Substring(entry.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);	// get everything after the last separator
                         node = new TreeNode(file);
                         node.Tag = files[i];			// contains path + type
                         node.ImageIndex = FILE_IMAGE_INDEX;
