@@ -233,5 +233,31 @@ namespace SmartBatch.Tests
 				Assert.Equal(info.Contents.IndexOf("found"), text.SelectionStart);
 			}
 		}
+
+		[Fact]
+		public void SaveLayoutKeepsTheUsersTreeWidthAndPaneForTheNextStart()
+		{
+			string settings = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), Environment.UserName + ".config");
+			try
+			{
+				using (FrmMain main = new FrmMain())
+				{
+					main.Show();
+					main.splitMain.SplitterDistance = 321;
+					FrmMain.MyTabMain.SelectedIndex = 3;
+					main.tbMain.Items.Cast<ToolStripItem>().First(button => button.ImageKey == "SaveLayout").PerformClick();
+				}
+				using (FrmMain main = new FrmMain())
+				{
+					main.Show();
+					Assert.Equal(321, main.splitMain.SplitterDistance);
+					Assert.Equal(3, FrmMain.MyTabMain.SelectedIndex);
+				}
+			}
+			finally
+			{
+				System.IO.File.Delete(settings);
+			}
+		}
 	}
 }

@@ -104,6 +104,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 		private TabPage tpChart;
 		private TabPage tpSchedule;
 		private TabPage tpProcess;
+		private AdminAppSettings appSettings = new AdminAppSettings();
 		internal ListView lvProcess;
 		internal ProcessNode processNode;
 		private TabPage tpScheduled;
@@ -153,6 +154,13 @@ namespace AlneNo.SmartBatch.SbAdmin
 			nodeData.AppName = CurrentAppName;
 
 			SetupNodes();
+			// The user's saved layout.
+			if (appSettings.LoadAppSettings())
+			{
+				splitMain.SplitterDistance = appSettings.TreeviewWidth;
+				splitMain.Panel1Collapsed = !appSettings.TreeviewOn;
+				tabMain.SelectedIndex = appSettings.TabSelect;
+			}
 			formLoaded = true;
 		}
 
@@ -562,6 +570,12 @@ namespace AlneNo.SmartBatch.SbAdmin
 					case tbButtons.AUTOWIZ_BUTTON: new FrmWizMain().ShowDialog(this); break;
 					case (tbButtons)ButtonIndex.Execute: cmLv.Items.Cast<ToolStripItem>().Where(i => i.Text.StartsWith("Execute")).Take(1).ToList().ForEach(i => i.PerformClick()); break;
 					case (tbButtons)33: cmLv.Items.Cast<ToolStripItem>().Where(i => i.Text == "Diagram View").ToList().ForEach(i => i.PerformClick()); break;
+					case (tbButtons)ToolBarButtons.SaveLayout:
+						appSettings.TreeviewWidth = splitMain.SplitterDistance;
+						appSettings.TreeviewOn = !splitMain.Panel1Collapsed;
+						appSettings.TabSelect = tabMain.SelectedIndex;
+						appSettings.SaveAppSettings();
+						break;
 					case tbButtons.HELP_BUTTON: AdminHelp.MyHelp(this, HelpTypes.HelpFile, node == null ? "0" : node.GetHelpContextId().ToString()); break;
 				}
 			}
