@@ -175,6 +175,11 @@ namespace ComponentGo.Calendars
 			{
 				double scale = MinutesPerPixel(bounds);
 				int step = Math.Max(1, (int)HoursResolution);
+				// A line per slot at most every 4 pixels; denser slots would fill the grid.
+				while (step / scale < 4)
+				{
+					step *= 2;
+				}
 				for (DateTime slot = MinDate; slot < MaxDate; slot = slot.AddMinutes(step))
 				{
 					int x = bounds.Left + LeftResourceWidth + (int)((slot - MinDate).TotalMinutes / scale);

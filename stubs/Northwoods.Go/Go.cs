@@ -41,9 +41,17 @@ namespace Northwoods.Go
 			get { return bounds; }
 			set
 			{
+				if (value == bounds)
+				{
+					return;
+				}
 				float dx = value.X - bounds.X, dy = value.Y - bounds.Y;
 				bounds = value;
 				OnMoved(dx, dy);
+				if (Parent != null)
+				{
+					Parent.ChildChanged(this);
+				}
 			}
 		}
 
@@ -214,12 +222,41 @@ namespace Northwoods.Go
 			set { base.Bounds = value; }
 		}
 
+		bool moving;
+
 		protected override void OnMoved(float dx, float dy)
 		{
-			RectangleF now = Bounds;
-			foreach (GoObject child in children)
+			moving = true;
+			try
 			{
-				child.Position = new PointF(child.Position.X + dx, child.Position.Y + dy);
+				foreach (GoObject child in children)
+				{
+					child.Position = new PointF(child.Position.X + dx, child.Position.Y + dy);
+				}
+			}
+			finally
+			{
+				moving = false;
+			}
+		}
+
+		/// <summary>
+		/// A child moved or resized on its own: the others are arranged around it.
+		/// </summary>
+		internal void ChildChanged(GoObject child)
+		{
+			if (!moving)
+			{
+				// The children the layout itself moves do not lay out again.
+				moving = true;
+				try
+				{
+					LayoutChildren(child);
+				}
+				finally
+				{
+					moving = false;
+				}
 			}
 		}
 
