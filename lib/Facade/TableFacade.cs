@@ -107,10 +107,10 @@ namespace AlneNo.SmartBatch.Facade
 		/// </summary>
 		protected static void ScheduleInfo(AlneNo.SmartBatch.Data.ScheduledObjectData data, string appName, string schedName, AlneNo.SmartBatch.Data.ObjectTypes objectType, string name, AlneNo.SmartBatch.Data.LogEventCodes started)
 		{
-			DataTable schedule = Db.GetDataSet("SELECT RunBetween, StartTime, Enabled FROM Schedule WHERE AppName = @p0 AND SchedName = @p1", appName, schedName).Tables[0];
-			if (schedule.Rows.Count > 0)
+			DataRow row = Db.GetDataSet("SELECT s.RunBetween, s.StartTime, s.Enabled, (SELECT MAX(EntryDate) FROM History WHERE AppName = @p0 AND ObjectType = @p2 AND ObjectName = @p3 AND LogEventCd = @p4) FROM (SELECT 1) one LEFT JOIN Schedule s ON s.AppName = @p0 AND s.SchedName = @p1",
+				appName, schedName, objectType.ToString(), name, (int)started).Tables[0].Rows[0];
+			if (row[0] != DBNull.Value)
 			{
-				DataRow row = schedule.Rows[0];
 				data.runBetween = (AlneNo.SmartBatch.Data.ScheduleRecurringOptions)Convert.ToInt32(row[0]);
 				if (row[1] != DBNull.Value)
 				{
@@ -118,10 +118,9 @@ namespace AlneNo.SmartBatch.Facade
 				}
 				data.scheduleEnabled = Convert.ToBoolean(row[2]);
 			}
-			object last = Db.GetDataSet("SELECT MAX(EntryDate) FROM History WHERE AppName = @p0 AND ObjectType = @p1 AND ObjectName = @p2 AND LogEventCd = @p3", appName, objectType.ToString(), name, (int)started).Tables[0].Rows[0][0];
-			if (last != DBNull.Value)
+			if (row[3] != DBNull.Value)
 			{
-				data.dateTime = Convert.ToDateTime(last);
+				data.dateTime = Convert.ToDateTime(row[3]);
 			}
 		}
 
