@@ -31,9 +31,7 @@ namespace SmartBatch.Tests
 			using (FrmMain main = new FrmMain())
 			{
 				main.Show();
-				TreeNode group = main.tvMain.Nodes[0].Nodes.Cast<TreeNode>().First(node => node.Text == app);
-				group.Expand();
-				TreeNode node = group.Nodes.Cast<TreeNode>().First(child => child.Text == kind);
+				TreeNode node = Child(Child(main.tvMain.Nodes[0], app), kind);
 				main.tvMain.SelectedNode = node;
 				test(main, node);
 			}
@@ -141,7 +139,7 @@ namespace SmartBatch.Tests
 				JobData jd = (JobData)Facade("Jobs").Item(app, "nightly");
 				Assert.Equal(new[] { "etl", "etl" }, jd.JobSteps.Values.Cast<JobStepData>().Select(js => js.StepName));
 				node.Expand();
-				TreeNode job = node.Nodes.Cast<TreeNode>().First(child => child.Text == "nightly");
+				TreeNode job = Child(node, "nightly");
 				job.Expand();
 				Assert.Equal(new[] { "etl", "etl" }, job.Nodes.Cast<TreeNode>().Select(child => child.Text));
 				job.Nodes[0].Expand();
@@ -366,7 +364,7 @@ namespace SmartBatch.Tests
 					Click(frm, "btnOk_Click");
 				}
 				Assert.Equal("Payroll", ((ApplicationData)Facade("ApplicationGroups").Item(group, null)).Description);
-				TreeNode node = main.tvMain.Nodes[0].Nodes.Cast<TreeNode>().First(child => child.Text == group);
+				TreeNode node = Child(main.tvMain.Nodes[0], group);
 
 				using (FrmRunbook runbook = new FrmRunbook(group, "Application", group))
 				{

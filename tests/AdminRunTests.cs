@@ -1,11 +1,9 @@
 using System;
 using System.Collections;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using AlneNo.SmartBatch.CommonFacade;
 using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.Facade;
 using AlneNo.SmartBatch.SbAdmin;
@@ -35,12 +33,6 @@ namespace SmartBatch.Tests
 			Facade("Jobs").Add(jd);
 		}
 
-		static TreeNode Child(TreeNode parent, string text)
-		{
-			parent.Expand();
-			return parent.Nodes.Cast<TreeNode>().First(node => node.Text == text);
-		}
-
 		static void Select(ListView list, Func<ListViewItem, bool> which)
 		{
 			list.SelectedItems.Clear();
@@ -51,21 +43,27 @@ namespace SmartBatch.Tests
 		}
 
 		/// <summary>
-		/// The rows the server keeps for the job's run, once it has completed.
+		/// Waits until the server's history of the group's objects of type holds count rows with
+		/// the event code (the runs that ended).
 		/// </summary>
-		void JobRuns(int runs)
+		void WaitForHistory(HistoryListType list, ObjectTypes type, LogEventCodes code, int count)
 		{
 			IHistory history = Facade<IHistory>("History");
 			for (int i = 0; i < 60; i++)
 			{
-				SortedList rows = history.Items(app, HistoryListType.Job, ObjectTypes.Job.ToString(), "", null);
-				if (rows.Values.Cast<HistoryData>().Count(row => row.LogEventCd == (int)LogEventCodes.JobEnded) == runs)
+				SortedList rows = history.Items(app, list, type.ToString(), "", null);
+				if (rows.Values.Cast<HistoryData>().Count(row => row.LogEventCd == (int)code) >= count)
 				{
 					return;
 				}
 				Thread.Sleep(500);
 			}
-			throw new Xunit.Sdk.XunitException("The job did not complete.");
+			throw new Xunit.Sdk.XunitException("The " + type + " runs did not end.");
+		}
+
+		void JobRuns(int runs)
+		{
+			WaitForHistory(HistoryListType.Job, ObjectTypes.Job, LogEventCodes.JobEnded, runs);
 		}
 
 		[Fact]
@@ -92,19 +90,8 @@ namespace SmartBatch.Tests
 				// The run's computer is this machine by its name, which the admin reaches through its
 				// remote agent.
 				Select(list, item => item.SubItems[3].Text == "hello" && item.SubItems[6].Text.Length > 0);
-				using (Process agent = Process.Start(new ProcessStartInfo("mono", Path.Combine(Programs.Bin, "RemoteAgentStandIn.exe")) { UseShellExecute = false }))
-				{
-					try
-					{
-						Programs.WaitForPort(3232);
-						Inspecting<FrmFileViewer>(() => ((HistoryNode)historyNode.Tag).ViewLogFile_Click(null, EventArgs.Empty),
-							viewer => Assert.Contains("hello from the job", Field<RichTextBox>(viewer, "rtbText").Text));
-					}
-					finally
-					{
-						agent.Kill();
-					}
-				}
+				Programs.WithRemoteAgent(() => Inspecting<FrmFileViewer>(() => ((HistoryNode)historyNode.Tag).ViewLogFile_Click(null, EventArgs.Empty),
+					viewer => Assert.Contains("hello from the job", Field<RichTextBox>(viewer, "rtbText").Text)));
 
 				Click(historyNode.Tag, "ListJobs_Click");
 				Select(list, item => item.SubItems[1].Text == run);
@@ -219,12 +206,7 @@ namespace SmartBatch.Tests
 					});
 				}
 				Assert.Equal("/bin/echo hi there", ((OperationData)Facade("Operations").Item(app, "hello")).OperationText);
-				IHistory history = Facade<IHistory>("History");
-				for (int i = 0; i < 60 && !history.Items(app, HistoryListType.Operation, ObjectTypes.Operation.ToString(), "", null).Values.Cast<HistoryData>()
-					.Any(row => row.LogEventCd == (int)LogEventCodes.OpCompleted); i++)
-				{
-					Thread.Sleep(500);
-				}
+				WaitForHistory(HistoryListType.Operation, ObjectTypes.Operation, LogEventCodes.OpCompleted, 1);
 
 				// The status pane shows first and its timer lists it again.
 				main.cntlStatus.StatusNode.RefreshList();
@@ -262,12 +244,8 @@ namespace SmartBatch.Tests
 			IOperations operations = Facade<IOperations>("Operations");
 			operations.Execute((OperationData)Facade("Operations").Item(app, "hello"));
 			operations.Execute((OperationData)Facade("Operations").Item(app, "bye"));
+			WaitForHistory(HistoryListType.Operation, ObjectTypes.Operation, LogEventCodes.OpCompleted, 2);
 			IHistory history = Facade<IHistory>("History");
-			for (int i = 0; i < 60 && history.Items(app, HistoryListType.Operation, ObjectTypes.Operation.ToString(), "", null).Values.Cast<HistoryData>()
-				.Count(row => row.LogEventCd == (int)LogEventCodes.OpCompleted) < 2; i++)
-			{
-				Thread.Sleep(500);
-			}
 			using (FrmMain main = new FrmMain())
 			{
 				main.Show();

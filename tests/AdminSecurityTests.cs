@@ -32,9 +32,7 @@ namespace SmartBatch.Tests
 			using (FrmMain main = new FrmMain())
 			{
 				main.Show();
-				TreeNode security = main.tvMain.Nodes[0].Nodes.Cast<TreeNode>().First(node => node.Text == "Security");
-				security.Expand();
-				TreeNode roles = security.Nodes.Cast<TreeNode>().First(node => node.Text == "Roles");
+				TreeNode roles = Child(Child(main.tvMain.Nodes[0], "Security"), "Roles");
 				main.tvMain.SelectedNode = roles;
 				main.lvMain.Items.Cast<ListViewItem>().First(item => item.Text == role).Selected = true;
 				test(main, (RoleNode)roles.Tag);

@@ -20,18 +20,6 @@ namespace SmartBatch.Tests
 		{
 		}
 
-		static TreeNode Child(TreeNode parent, string text)
-		{
-			foreach (TreeNode node in parent.Nodes)
-			{
-				if (node.Text == text)
-				{
-					return node;
-				}
-			}
-			throw new Xunit.Sdk.XunitException(parent.Text + " has no node " + text);
-		}
-
 		[Fact]
 		public void TheLogonRefusesToConnectWithoutALicence()
 		{

@@ -23,12 +23,6 @@ namespace SmartBatch.Tests
 			Facade("ApplicationGroups").Add(new ApplicationData { AppName = app });
 		}
 
-		static TreeNode Child(TreeNode parent, string text)
-		{
-			parent.Expand();
-			return parent.Nodes.Cast<TreeNode>().First(node => node.Text == text);
-		}
-
 		[Fact]
 		public void AJobsDiagramShowsItsStepsAndTheirOperations()
 		{
@@ -81,12 +75,10 @@ namespace SmartBatch.Tests
 			System.IO.File.WriteAllText(source, "class Hello { static void Main() { System.Console.WriteLine(\"hi\"); } }");
 			OperationData od = new OperationData { AppName = app, Name = "hello", OperationText = "/bin/true" };
 			using (FrmMain main = new FrmMain())
-			using (System.Diagnostics.Process agent = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", System.IO.Path.Combine(Programs.Bin, "RemoteAgentStandIn.exe")) { UseShellExecute = false }))
 			{
-				try
+				main.Show();
+				Programs.WithRemoteAgent(() =>
 				{
-					main.Show();
-					Programs.WaitForPort(3232);
 					using (FrmCodeEditor editor = new FrmCodeEditor(od, source, "C#", main.ilToolBar))
 					{
 						ActiproSoftware.SyntaxEditor.SyntaxEditor text = Field<ActiproSoftware.SyntaxEditor.SyntaxEditor>(editor, "editor");
@@ -105,11 +97,7 @@ namespace SmartBatch.Tests
 						Assert.Equal("2", results.Items[0].Text);
 						Assert.Contains("undefinedCall", results.Items[0].SubItems[2].Text);
 					}
-				}
-				finally
-				{
-					agent.Kill();
-				}
+				});
 			}
 		}
 
@@ -215,8 +203,7 @@ namespace SmartBatch.Tests
 				TreeNode node = tree.Nodes.Cast<TreeNode>().First(root => root.Text == "/");
 				foreach (string part in file.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
 				{
-					node.Expand();
-					node = node.Nodes.Cast<TreeNode>().First(child => child.Text == part);
+					node = Child(node, part);
 				}
 				tree.SelectedNode = node;
 				Click(browser, "btnOk_Click");

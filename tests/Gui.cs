@@ -26,6 +26,20 @@ namespace SmartBatch.Tests
 		}
 
 		/// <summary>
+		/// The child named text of parent, which is expanded first as a user opens it.
+		/// </summary>
+		public static TreeNode Child(TreeNode parent, string text)
+		{
+			parent.Expand();
+			TreeNode child = parent.Nodes.Cast<TreeNode>().FirstOrDefault(node => node.Text == text);
+			if (child == null)
+			{
+				throw new Xunit.Sdk.XunitException(parent.Text + " has no node " + text);
+			}
+			return child;
+		}
+
+		/// <summary>
 		/// Runs action; when it shows a window of type T, hands it to inspect and closes it.
 		/// </summary>
 		public static void Inspecting<T>(Action action, Action<T> inspect) where T : Form

@@ -39,6 +39,25 @@ namespace SmartBatch.Tests
 		}
 
 		/// <summary>
+		/// Runs action while the remote agent stand-in serves this machine on RAPORT (3232).
+		/// </summary>
+		public static void WithRemoteAgent(Action action)
+		{
+			using (Process agent = Process.Start(new ProcessStartInfo("mono", Path.Combine(Bin, "RemoteAgentStandIn.exe")) { UseShellExecute = false }))
+			{
+				try
+				{
+					WaitForPort(3232);
+					action();
+				}
+				finally
+				{
+					agent.Kill();
+				}
+			}
+		}
+
+		/// <summary>
 		/// Waits until a program listens on port of this machine.
 		/// </summary>
 		public static void WaitForPort(int port)
