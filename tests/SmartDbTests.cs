@@ -30,6 +30,24 @@ namespace SmartBatch.Tests
 			Assert.Equal(2, ExitCode("connect=Provider=x", "SQL=select 1", "OutFormat=PDF"));
 		}
 
+		const string MariaDb = "connect=Provider=MySQLProv;Data Source=127.0.0.1;Initial Catalog=smartbatch;User ID=smartbatch;Password=smartbatch";
+
+		[Fact]
+		public void AQueryWritesTheDatabaseRowsThroughOleDb()
+		{
+			string file = Path.Combine(Programs.TempFolder(), "out.csv");
+			Assert.Equal(0, ExitCode(MariaDb, "SQL=select AppName, Description from Application where AppName = 'Default'", "outputFileName=" + file, "OutFormat=CSV"));
+			Assert.Equal("Default,Default application group" + Environment.NewLine, File.ReadAllText(file));
+		}
+
+		[Fact]
+		public void AFailingQueryExitsWithProcessError()
+		{
+			string file = Path.Combine(Programs.TempFolder(), "out.csv");
+			Assert.Equal(1, ExitCode(MariaDb, "SQL=select * from NoSuchTable", "outputFileName=" + file));
+			Assert.False(File.Exists(file));
+		}
+
 		static DataTable Table()
 		{
 			DataTable table = new DataTable("Results");

@@ -1402,7 +1402,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 				GetSqlUtilSource().GetDatabases(cbDbSource, this.txtSqlServerSource.Text, this.txtUserIdSource.Text, this.txtPwdSource.Text);
                 
 			}
-			catch(System.Data.OleDb.OleDbException oleDbException)
+			catch(OleDbException oleDbException)
 			{
 				MessageBox.Show(GetSqlUtilSource().FormatOleDbErrors("get databases",oleDbException),ConfigurationSettings.AppSettings["ProductName"],
 					MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1455,7 +1455,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 				this.cbDbDest.SelectedIndex = 0;
 				GetSqlUtilDest().GetDatabases(cbDbDest, this.txtSqlServerDest.Text, this.txtUserIdDest.Text, this.txtPwdDest.Text);
 			}
-			catch(System.Data.OleDb.OleDbException oleDbException)
+			catch(OleDbException oleDbException)
 			{
 				MessageBox.Show(GetSqlUtilSource().FormatOleDbErrors("get databases",oleDbException),ConfigurationSettings.AppSettings["ProductName"],
 					MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -302,7 +302,7 @@ namespace AlneNo.SmartBatch.SmartDb
                 int result = 0;
 
                 // Up to three attempts, five seconds apart. Success sets result to int.MaxValue to
-                // leave the loop. After three failures, ds is whatever the last attempt left.
+                // leave the loop. After three failures, ds is null.
                 do
                 {
                     try
@@ -315,6 +315,7 @@ namespace AlneNo.SmartBatch.SmartDb
                     }
                     catch (Exception ex)
                     {
+                        ds = null;
                         MyTrace.WriteLineErrorEx(ex.ToString(), ex);
                         Thread.Sleep(5000);
                         result++;
