@@ -53,6 +53,16 @@ namespace SmartBatch.Tests
 		}
 
 		[Fact]
+		public void SmartServiceMonitorNotifiesOnlyInTheNamedState()
+		{
+			string running = "up " + Guid.NewGuid(), stopped = "down " + Guid.NewGuid();
+			Programs.Run("SmartServiceMonitor.exe", "ServiceName=mariadb", "NotifyState=+running", "AlertList=L1", "MessageAlpha=" + running, "AppName=Default");
+			Programs.Run("SmartServiceMonitor.exe", "ServiceName=mariadb", "NotifyState=+stopped", "AlertList=L1", "MessageAlpha=" + stopped, "AppName=Default");
+			Assert.Equal(1, server.Db.GetDataSet("SELECT * FROM Notification WHERE MessageAlpha = @p0", running).Tables[0].Rows.Count);
+			Assert.Equal(0, server.Db.GetDataSet("SELECT * FROM Notification WHERE MessageAlpha = @p0", stopped).Tables[0].Rows.Count);
+		}
+
+		[Fact]
 		public void SmartDeleteHistoryDeletesOnlyTheOlderEntries()
 		{
 			string old = Guid.NewGuid().ToString(), recent = Guid.NewGuid().ToString();

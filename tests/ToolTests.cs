@@ -40,6 +40,26 @@ namespace SmartBatch.Tests
 		}
 
 		[Fact]
+		public void SmartServiceMonitorStartsAndStopsAService()
+		{
+			// A service of the test's own: an init script that keeps its state in a file.
+			string name = "sbtest" + Guid.NewGuid().ToString("N").Substring(0, 8), script = Path.Combine("/etc/init.d", name), state = Path.Combine(Programs.TempFolder(), "running");
+			File.WriteAllText(script, "#!/bin/sh\ncase \"$1\" in start) touch " + state + ";; stop) rm -f " + state + ";; status) test -f " + state + ";; esac\n");
+			Process.Start("chmod", "+x " + script).WaitForExit();
+			try
+			{
+				Programs.Run("SmartServiceMonitor.exe", "ServiceName=" + name, "ControlService=start");
+				Assert.True(File.Exists(state));
+				Programs.Run("SmartServiceMonitor.exe", "ServiceName=" + name, "ControlService=stop");
+				Assert.False(File.Exists(state));
+			}
+			finally
+			{
+				File.Delete(script);
+			}
+		}
+
+		[Fact]
 		public void SmartSendMailDeliversTheMessageWithItsAttachment()
 		{
 			string folder = Programs.TempFolder();
