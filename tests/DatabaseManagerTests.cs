@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.Windows.Forms;
 using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.DatabaseMigration;
+using AlneNo.SmartBatch.DataServices;
 using AlneNo.SmartBatch.Facade;
 using AlneNo.SmartBatch.Util;
 using Xunit;
@@ -73,6 +75,44 @@ namespace SmartBatch.Tests
 			Assert.Equal(op, ((StepOperationData)copiedStep.StepOperations.GetByIndex(0)).OperationName);
 		}
 	
+		[Fact]
+		public void TheDatabaseConfigurationKeepsTheMariaDbSettingsAndCreatesADatabase()
+		{
+			// The form keeps its settings and finds its scripts beside the running program.
+			string folder = System.IO.Path.GetDirectoryName(Application.ExecutablePath), settings = System.IO.Path.Combine(folder, "esservice.xml");
+			string scripts = System.IO.Path.Combine(folder, "MigrationScripts", "MySQL"), created = "smartbatch_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			System.IO.File.Copy(System.IO.Path.Combine(Programs.Bin, "esservice.xml"), settings, true);
+			System.IO.Directory.CreateDirectory(scripts);
+			foreach (string script in System.IO.Directory.GetFiles(System.IO.Path.Combine(Programs.Bin, "MigrationScripts", "MySQL")))
+				System.IO.File.Copy(script, System.IO.Path.Combine(scripts, System.IO.Path.GetFileName(script)), true);
+			try
+			{
+				using (Form form = FrmSelection.Open(1))
+				{
+					Assert.Equal("MySQL", Field<ComboBox>(form, "cbDbType").Text);
+					Assert.Equal("smartbatch", Field<TextBox>(form, "txtDatabaseName").Text);
+					AnsweringMessageBoxes(() => Click(form, "btnTest_Click"));
+					AnsweringMessageBoxes(() => Click(form, "btnSave_Click"));
+					foreach (string name in new[] { "DatabaseType", "Connect", "DatabaseUser" })
+						Assert.Equal(Crypto.GetAttribute(System.IO.Path.Combine(Programs.Bin, "esservice.xml"), name), Crypto.GetAttribute(settings, name));
+					Assert.Equal("smartbatch", Crypto.Decrypt(Crypto.GetAttribute(settings, "DatabasePassword")));
+
+					Field<TextBox>(form, "txtDatabaseName").Text = created;
+					Field<CheckBox>(form, "chkCreateDb").Checked = true;
+					Field<CheckBox>(form, "chkCreateDbSchema").Checked = true;
+					AnsweringMessageBoxes(() => Click(form, "btnProcessAction_Click"));
+				}
+				DataSet version = new Database("server=127.0.0.1;database=" + created + ";user id=smartbatch;password=smartbatch").GetDataSet("SELECT Version FROM Version");
+				Assert.Equal("1.0.0", version.Tables[0].Rows[0][0]);
+			}
+			finally
+			{
+				Database.SB32Database().Execute("DROP DATABASE IF EXISTS `" + created + "`");
+				System.IO.File.Delete(settings);
+				System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(scripts), true);
+			}
+		}
+
 		[Fact]
 		public void TheDatabaseConfigurationTestsAndSavesASqlServerConnection()
 		{

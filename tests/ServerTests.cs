@@ -35,7 +35,7 @@ namespace SmartBatch.Tests
 			Programs.Run("SmartSetParameter.exe", "AppName=Default", "Name=setMe", "Value=42");
 			Assert.Equal("42", ((ParamData)Facade<IFacade>("Parameter").Item("Default", "setMe")).ParamValue);
 
-			string file = Path.Combine(Programs.TempFolder(), "v.txt");
+			string file = Path.Combine(Programs.TempFolder(), "Value.txt");
 			File.WriteAllText(file, "from the file");
 			Programs.Run("SmartSetParameter.exe", "AppName=Default", "Name=setMe", "FileName=" + file);
 			Assert.Equal("from the file", ((ParamData)Facade<IFacade>("Param").Item("Default", "setMe")).ParamValue);
@@ -63,15 +63,19 @@ namespace SmartBatch.Tests
 		}
 
 		[Fact]
-		public void SmartDeleteHistoryDeletesOnlyTheOlderEntries()
+		public void SmartDeleteHistoryDeletesOnlyTheRangeOrTheOlderEntries()
 		{
-			string old = Guid.NewGuid().ToString(), recent = Guid.NewGuid().ToString();
+			string older = Guid.NewGuid().ToString(), old = Guid.NewGuid().ToString(), recent = Guid.NewGuid().ToString();
 			string insert = "INSERT INTO History (InstanceId, AppName, EntryDate, LogEventCd, LogEvent) VALUES (@p0, 'Default', @p1, 10, '')";
+			server.Db.Execute(insert, older, DateTime.Now.AddDays(-20));
 			server.Db.Execute(insert, old, DateTime.Now.AddDays(-10));
 			server.Db.Execute(insert, recent, DateTime.Now.AddDays(-2));
-			Programs.Run("SmartDeleteHistory.exe", "appName=*", "dateoffset=7");
 			string count = "SELECT COUNT(*) FROM History WHERE InstanceId = @p0";
+			Programs.Run("SmartDeleteHistory.exe", "appName=*", "startDate=" + DateTime.Now.AddDays(-12).ToString("yyyy-MM-dd"), "endDate=" + DateTime.Now.AddDays(-8).ToString("yyyy-MM-dd"));
 			Assert.Equal(0L, server.Db.GetDataSet(count, old).Tables[0].Rows[0][0]);
+			Assert.Equal(1L, server.Db.GetDataSet(count, older).Tables[0].Rows[0][0]);
+			Programs.Run("SmartDeleteHistory.exe", "appName=*", "dateoffset=7");
+			Assert.Equal(0L, server.Db.GetDataSet(count, older).Tables[0].Rows[0][0]);
 			Assert.Equal(1L, server.Db.GetDataSet(count, recent).Tables[0].Rows[0][0]);
 		}
 

@@ -11,6 +11,7 @@ using System.Text.RegularExpressions;
 using AlneNo.SmartBatch.Util;
 using System.Runtime.InteropServices;
 using ComponentFactory.Krypton.Navigator;
+using MySql.Data.MySqlClient;
 
 namespace AlneNo.SmartBatch.DatabaseMigration
 {
@@ -254,6 +255,13 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 
 			int pos = -1;
 			
+			if (dbType == DbmsName.MySQL.ToString())
+			{
+				MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder(connect);
+				txtInstanceName.Text = builder.Server;
+				txtDatabaseName.Text = builder.Database;
+			}
+
 			if (dbType.ToLower() == "sql server" || dbType.ToLower() == "sqlserver")
 			{
 				pos = cbDbType.FindStringExact("SQL Server");
@@ -631,7 +639,8 @@ namespace AlneNo.SmartBatch.DatabaseMigration
       this.cbDbType.DropDownWidth = 297;
       this.cbDbType.Items.AddRange(new object[] {
             "Access",
-            "SQL Server"});
+            "SQL Server",
+            "MySQL"});
       this.cbDbType.Location = new System.Drawing.Point(154, 9);
       this.cbDbType.Name = "cbDbType";
       this.cbDbType.Palette = this.kryptonPalette1;
@@ -875,6 +884,12 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 			if (values.Length == 2)
 				dbName = values[1];
 
+			if (cbDbType.Text == "MySQL")
+			{
+				CreateDatabaseMySql(dbName);
+				return;
+			}
+
 			SqlUtil sqlUtil = null;
       try
       {
@@ -1020,6 +1035,45 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 			MyTrace.WriteLineInfo("Created the database schema successfully.");
 		}
 		
+		/// <summary>
+		/// MySQL: creates the database on the server of the fields, then its objects from
+		/// MigrationScripts/MySQL/DBCreateScript.N.sql, as CreateDatabase does on SQL Server.
+		/// </summary>
+		private void CreateDatabaseMySql(string dbName)
+		{
+			try
+			{
+				BuildConnectStringSql();
+				if (chkCreateDb.Checked)
+				{
+					MyTrace.WriteLineInfo("Creating MySQL database (" + dbName + ").");
+					MySqlConnectionStringBuilder server = new MySqlConnectionStringBuilder(connect);
+					server.Database = string.Empty;
+					new SqlUtil(server.ConnectionString, txtUserId.Text, txtPassword.Text).MySQLExecute("Create Database",
+						"CREATE DATABASE `" + dbName.Replace("`", "``") + "`");
+				}
+				this.Cursor = Cursors.WaitCursor;
+				MyTrace.WriteLineInfo("Creating database schema.");
+				string dbPath;
+				for (int fileCounter = 1; File.Exists(dbPath = Path.Combine(SqlUtil.GetScriptBaseLocation(), "MySQL", "DBCreateScript." + fileCounter + ".sql")); fileCounter++)
+				{
+					foreach (string batch in ParseSqlString(new FileUtil().GetFileContents(dbPath)))
+					{
+						if (batch.Trim().Length > 0)
+							new SqlUtil(connect, txtUserId.Text, txtPassword.Text).MySQLExecute("Run SQL Migration Script Build Schema (" + dbPath + ").", batch);
+					}
+					Application.DoEvents();
+				}
+				MyTrace.WriteLineInfo("Created the database schema successfully.");
+			}
+			catch (Exception exc)
+			{
+				MessageBox.Show("Error occurred attempting to create the database.  " +
+					exc.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MyTrace.WriteLineErrorEx(exc.Message, exc);
+			}
+		}
+
 		#region *** Update database procedures ***
     private string GetDbScriptPath()
     {
@@ -1073,7 +1127,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 								sqlUtil.OleDbExecute("Run update script (" + fileName +
 									" batch " + index.ToString() + ").", sql[index], true);
 							}
-							else if (cbDbType.Text == "DB2")
+							else if (cbDbType.Text == "Db2")
 							{								
 								sqlUtil.OleDbExecute("Run update script (" + fileName +
 									" batch " + index.ToString() + ").", sql[index], false);
@@ -1252,6 +1306,17 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 		/// </summary>
 		private void BuildConnectStringSql()
 		{
+			if (cbDbType.Text == "MySQL")
+			{
+				// The saved MySQL connection keeps its other values, such as the port; server and
+				// database come from the fields.
+				MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder(
+					SqlUtil.GetConfigDatabaseType() == DbmsName.MySQL ? SqlUtil.GetConfigConnect() : string.Empty);
+				builder.Server = txtInstanceName.Text;
+				builder.Database = txtDatabaseName.Text;
+				connect = builder.ConnectionString;
+				return;
+			}
 			connect = string.Format(SqlServerExample,
 				txtDatabaseName.Text, txtInstanceName.Text);
 
@@ -1285,9 +1350,9 @@ namespace AlneNo.SmartBatch.DatabaseMigration
               Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
           return;
         }
-				else if (cbDbType.Text == "SQL Server")
+				else if (cbDbType.Text == "SQL Server" || cbDbType.Text == "MySQL")
 				{
-					currentDbms = DbmsName.SqlServer;
+					currentDbms = cbDbType.Text == "MySQL" ? DbmsName.MySQL : DbmsName.SqlServer;
 
 					// Field checks come before the connection string is rebuilt, so a blank name
 					// is never turned into a string.
@@ -1397,6 +1462,8 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 				if (dbType.ToLower() == "mysql")
 					dbType = "MySql";
 				currentDbms = (DbmsName) Enum.Parse (typeof (DbmsName), dbType, true);
+				// MySQL is configured and created from the same fields as SQL Server.
+				SetVisibilitySQL (currentDbms == DbmsName.MySQL);
 				if (cbDbType.Text == "Db2" ||  cbDbType.Text == "Oracle" || cbDbType.Text == "MySQL")
 				{
 					if (!knMain.Pages.Contains(tbGeneral))
@@ -1558,7 +1625,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
       {
         connect = string.Format(FrmDbCreate.AccessExample, txtFileName.Text);
       }
-      if (cbDbType.Text == "SQL Server")
+      if (cbDbType.Text == "SQL Server" || cbDbType.Text == "MySQL")
       {
         if (!ValidateSqlFields())
           return;

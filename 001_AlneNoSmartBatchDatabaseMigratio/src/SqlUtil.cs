@@ -276,8 +276,9 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 
 		public void OleDbExecute( string action, string sql, bool AccessDb)
 		{
-			OleDbConnection oleDbConnection = new OleDbConnection();
+			OleDbConnection oleDbConnection = new OleDbConnection(connect);
 			OleDbCommand oleDbCommand = new OleDbCommand();
+			oleDbCommand.CommandText = sql;
 			OleDbTransaction transaction;
 
 			// Open the connection
@@ -317,8 +318,8 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 
 		public void MySQLExecute( string action, string sql )
 		{
-			MySqlConnection myConnection = new MySqlConnection();
-			MySqlCommand cmd = new MySqlCommand();
+			MySqlConnection myConnection = new MySqlConnection(connect);
+			MySqlCommand cmd = new MySqlCommand(sql);
 
 			MySqlTransaction transaction;
 

@@ -108,7 +108,7 @@ namespace AlneNo.SmartBatch.SmartSetParameter
 			}
 
 			paramValue = ParameterParser.GetPostfixText("Value=", args);
-			traceFileName = ParameterParser.GetPostfixText("FileName=", args).Trim().ToLower();
+			traceFileName = ParameterParser.GetPostfixText("FileName=", args).Trim();
 
 			// Having neither value stops here; the next check rejects both being non-empty.
 			if (paramValue == null && traceFileName == null)

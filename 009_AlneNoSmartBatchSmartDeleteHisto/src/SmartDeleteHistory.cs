@@ -132,9 +132,17 @@ namespace AlneNo.SmartBatch.SmartDeleteHistory
 			{
 				this.endDate = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, 23, 59, 59);
 			}
-			// StartDate and EndDate are validated but never parsed, so the range always starts at
-			// 1900-01-01 and ends at the computed end date.
+			// Without a StartDate the range starts at 1900-01-01; an EndDate without a time ends
+			// at 23:59:59 of that day, as the offset's end does.
 			this.startDate = new System.DateTime(1900, 1, 1, 0, 0, 0);
+			if(startDate.Trim().Length != 0)
+				this.startDate = Convert.ToDateTime(startDate);
+			if(endDate.Trim().Length != 0)
+			{
+				this.endDate = Convert.ToDateTime(endDate);
+				if(this.endDate.TimeOfDay == System.TimeSpan.Zero)
+					this.endDate = this.endDate.AddDays(1).AddSeconds(-1);
+			}
 
 			appName = ParameterParser.GetPostfixText("appName=", args);
 			if(appName == null || appName.Trim().Length == 0)

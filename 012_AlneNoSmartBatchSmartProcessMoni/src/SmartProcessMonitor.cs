@@ -172,13 +172,14 @@ namespace AlneNo.SmartBatch.SmartProcessMonitor
                 return false;
             }
 
-			// Optional values are lower-cased. The lookup key in ExecuteOnDemand joins the
-			// original AppName with the lower-cased ObjectName, e.g. "Default" + "nightly".
+			// Optional values other than the paths are lower-cased. The lookup key in
+			// ExecuteOnDemand joins the original AppName with the lower-cased ObjectName, e.g.
+			// "Default" + "nightly".
 			string tempValue = ParameterParser.GetPostfixText("CommandLine=", args);
-            commandLine = tempValue.Trim().ToLower();
+            commandLine = tempValue.Trim();
             
 			tempValue = ParameterParser.GetPostfixText("WorkingDir=", args);
-			workingDir = tempValue.Trim().ToLower();
+			workingDir = tempValue.Trim();
 
 			tempValue = ParameterParser.GetPostfixText("MessageAlpha=", args);
 			messageAlpha = tempValue.Trim().ToLower();

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
 using System.IO;
 using System.Xml;
 using MySql.Data.MySqlClient;
@@ -18,6 +20,7 @@ namespace AlneNo.SmartBatch.DataServices
 		public const string SettingsFile = "esservice.xml";
 
 		string connect;
+		DbProviderFactory provider = MySqlClientFactory.Instance;
 
 		/// <summary>
 		/// A database reached through the given MySQL connection string.
@@ -29,16 +32,23 @@ namespace AlneNo.SmartBatch.DataServices
 
 		/// <summary>
 		/// The product's database, from esservice.xml in the program's folder: Connect with
-		/// DatabaseUser and the decrypted DatabasePassword.
+		/// DatabaseUser (if any) and the decrypted DatabasePassword, on SQL Server when DatabaseType says
+		/// so and on MySQL otherwise.
 		/// </summary>
 		public static Database SB32Database()
 		{
 			XmlDocument doc = new XmlDocument();
 			doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, SettingsFile));
-			MySqlConnectionStringBuilder builder = new MySqlConnectionStringBuilder(Setting(doc, "Connect"));
-			builder.UserID = Setting(doc, "DatabaseUser");
-			builder.Password = Crypto.Decrypt(Setting(doc, "DatabasePassword"));
-			return new Database(builder.ConnectionString);
+			bool sqlServer = Setting(doc, "DatabaseType").Replace(" ", "").Equals("SqlServer", StringComparison.OrdinalIgnoreCase);
+			DbProviderFactory provider = sqlServer ? (DbProviderFactory)SqlClientFactory.Instance : MySqlClientFactory.Instance;
+			DbConnectionStringBuilder builder = provider.CreateConnectionStringBuilder();
+			builder.ConnectionString = Setting(doc, "Connect");
+			if (Setting(doc, "DatabaseUser").Length > 0)
+			{
+				builder["User ID"] = Setting(doc, "DatabaseUser");
+				builder["Password"] = Crypto.Decrypt(Setting(doc, "DatabasePassword"));
+			}
+			return new Database(builder.ConnectionString) { provider = provider };
 		}
 
 		static string Setting(XmlDocument doc, string name)
@@ -47,12 +57,23 @@ namespace AlneNo.SmartBatch.DataServices
 			return node == null ? "" : node.InnerText;
 		}
 
-		MySqlCommand Command(MySqlConnection connection, string sql, object[] values)
+		DbConnection Connection()
 		{
-			MySqlCommand command = new MySqlCommand(sql, connection);
+			DbConnection connection = provider.CreateConnection();
+			connection.ConnectionString = connect;
+			return connection;
+		}
+
+		DbCommand Command(DbConnection connection, string sql, object[] values)
+		{
+			DbCommand command = connection.CreateCommand();
+			command.CommandText = sql;
 			for (int i = 0; i < values.Length; i++)
 			{
-				command.Parameters.AddWithValue("@p" + i, values[i]);
+				DbParameter parameter = command.CreateParameter();
+				parameter.ParameterName = "@p" + i;
+				parameter.Value = values[i];
+				command.Parameters.Add(parameter);
 			}
 			return command;
 		}
@@ -62,10 +83,12 @@ namespace AlneNo.SmartBatch.DataServices
 		/// </summary>
 		public DataSet GetDataSet(string sql, params object[] values)
 		{
-			using (MySqlConnection connection = new MySqlConnection(connect))
+			using (DbConnection connection = Connection())
 			{
 				DataSet ds = new DataSet();
-				new MySqlDataAdapter(Command(connection, sql, values)).Fill(ds);
+				DbDataAdapter adapter = provider.CreateDataAdapter();
+				adapter.SelectCommand = Command(connection, sql, values);
+				adapter.Fill(ds);
 				return ds;
 			}
 		}
@@ -76,11 +99,13 @@ namespace AlneNo.SmartBatch.DataServices
 		/// </summary>
 		public int Execute(string sql, params object[] values)
 		{
-			using (MySqlConnection connection = new MySqlConnection(connect))
+			using (DbConnection connection = Connection())
 			{
 				connection.Open();
-				MySqlTransaction transaction = connection.BeginTransaction();
-				int count = Writer.ExecuteQuery(Command(connection, sql, values), connection, transaction);
+				DbTransaction transaction = connection.BeginTransaction();
+				DbCommand command = Command(connection, sql, values);
+				command.Transaction = transaction;
+				int count = command.ExecuteNonQuery();
 				transaction.Commit();
 				return count;
 			}
