@@ -198,6 +198,29 @@ namespace SmartBatch.Tests
 				}
 				Assert.StartsWith(next.ToLongDateString(), nextRun);
 			});
+			// Its days recur at specific times, chosen in the recurrence options.
+			OnNode("Schedules", (main, node) =>
+			{
+				using (FrmSchedule frm = new FrmSchedule(main.tvMain, main.lvMain, "weekly", (ScheduleNode)node.Tag))
+				{
+					Inspecting<FrmRecurOptions>(() => Click(frm, "btnRecurOptions_Click"), recur =>
+					{
+						recur.rbSpecific.Checked = true;
+						recur.dtSpecific.Value = DateTime.Today.AddHours(9.5);
+						foreach (DayOfWeek day in new[] { DayOfWeek.Monday, DayOfWeek.Friday })
+						{
+							recur.cbDay.SelectedIndex = (int)day;
+							Click(recur, "btnAdd_Click");
+						}
+						recur.btnOk_Click(null, EventArgs.Empty);
+					});
+					Assert.True(frm.btnApply.Enabled);
+					Click(frm, "btnOk_Click");
+				}
+			});
+			ScheduleData recurring = (ScheduleData)Facade("Schedules").Item(app, "weekly");
+			Assert.Equal(ScheduleRecurringOptions.recemail, recurring.RunBetween);
+			Assert.Equal(new[] { 1, 5 }, recurring.SpecificTimes.Values.Cast<SpecificTimeData>().Select(time => time.DayOfWeek));
 		}
 
 		[Fact]
@@ -375,6 +398,17 @@ namespace SmartBatch.Tests
 				{
 					Assert.Equal("Call the payroll team before a rerun.", runbook.txtNotes.Text);
 				}
+				// A job's notes, as its form writes them, show from the Jobs list too.
+				Facade("Jobs").Add(new JobData { AppName = group, Name = "payday" });
+				using (FrmRunbook runbook = new FrmRunbook(group, "Job", "payday"))
+				{
+					runbook.txtNotes.Text = "Check the bank file.";
+					runbook.btnSave_Click(null, EventArgs.Empty);
+				}
+				TreeNode jobs = Child(node, "Jobs");
+				main.tvMain.SelectedNode = jobs;
+				main.lvMain.Items[0].Selected = true;
+				Inspecting<FrmRunbook>(() => Click(jobs.Tag, "Runbook_Click"), runbook => Assert.Equal("Check the bank file.", runbook.txtNotes.Text));
 
 				main.tvMain.SelectedNode = node;
 				AnsweringMessageBoxes(() => ((INode)node.Tag).DeleteTvNode());

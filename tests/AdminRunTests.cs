@@ -84,7 +84,6 @@ namespace SmartBatch.Tests
 				Click(historyNode.Tag, "ListJobs_Click");
 				ListView list = main.cntlHistory.LvHistory;
 				Assert.Equal(new[] { "Started", "Completed" }, list.Items.Cast<ListViewItem>().Where(item => item.SubItems[3].Text == "nightly").Select(item => item.SubItems[6].Text));
-				string run = list.Items[0].SubItems[1].Text;
 
 				Click(historyNode.Tag, "ListOperations_Click");
 				// The run's computer is this machine by its name, which the admin reaches through its
@@ -94,7 +93,7 @@ namespace SmartBatch.Tests
 					viewer => Assert.Contains("hello from the job", Field<RichTextBox>(viewer, "rtbText").Text)));
 
 				Click(historyNode.Tag, "ListJobs_Click");
-				Select(list, item => item.SubItems[1].Text == run);
+				Select(list, item => item.SubItems[3].Text == "nightly");
 				AnsweringMessageBoxes(() => Click(historyNode.Tag, "DeleteSelected_Click"));
 				Assert.Empty(list.Items.Cast<ListViewItem>().Where(item => item.SubItems[3].Text == "nightly"));
 				Assert.Empty(Facade<IHistory>("History").Items(app, HistoryListType.Job, ObjectTypes.Job.ToString(), "", null));
@@ -105,13 +104,16 @@ namespace SmartBatch.Tests
 		public void TheChartHasAPointPerRunAndTheCalendarADayPerDailyRun()
 		{
 			JobData jd = (JobData)Facade("Jobs").Item(app, "nightly");
-			Facade("Operations").Update(new OperationData { AppName = app, Name = "hello", OperationText = "/bin/sleep 1.2" });
+			// A run shorter than a second, then two that last longer.
 			Facade<IJobs>("Jobs").Execute(jd, null);
 			JobRuns(1);
+			Facade("Operations").Update(new OperationData { AppName = app, Name = "hello", OperationText = "/bin/sleep 1.2" });
+			Facade<IJobs>("Jobs").Execute(jd, null);
+			JobRuns(2);
 			// The chart pairs a run's start and end by the second they are shown in.
 			Thread.Sleep(1100);
 			Facade<IJobs>("Jobs").Execute(jd, null);
-			JobRuns(2);
+			JobRuns(3);
 			ScheduleData sd = new ScheduleData { AppName = app, SchedName = "daily", FrequencyType = ScheduleTypes.Daily, FreqInterval = 1, StartTime = DateTime.Today.AddHours(23.99) };
 			Facade("Schedules").Add(sd);
 			jd.SchedName = "daily";
@@ -126,6 +128,7 @@ namespace SmartBatch.Tests
 				Field<ComponentFactory.Krypton.Toolkit.KryptonListBox>(chart, "lbObjects").SelectedItem = "nightly";
 				Click(chart, "tbChart_Click");
 				ZedGraph.CurveItem curve = Assert.Single(Field<ZedGraph.ZedGraphControl>(chart, "zgChart").GraphPane.CurveList);
+				// A run that starts and ends in one second has no length to show.
 				Assert.Equal(2, curve.Points.Count);
 				Assert.True(curve.Points[0].Y > 0 && curve.Points[1].Y > 0);
 
@@ -238,6 +241,32 @@ namespace SmartBatch.Tests
 		}
 
 		[Fact]
+		public void TheToolbarAndMenusActOnTheSelectedNodeOnly()
+		{
+			Facade("Steps").Add(new StepData { AppName = app, Name = "spare" });
+			using (FrmMain main = new FrmMain())
+			{
+				main.Show();
+				TreeNode group = Child(main.tvMain.Nodes[0], app), jobs = Child(group, "Jobs");
+				main.tvMain.SelectedNode = jobs;
+				string[] jobsMenu = main.cmTv.Items.Cast<ToolStripItem>().Select(item => item.Text).ToArray();
+				FrmMain.MyTabMain.SelectedTab = FrmMain.MyTabMain.TabPages.Cast<TabPage>().First(page => page.Text == "Scheduled Objects");
+				main.tvMain.SelectedNode = group;
+				Assert.DoesNotContain(main.cmLv.Items.Cast<ToolStripItem>(), item => item.Text.StartsWith("Execute"));
+				main.tvMain.SelectedNode = jobs;
+				Assert.Equal(jobsMenu, main.cmTv.Items.Cast<ToolStripItem>().Select(item => item.Text));
+
+				// A step under the Steps node opens and is deleted as in the Steps list.
+				TreeNode step = Child(Child(group, "Steps"), "spare");
+				main.tvMain.SelectedNode = step;
+				Inspecting<FrmStep>(() => ((INode)step.Tag).ShowForm(false), frm => Assert.Equal("spare", Field<ComponentFactory.Krypton.Toolkit.KryptonTextBox>(frm, "txtStepName").Text));
+				main.lvMain.Items[0].Selected = true;
+				AnsweringMessageBoxes(() => ((INode)step.Tag).DeleteListNode());
+				Assert.Null(Facade("Steps").Item(app, "spare"));
+			}
+		}
+
+		[Fact]
 		public void HistoryIsFilteredByNameAndDateAndARangeIsDeleted()
 		{
 			Facade("Operations").Add(new OperationData { AppName = app, Name = "bye", OperationText = "/bin/true" });
@@ -249,10 +278,17 @@ namespace SmartBatch.Tests
 			using (FrmMain main = new FrmMain())
 			{
 				main.Show();
-				TreeNode historyNode = Child(Child(main.tvMain.Nodes[0], app), "History");
+				TreeNode group = Child(main.tvMain.Nodes[0], app), historyNode = Child(group, "History");
 				main.tvMain.SelectedNode = historyNode;
-				Click(historyNode.Tag, "ListOperations_Click");
 				HistoryControl control = main.cntlHistory;
+				Click(control, "mnuOperations_Click");
+				Assert.Equal(4, control.LvHistory.Items.Count);
+				// With "Auto list" the pane lists again when its node is selected.
+				control.LvHistory.Items.Clear();
+				control.AutoList = true;
+				main.tvMain.SelectedNode = group;
+				main.tvMain.SelectedNode = historyNode;
+				Assert.Equal(4, control.LvHistory.Items.Count);
 				Field<ToolStripTextBox>(control, "txtFilter").Text = "^bye$";
 				Click(control, "mnuStartWith_Click");
 				Click(control, "tbOne_Click");

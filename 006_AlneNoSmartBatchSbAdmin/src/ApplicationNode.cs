@@ -91,8 +91,13 @@ namespace AlneNo.SmartBatch.SbAdmin
         }
         #endregion Help
         #region Context Menu
+        /// <summary>
+        /// The group's list has no commands: the menu of the list shown before is cleared, so no
+        /// toolbar button runs one of its items.
+        /// </summary>
         private void AddContextMenuLv()
         {
+            cmLv.Items.Clear();
         }
 
         /// <summary>

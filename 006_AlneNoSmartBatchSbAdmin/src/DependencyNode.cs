@@ -60,9 +60,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 		private void Runbook_Click( object sender, System.EventArgs e )
 		{
 			if( lv.SelectedItems.Count == 0 ){return;}
-			// Sub-item 4 is the Object Type column, so an item of type Job opens the runbook
-			// "Dependency-Job".
-			ShowRunbook( appName, "Dependency-" + lv.SelectedItems[0].SubItems[4].Text,
+			// The dependency's notes, as its form and diagram open them.
+			ShowRunbook( appName, "Dependency",
 						 lv.SelectedItems[0].Text );
 		}
 

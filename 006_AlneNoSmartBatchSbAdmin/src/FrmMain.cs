@@ -250,17 +250,19 @@ namespace AlneNo.SmartBatch.SbAdmin
 			tbMain = new ToolStrip();
 			tbMain.ImageList = ilToolBar;
 			tbMain.Name = "tbMain";
+			// A button's position is its tbButtons value; an empty entry keeps NotifySetup's place,
+			// which has no form.
 			string[] buttons = {
 				"Exit", "-", "Tree", "ReportView", "-", "Properties", "Add", "Delete", "Refresh", "-",
 				"Operation", "Step", "Job", "-", "ComputerGroup", "-", "Dependency", "Schedule", "-",
 				"Parameter", "ParameterGroup", "-", "History", "Status", "-", "Operator", "AlertList",
-				"NotifySetup", "Security", "-", "Runbook", "AutoWizard", "Execute", "DiagramView",
+				"", "Security", "-", "Runbook", "AutoWizard", "Execute", "DiagramView",
 				"SaveLayout", "Help" };
 			for (int i = 0; i < buttons.Length; i++)
 			{
-				if (buttons[i] == "-")
+				if (buttons[i] == "-" || buttons[i].Length == 0)
 				{
-					tbMain.Items.Add(new ToolStripSeparator());
+					tbMain.Items.Add(new ToolStripSeparator { Visible = buttons[i] == "-" });
 					continue;
 				}
 				ToolStripButton button = new ToolStripButton();

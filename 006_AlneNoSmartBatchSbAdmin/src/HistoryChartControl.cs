@@ -1398,9 +1398,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 					runInstance.LogEventCd = (LogEventCodes)historyData.LogEventCd;
 					runInstance.Name = historyData.ObjectName;
 					// The key sorts by second, then by instance id. "t" adds only the first letter
-					// of the AM/PM marker and fractions are dropped. Two entries in the same
-					// second with the same instance id give the same key, and SortedList.Add then
-					// throws ArgumentException.
+					// of the AM/PM marker and fractions are dropped. Each history row has an
+					// instance id of its own that grows with the time it was written, so the keys
+					// are unique and a second's rows keep their order.
 					list.Add(runInstance.EntryDate.ToString("yyyy-MM-dd HH:mm:ss t") + runInstance.InstanceId, runInstance);
 
 				}

@@ -542,8 +542,15 @@ namespace AlneNo.SmartBatch.SbAdmin
             this.FillList(FrmMain.CurrentAppName, true);
         }
 
+        /// <summary>
+        /// Selecting the node lists by itself when the history pane's "Auto list" is checked.
+        /// </summary>
         public void FillList(string appName)
         {
+            if (this.cntlHistory == null || this.cntlHistory.AutoList)
+            {
+                this.FillList(appName, true);
+            }
         }
 
         /// <summary>

@@ -363,7 +363,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 		private void RunbookTv_Click(object sender, System.EventArgs e)
 		{
-			ShowRunbook(AppName, ObjectTypes.JobData.ToString(), tv.SelectedNode.Text);
+			ShowRunbook(AppName, ObjectTypes.Job.ToString(), tv.SelectedNode.Text);
 		}
 
 
@@ -373,7 +373,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			if (lv.SelectedItems.Count == 0)
 				return;
 
-			ShowRunbook(AppName, ObjectTypes.JobData.ToString(), lv.SelectedItems[0].Text);
+			ShowRunbook(AppName, ObjectTypes.Job.ToString(), lv.SelectedItems[0].Text);
 		}
 
 

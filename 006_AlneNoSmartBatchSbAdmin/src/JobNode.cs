@@ -183,7 +183,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			{
 				return;
 			}
-			ShowRunbook( AppName, ObjectTypes.JOB.ToString(),
+			ShowRunbook( AppName, ObjectTypes.Job.ToString(),
 				lv.SelectedItems[0].Text);
 		}
 

@@ -191,6 +191,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 		public void FillList(string appName)
 		{
 			AddContextMenuTv();
+			// No list commands of its own: none of the list shown before stays.
+			cmLv.Items.Clear();
 		}
 
 		public void FillTv(){}

@@ -125,7 +125,7 @@ namespace AlneNo.SmartBatch.SbAdmin
                 this.SetColumnHeaders();
                 Cursor.Current = Cursors.WaitCursor;
                 this.AddItems();
-                this.AddContextMenuTv();
+                // A pane, not a tree node: the tree's menu stays the selected node's.
                 this.AddContextMenuLv();
             }
             catch (System.Exception ex)

@@ -283,7 +283,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 
         }
 
-		private void Execute_Click(object sender, EventArgs e)
+		internal void Execute_Click(object sender, EventArgs e)
 		{
             // Starts at Yes so the first item is handled unless MultiSelect changes the result.
             // Cancel ends the loop; Yes and YesAll run the step.

@@ -10,7 +10,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 	/// <summary>
 	/// A step under the Steps node: lists the step and expands to its operations.
 	/// </summary>
-	public class StepStepNode : ListNode
+	public class StepStepNode : ListNode, INode
 	{
 		internal static IFacade stepFacade = null;
 		private TreeNode node;
@@ -59,7 +59,10 @@ namespace AlneNo.SmartBatch.SbAdmin
 		private void AddContextMenu(ContextMenuStrip cm)
 		{
 			cm.Items.Clear();
+			cm.Items.Add("Execute", FrmMain.MyFrmMain.ilToolBar.Images["Execute"], new EventHandler(FrmMain.MyFrmMain.StepNodeValue.Execute_Click));
+			cm.Items.Add("-");
 			cm.Items.Add("Properties", FrmMain.MyFrmMain.ilToolBar.Images["Properties"], new EventHandler(Edit_Click));
+			cm.Items.Add("Delete Step", FrmMain.MyFrmMain.ilToolBar.Images["Delete"], delegate { DeleteListNode(); });
 			cm.Items.Add("-");
 			cm.Items.Add("Runbook", FrmMain.MyFrmMain.ilToolBar.Images["Runbook"], new EventHandler(Runbook_Click));
 			cm.Items.Add("-");
@@ -123,6 +126,30 @@ namespace AlneNo.SmartBatch.SbAdmin
 		public override void RefreshTv()
 		{
 			FrmMain.MyFrmMain.StepNodeValue.RefreshTv();
+		}
+
+		/// <summary>
+		/// Double-click and the toolbar's Properties open this step; New opens a new one.
+		/// </summary>
+		public new void ShowForm(bool addNew)
+		{
+			if (addNew)
+				new FrmStep().ShowDialog();
+			else
+				Edit_Click(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Deletes and runs the listed step as the Steps node does.
+		/// </summary>
+		public new void DeleteListNode()
+		{
+			FrmMain.MyFrmMain.StepNodeValue.DeleteListNode();
+		}
+
+		public new void UpdateToolBar(ToolStrip tb)
+		{
+			FrmMain.MyFrmMain.StepNodeValue.UpdateToolBar(tb);
 		}
 	}
 

@@ -13,12 +13,13 @@ namespace AlneNo.SmartBatch.Data
 		Step,
 		Job,
 		AuditInfo,
-		Operations,
-		Steps,
-		Jobs,
 		ListAll,
 		ListJobs,
-		ListSteps
+		ListSteps,
+		// The history pane's object drop-down names the lists in the plural.
+		Operations = Operation,
+		Steps = Step,
+		Jobs = Job
 	}
 
 	/// <summary>

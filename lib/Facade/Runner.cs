@@ -63,8 +63,7 @@ namespace AlneNo.SmartBatch.Facade
 		/// </summary>
 		public static bool RunJob(JobData jd)
 		{
-			Guid instance = Guid.NewGuid();
-			Log(instance, jd.AppName, ObjectTypes.Job, jd.Name, jd.Name, "", "", LogEventCodes.JobStarted, "Job started", "");
+			Log(jd.AppName, ObjectTypes.Job, jd.Name, jd.Name, "", "", LogEventCodes.JobStarted, "Job started", "");
 			bool success = true;
 			int position = 0;
 			foreach (JobStepData step in Jobs.Steps(jd.AppName, jd.Name).Values)
@@ -81,7 +80,7 @@ namespace AlneNo.SmartBatch.Facade
 					break;
 				}
 			}
-			Log(instance, jd.AppName, ObjectTypes.Job, jd.Name, jd.Name, "", "", success ? LogEventCodes.JobEnded : LogEventCodes.General,
+			Log(jd.AppName, ObjectTypes.Job, jd.Name, jd.Name, "", "", success ? LogEventCodes.JobEnded : LogEventCodes.General,
 				success ? "Job completed" : "Job ended in error", "");
 			Completed("Job", jd.AppName, jd.Name);
 			return success;
@@ -94,9 +93,8 @@ namespace AlneNo.SmartBatch.Facade
 		/// </summary>
 		public static bool RunStep(StepData sd, string jobName, string paramList, int restart)
 		{
-			Guid instance = Guid.NewGuid();
 			string group = sd.ParamList.Length > 0 ? sd.ParamList : paramList;
-			Log(instance, sd.AppName, ObjectTypes.Step, sd.Name, jobName, sd.Name, "", LogEventCodes.StepStarted, "Step started", "");
+			Log(sd.AppName, ObjectTypes.Step, sd.Name, jobName, sd.Name, "", LogEventCodes.StepStarted, "Step started", "");
 			List<OperationData> operations = new List<OperationData>();
 			bool success = true;
 			int position = 0;
@@ -140,7 +138,7 @@ namespace AlneNo.SmartBatch.Facade
 					}
 				}
 			}
-			Log(instance, sd.AppName, ObjectTypes.Step, sd.Name, jobName, sd.Name, "", success ? LogEventCodes.StepCompleted : LogEventCodes.General,
+			Log(sd.AppName, ObjectTypes.Step, sd.Name, jobName, sd.Name, "", success ? LogEventCodes.StepCompleted : LogEventCodes.General,
 				success ? "Step completed" : "Step ended in error", "");
 			Completed("Step", sd.AppName, sd.Name);
 			return success;
@@ -155,10 +153,9 @@ namespace AlneNo.SmartBatch.Facade
 		/// </summary>
 		public static bool RunOperation(OperationData od, string stepName, string jobName, string paramList)
 		{
-			Guid instance = Guid.NewGuid();
 			string output = OutputFile(od);
 			string group = od.ParamList.Length > 0 ? od.ParamList : paramList;
-			Log(instance, od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, LogEventCodes.OpStarted, "Operation started", output);
+			Log(od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, LogEventCodes.OpStarted, "Operation started", output);
 			Notify(od, od.AlertNameStart, od.MsgStart, "started", od.AttachLogFileStart, od.AttachFileStart, output, stepName, jobName);
 			bool success = false;
 			string message = "";
@@ -178,10 +175,10 @@ namespace AlneNo.SmartBatch.Facade
 				{
 					break;
 				}
-				Log(instance, od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, LogEventCodes.Retry, "Retry " + (attempt + 1) + ". " + message, output);
+				Log(od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, LogEventCodes.Retry, "Retry " + (attempt + 1) + ". " + message, output);
 				Thread.Sleep(od.DelayTime * 60000);
 			}
-			Log(instance, od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, success ? LogEventCodes.OpCompleted : LogEventCodes.General,
+			Log(od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, success ? LogEventCodes.OpCompleted : LogEventCodes.General,
 				success ? "Operation completed. " + message : "Operation ended in error. " + message, output);
 			if (success)
 			{
@@ -279,13 +276,29 @@ namespace AlneNo.SmartBatch.Facade
 			return condition == ExitCondition.All ? found < count : condition == ExitCondition.Any ? found > count : found == count;
 		}
 
+		static readonly object sequenceLock = new object();
+		static long lastSequence;
+
 		/// <summary>
-		/// Writes a history row of a run.
+		/// A history row's InstanceId, the lists' Sequence Number: its text grows with the time the
+		/// row is written, so rows of one second sort in the order they were written.
 		/// </summary>
-		static void Log(Guid instance, string appName, ObjectTypes type, string objectName, string jobName, string stepName, string operationName, LogEventCodes code, string text, string output)
+		static Guid SequenceNumber()
+		{
+			lock (sequenceLock)
+			{
+				lastSequence = Math.Max(lastSequence + 1, DateTime.UtcNow.Ticks);
+				return new Guid((int)(lastSequence >> 32), (short)(lastSequence >> 16), (short)lastSequence, new byte[8]);
+			}
+		}
+
+		/// <summary>
+		/// Writes a history row of a run, with a sequence number of its own.
+		/// </summary>
+		static void Log(string appName, ObjectTypes type, string objectName, string jobName, string stepName, string operationName, LogEventCodes code, string text, string output)
 		{
 			HistoryData hd = new HistoryData();
-			hd.InstanceId = instance;
+			hd.InstanceId = SequenceNumber();
 			hd.AppName = appName;
 			hd.Computer = Environment.MachineName;
 			hd.ObjectType = type.ToString();
