@@ -44,7 +44,7 @@ namespace SmartBatch.Tests
 
 		/// <summary>
 		/// Runs the notification server, which sends the waiting notifications at its start, until
-		/// a mail to name@example.org reaches the SMTP server; gives that mail.
+		/// a mail to name@example.org reaches the SMTP server; gives the mails received by then.
 		/// </summary>
 		static string Mail(string name)
 		{
@@ -63,13 +63,10 @@ namespace SmartBatch.Tests
 						for (int i = 0; i < 60; i++)
 						{
 							Thread.Sleep(500);
-							foreach (string file in Directory.Exists(Path.Combine(mailbox, "new")) ? Directory.GetFiles(Path.Combine(mailbox, "new")) : new string[0])
+							string mails = string.Concat(Array.ConvertAll(Directory.Exists(Path.Combine(mailbox, "new")) ? Directory.GetFiles(Path.Combine(mailbox, "new")) : new string[0], File.ReadAllText));
+							if (mails.Contains("To: " + name + "@example.org"))
 							{
-								string mail = File.ReadAllText(file);
-								if (mail.Contains("To: " + name + "@example.org"))
-								{
-									return mail;
-								}
+								return mails;
 							}
 						}
 						return "";
@@ -122,6 +119,20 @@ namespace SmartBatch.Tests
 			{
 				File.Move(template + ".away", template);
 			}
+		}
+
+		[Fact]
+		public void OnlyTheOperatorsAvailableNowAreMailed()
+		{
+			string here = AlertList(EmailMessageFormat.Text), away = "0" + here;
+			Facade("Operators").Add(new OperatorData { AppName = App, Name = away, EmailAddress = away + "@example.org", NotifyByEmail = true, DaysAvailable = 127 & ~(1 << (int)DateTime.Now.DayOfWeek) });
+			AlertData alert = (AlertData)Facade("AlertLists").Item(App, "L" + here);
+			alert.AlertOperators.Add(away, new AlertOperatorData { OperatorName = away });
+			Facade("AlertLists").Update(alert);
+			Store(new NotifyData { AlertListName = "L" + here, MessageAlpha = "who is on duty", Type = NotificationType.MessageAlphaOnly });
+			string mails = Mail(here);
+			Assert.Contains("To: " + here + "@example.org", mails);
+			Assert.DoesNotContain("To: " + away + "@example.org", mails);
 		}
 	}
 }

@@ -54,16 +54,16 @@ namespace SmartBatch.Tests
 		}
 
 		/// <summary>
-		/// The History rows of the object ObjectName / JobName, oldest first, once a row with
-		/// code last is there (within seconds).
+		/// The History rows of the runs of the object ObjectName / JobName, oldest first, once its
+		/// row with code last is there (within seconds).
 		/// </summary>
 		DataTable WaitForHistory(string name, LogEventCodes last, int seconds)
 		{
 			DataTable rows = null;
 			for (int i = 0; i < seconds * 2; i++)
 			{
-				rows = server.Db.GetDataSet("SELECT * FROM History WHERE ObjectName = @p0 OR JobName = @p0 OR StepName = @p0 ORDER BY HistoryId", name).Tables[0];
-				if (rows.Select("LogEventCd = " + (int)last).Length > 0)
+				rows = server.Db.GetDataSet("SELECT * FROM History WHERE (ObjectName = @p0 OR JobName = @p0 OR StepName = @p0) AND LogEventCd < 90 ORDER BY HistoryId", name).Tables[0];
+				if (rows.Select("LogEventCd = " + (int)last + " AND ObjectName = '" + name + "'").Length > 0)
 				{
 					break;
 				}
@@ -109,6 +109,70 @@ namespace SmartBatch.Tests
 			Assert.Equal("a b b a", File.ReadAllText(file).Replace("\n", " ").Trim());
 			Assert.Equal(s1, rows.Select("LogEventCd = 11")[0]["StepName"]);
 			Assert.Equal(s2, rows.Select("LogEventCd = 11")[1]["StepName"]);
+		}
+
+		[Fact]
+		public void AFailedOperationActsByItsExitAction()
+		{
+			string file = Path.Combine(Programs.TempFolder(), "order.txt"), job = Unique("job");
+			string[] steps = new string[4];
+			OnExit[] actions = { OnExit.NextOperation, OnExit.Continue, OnExit.Stop };
+			for (int i = 0; i < steps.Length; i++)
+			{
+				string fail = Unique("fail"), write = Unique("w");
+				OperationData od = AddOperation(fail, "/bin/false");
+				od.OnExitAction = i < actions.Length ? actions[i] : OnExit.Continue;
+				Facade("Operations").Update(od);
+				AddOperation(write, "/bin/sh -c \"echo " + i + " >> " + file + "\"");
+				AddStep(steps[i] = Unique("s"), fail, write);
+			}
+			((IJobs)Facade("Jobs")).Execute(AddJob(job, "", steps), "");
+			DataTable rows = WaitForHistory(job, LogEventCodes.General, 60);
+			// The next step after NextOperation, the next operation after Continue, nothing after Stop.
+			Assert.Equal("1", File.ReadAllText(file).Trim());
+			Assert.Empty(rows.Select("StepName = '" + steps[3] + "'"));
+		}
+
+		[Fact]
+		public void AnOperationTakesTheStepsParametersItsPriorityAndItsLoggingAndNotifyChoices()
+		{
+			string folder = Programs.TempFolder(), group = Unique("G"), op = Unique("op"), step = Unique("s"), job = Unique("job");
+			Facade("Params").Add(new ParamData { AppName = "Default", Name = "@Folder" + group, ParamValue = folder });
+			ParamGroupData pg = new ParamGroupData { AppName = "Default", Name = group };
+			pg.ParamGroupParams.Add("@Folder" + group, new ParamGroupParamData { AppName = "Default", Name = group, ParamName = "@Folder" + group });
+			Facade("ParameterGroups").Add(pg);
+			OperationData od = AddOperation(op, "/bin/sh -c \"ps -o ni= -p $$ > nice.txt\"");
+			od.ParamList = "<none>";
+			od.WorkingDir = "@Folder" + group;
+			od.Priority = System.Diagnostics.ProcessPriorityClass.BelowNormal;
+			od.Logging = LogOption.Failure;
+			od.NotifyOn = NotifyOption.Failure;
+			od.AlertNameSuccess = "Successes";
+			Facade("Operations").Update(od);
+			StepData sd = new StepData { AppName = "Default", Name = step, ParamList = group };
+			sd.StepOperations.Add("0", new StepOperationData { OperationName = op });
+			Facade("Steps").Add(sd);
+			JobData jd = AddJob(job, "", step);
+			((IJobs)Facade("Jobs")).Execute(jd, "");
+			WaitForHistory(job, LogEventCodes.JobEnded, 30);
+			Assert.Equal("10", File.ReadAllText(Path.Combine(folder, "nice.txt")).Trim());
+			Assert.Empty(server.Db.GetDataSet("SELECT * FROM History WHERE ObjectName = @p0 AND LogEventCd < 90", op).Tables[0].Rows);
+			Assert.Empty(server.Db.GetDataSet("SELECT * FROM Notification WHERE OperationName = @p0", op).Tables[0].Rows);
+		}
+
+		[Fact]
+		public void EditsAreAuditedAndKeepTheServersNextRun()
+		{
+			OperationData od = AddOperation(Unique("audited"), "/bin/true");
+			server.Db.Execute("UPDATE Operation SET NextRunDate = @p0 WHERE Name = @p1", new DateTime(2030, 1, 1), od.Name);
+			od.Description = "changed";
+			od.ModUser = "editor";
+			Facade("Operations").Update(od);
+			Assert.Equal(new DateTime(2030, 1, 1), server.Db.GetDataSet("SELECT NextRunDate FROM Operation WHERE Name = @p0", od.Name).Tables[0].Rows[0][0]);
+			Facade("Operations").Delete(od);
+			DataTable rows = server.Db.GetDataSet("SELECT * FROM History WHERE ObjectName = @p0 ORDER BY HistoryId", od.Name).Tables[0];
+			Assert.Equal(new[] { 90, 92, 91 }, new[] { (int)rows.Rows[0]["LogEventCd"], (int)rows.Rows[1]["LogEventCd"], (int)rows.Rows[2]["LogEventCd"] });
+			Assert.Equal("editor", rows.Rows[1]["UserName"]);
 		}
 
 		[Fact]

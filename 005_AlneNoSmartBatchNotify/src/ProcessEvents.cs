@@ -52,7 +52,19 @@ namespace AlneNo.SmartBatch.Notify
 		}
 
 		/// <summary>
-		/// Sends a notification to each enabled operator of its alert list: by e-mail, alternate
+		/// An operator is sent to on the days he is available, between that day's begin and end
+		/// times.
+		/// </summary>
+		static bool Available(OperatorData od, DateTime now)
+		{
+			string day = now.DayOfWeek.ToString().Substring(0, 3);
+			DateTime begin = (DateTime)typeof(OperatorData).GetProperty("Notify" + day + "BTime").GetValue(od, null);
+			DateTime end = (DateTime)typeof(OperatorData).GetProperty("Notify" + day + "ETime").GetValue(od, null);
+			return (od.DaysAvailable & (1 << (int)now.DayOfWeek)) != 0 && begin.TimeOfDay <= now.TimeOfDay && now.TimeOfDay <= end.TimeOfDay;
+		}
+
+		/// <summary>
+		/// Sends a notification to each enabled operator of its alert list available now: by e-mail, alternate
 		/// e-mail, pager and messenger as the operator asks, in the format he asks for.
 		/// </summary>
 		void Send(NotifyData nd)
@@ -69,7 +81,7 @@ namespace AlneNo.SmartBatch.Notify
 			foreach (AlertOperatorData member in alert.AlertOperators.Values)
 			{
 				OperatorData od = (OperatorData)operators.Item(nd.AppName, member.OperatorName);
-				if (od == null || !od.Enabled)
+				if (od == null || !od.Enabled || !Available(od, DateTime.Now))
 				{
 					continue;
 				}

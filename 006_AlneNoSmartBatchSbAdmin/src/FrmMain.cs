@@ -693,12 +693,12 @@ namespace AlneNo.SmartBatch.SbAdmin
 		}
 
 		/// <summary>
-		/// Fills a combo box with "&lt;none&gt;" and the application group's parameter groups and
+		/// Fills a combo box with "&lt;none&gt;", "&lt;all&gt;" and the application group's parameter groups and
 		/// selects the named one.
 		/// </summary>
 		internal static void GetParamGroupsCb(ComboBox cb, string appName, string selected)
 		{
-			FillCb(cb, RemoteRequest.Instance().GetFacadeObject(FacadeUrl.ParameterGroup.ToString()).Items(appName), selected);
+			FillCb(cb, RemoteRequest.Instance().GetFacadeObject(FacadeUrl.ParameterGroup.ToString()).Items(appName), selected, "<none>", ParameterGroups.AllParams);
 		}
 
 		/// <summary>
@@ -710,10 +710,10 @@ namespace AlneNo.SmartBatch.SbAdmin
 			FillCb(cb, RemoteRequest.Instance().GetFacadeObject(FacadeUrl.AlertFacade.ToString()).Items(appName), selected);
 		}
 
-		private static void FillCb(ComboBox cb, SortedList items, string selected)
+		private static void FillCb(ComboBox cb, SortedList items, string selected, params string[] firsts)
 		{
 			cb.Items.Clear();
-			cb.Items.Add("<none>");
+			cb.Items.AddRange(firsts.Length > 0 ? firsts : new[] { "<none>" });
 			if (items != null)
 			{
 				foreach (DictionaryEntry de in items)

@@ -143,9 +143,9 @@ namespace AlneNo.SmartBatch.Data
 		/// A run longer than MoreThan is ended.
 		/// </summary>
 		public bool Terminate { get; set; }
-		public LogOption Logging { get; set; }
+		public LogOption Logging { get; set; } = LogOption.Start | LogOption.Success | LogOption.Failure;
 		public LogLocation LogTo { get; set; } = LogLocation.History;
-		public NotifyOption NotifyOn { get; set; }
+		public NotifyOption NotifyOn { get; set; } = NotifyOption.Start | NotifyOption.Success | NotifyOption.Failure;
 		public string SourceFile { get; set; } = "";
 		/// <summary>
 		/// Runs again after a failure, DelayTime minutes apart.

@@ -48,23 +48,23 @@ namespace AlneNo.SmartBatch.Data
 		public bool NotifyByPager { get; set; }
 		public bool NotifyByMsgr { get; set; }
 		/// <summary>
-		/// Bit i for day i, Sunday being 0.
+		/// Bit i for day i, Sunday being 0; every day, all day, unless set.
 		/// </summary>
-		public int DaysAvailable { get; set; }
+		public int DaysAvailable { get; set; } = 127;
 		public DateTime NotifySunBTime { get; set; } = ScheduleData.LowDate;
-		public DateTime NotifySunETime { get; set; } = ScheduleData.LowDate;
+		public DateTime NotifySunETime { get; set; } = ScheduleData.LowDate.AddDays(1).AddSeconds(-1);
 		public DateTime NotifyMonBTime { get; set; } = ScheduleData.LowDate;
-		public DateTime NotifyMonETime { get; set; } = ScheduleData.LowDate;
+		public DateTime NotifyMonETime { get; set; } = ScheduleData.LowDate.AddDays(1).AddSeconds(-1);
 		public DateTime NotifyTueBTime { get; set; } = ScheduleData.LowDate;
-		public DateTime NotifyTueETime { get; set; } = ScheduleData.LowDate;
+		public DateTime NotifyTueETime { get; set; } = ScheduleData.LowDate.AddDays(1).AddSeconds(-1);
 		public DateTime NotifyWedBTime { get; set; } = ScheduleData.LowDate;
-		public DateTime NotifyWedETime { get; set; } = ScheduleData.LowDate;
+		public DateTime NotifyWedETime { get; set; } = ScheduleData.LowDate.AddDays(1).AddSeconds(-1);
 		public DateTime NotifyThuBTime { get; set; } = ScheduleData.LowDate;
-		public DateTime NotifyThuETime { get; set; } = ScheduleData.LowDate;
+		public DateTime NotifyThuETime { get; set; } = ScheduleData.LowDate.AddDays(1).AddSeconds(-1);
 		public DateTime NotifyFriBTime { get; set; } = ScheduleData.LowDate;
-		public DateTime NotifyFriETime { get; set; } = ScheduleData.LowDate;
+		public DateTime NotifyFriETime { get; set; } = ScheduleData.LowDate.AddDays(1).AddSeconds(-1);
 		public DateTime NotifySatBTime { get; set; } = ScheduleData.LowDate;
-		public DateTime NotifySatETime { get; set; } = ScheduleData.LowDate;
+		public DateTime NotifySatETime { get; set; } = ScheduleData.LowDate.AddDays(1).AddSeconds(-1);
 		public string ModUser { get; set; } = "";
 		public DateTime ModDate { get; set; } = DateTime.Now;
 	}

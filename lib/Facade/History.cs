@@ -22,6 +22,11 @@ namespace AlneNo.SmartBatch.Facade
 	/// </summary>
 	public class History : TableFacade<HistoryData>, IHistory
 	{
+		protected override bool Audited
+		{
+			get { return false; }
+		}
+
 		public History() : base("History", "InstanceId")
 		{
 		}

@@ -18,6 +18,11 @@ namespace AlneNo.SmartBatch.Facade
 	/// </summary>
 	public class Notifications : TableFacade<NotifyData>, INotifications
 	{
+		protected override bool Audited
+		{
+			get { return false; }
+		}
+
 		public Notifications() : base("Notification", "Id")
 		{
 		}

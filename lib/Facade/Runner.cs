@@ -74,7 +74,7 @@ namespace AlneNo.SmartBatch.Facade
 				}
 				StepData sd = (StepData)new Steps().Item(jd.AppName, step.StepName);
 				int restart = position - 1 == jd.RestartStepSeqNbr ? jd.RestartOperationSeqNbr : -1;
-				if (sd == null || !RunStep(sd, jd.Name, jd.ParamList, restart))
+				if (sd == null || !RunStep(sd, jd.Name, Group(jd.ParamList, ""), restart))
 				{
 					success = false;
 					break;
@@ -88,15 +88,16 @@ namespace AlneNo.SmartBatch.Facade
 
 		/// <summary>
 		/// Runs a step's operations in order from position restart (all at once in parallel
-		/// mode); false when one fails. A failed operation whose OnExitAction is Stop or
-		/// StopAndReschedule stops the step.
+		/// mode). A failed operation acts by its OnExitAction: Continue goes on, NextOperation ends
+		/// the step and its job goes on with the next step, Stop and StopAndReschedule stop the
+		/// step and its job. False when the step's job must stop.
 		/// </summary>
 		public static bool RunStep(StepData sd, string jobName, string paramList, int restart)
 		{
-			string group = sd.ParamList.Length > 0 ? sd.ParamList : paramList;
+			string group = Group(sd.ParamList, paramList);
 			Log(sd.AppName, ObjectTypes.Step, sd.Name, jobName, sd.Name, "", LogEventCodes.StepStarted, "Step started", "");
 			List<OperationData> operations = new List<OperationData>();
-			bool success = true;
+			bool success = true, stop = false;
 			int position = 0;
 			foreach (StepOperationData op in Steps.Operations(sd.AppName, sd.Name).Values)
 			{
@@ -106,6 +107,7 @@ namespace AlneNo.SmartBatch.Facade
 					if (od == null)
 					{
 						success = false;
+						stop = true;
 					}
 					else
 					{
@@ -118,7 +120,14 @@ namespace AlneNo.SmartBatch.Facade
 				List<Thread> threads = new List<Thread>();
 				foreach (OperationData od in operations)
 				{
-					Thread thread = new Thread(delegate () { if (!RunOperation(od, sd.Name, jobName, group)) success = false; });
+					Thread thread = new Thread(delegate ()
+					{
+						if (!RunOperation(od, sd.Name, jobName, group))
+						{
+							success = false;
+							stop |= Stops(od);
+						}
+					});
 					thread.Start();
 					threads.Add(thread);
 				}
@@ -131,7 +140,8 @@ namespace AlneNo.SmartBatch.Facade
 					if (!RunOperation(od, sd.Name, jobName, group))
 					{
 						success = false;
-						if (od.OnExitAction == OnExit.Stop || od.OnExitAction == OnExit.StopAndReschedule)
+						stop = Stops(od);
+						if (stop || od.OnExitAction == OnExit.NextOperation)
 						{
 							break;
 						}
@@ -141,7 +151,12 @@ namespace AlneNo.SmartBatch.Facade
 			Log(sd.AppName, ObjectTypes.Step, sd.Name, jobName, sd.Name, "", success ? LogEventCodes.StepCompleted : LogEventCodes.General,
 				success ? "Step completed" : "Step ended in error", "");
 			Completed("Step", sd.AppName, sd.Name);
-			return success;
+			return !stop;
+		}
+
+		static bool Stops(OperationData od)
+		{
+			return od.OnExitAction == OnExit.Stop || od.OnExitAction == OnExit.StopAndReschedule;
 		}
 
 		/// <summary>
@@ -153,19 +168,25 @@ namespace AlneNo.SmartBatch.Facade
 		/// </summary>
 		public static bool RunOperation(OperationData od, string stepName, string jobName, string paramList)
 		{
+			string group = Group(od.ParamList, paramList);
+			// Parameter names in the working folder, the log file and the user are replaced as
+			// the command line's are.
+			od.WorkingDir = Applied(od, group, od.WorkingDir, stepName, jobName);
+			od.OutputLogFile = Applied(od, group, od.OutputLogFile, stepName, jobName);
+			od.UserId = Applied(od, group, od.UserId, stepName, jobName);
 			string output = OutputFile(od);
-			string group = od.ParamList.Length > 0 ? od.ParamList : paramList;
-			Log(od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, LogEventCodes.OpStarted, "Operation started", output);
-			Notify(od, od.AlertNameStart, od.MsgStart, "started", od.AttachLogFileStart, od.AttachFileStart, output, stepName, jobName);
+			if ((od.Logging & LogOption.Start) != 0)
+			{
+				Log(od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, LogEventCodes.OpStarted, "Operation started", output);
+			}
+			Notify(od, NotifyOption.Start, od.AlertNameStart, od.MsgStart, "started", od.AttachLogFileStart, od.AttachFileStart, output, stepName, jobName);
 			bool success = false;
 			string message = "";
 			for (int attempt = 0; ; attempt++)
 			{
 				try
 				{
-					string text = od.OperationText;
-					new ParameterGroups().Apply(od.AppName, group, ref text, od.AppName, stepName, jobName, Environment.MachineName);
-					success = Run(od, text, output, out message);
+					success = Run(od, Applied(od, group, od.OperationText, stepName, jobName), output, out message);
 				}
 				catch (Exception ex)
 				{
@@ -178,15 +199,18 @@ namespace AlneNo.SmartBatch.Facade
 				Log(od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, LogEventCodes.Retry, "Retry " + (attempt + 1) + ". " + message, output);
 				Thread.Sleep(od.DelayTime * 60000);
 			}
-			Log(od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, success ? LogEventCodes.OpCompleted : LogEventCodes.General,
-				success ? "Operation completed. " + message : "Operation ended in error. " + message, output);
+			if ((od.Logging & (success ? LogOption.Success : LogOption.Failure)) != 0)
+			{
+				Log(od.AppName, ObjectTypes.Operation, od.Name, jobName, stepName, od.Name, success ? LogEventCodes.OpCompleted : LogEventCodes.General,
+					success ? "Operation completed. " + message : "Operation ended in error. " + message, output);
+			}
 			if (success)
 			{
-				Notify(od, od.AlertNameSuccess, od.MsgSuccess, "completed", od.AttachLogFileSuccess, od.AttachFileSuccess, output, stepName, jobName);
+				Notify(od, NotifyOption.Success, od.AlertNameSuccess, od.MsgSuccess, "completed", od.AttachLogFileSuccess, od.AttachFileSuccess, output, stepName, jobName);
 			}
 			else
 			{
-				Notify(od, od.AlertNameFailure, od.MsgFailure, "ended in error. " + message, od.AttachLogFileFailure, od.AttachFileFailure, output, stepName, jobName);
+				Notify(od, NotifyOption.Failure, od.AlertNameFailure, od.MsgFailure, "ended in error. " + message, od.AttachLogFileFailure, od.AttachFileFailure, output, stepName, jobName);
 			}
 			Completed("Operation", od.AppName, od.Name);
 			if (!success && od.OnErrorObjectName.Length > 0)
@@ -194,6 +218,24 @@ namespace AlneNo.SmartBatch.Facade
 				RunObject(od.AppName, od.OnErrorObjectType, od.OnErrorObjectName);
 			}
 			return success;
+		}
+
+		/// <summary>
+		/// The parameter group that applies: the object's own, else the one handed down ("&lt;none&gt;"
+		/// naming no group of its own).
+		/// </summary>
+		static string Group(string own, string handedDown)
+		{
+			return own.Length > 0 && own != "<none>" ? own : handedDown;
+		}
+
+		/// <summary>
+		/// text with the parameters of the group replaced, as in the operation's command line.
+		/// </summary>
+		static string Applied(OperationData od, string group, string text, string stepName, string jobName)
+		{
+			new ParameterGroups().Apply(od.AppName, group, ref text, od.AppName, stepName, jobName, Environment.MachineName);
+			return text;
 		}
 
 		/// <summary>
@@ -238,6 +280,17 @@ namespace AlneNo.SmartBatch.Facade
 				process.OutputDataReceived += (sender, e) => { if (e.Data != null) lock (log) log.AppendLine(e.Data); };
 				process.ErrorDataReceived += (sender, e) => { if (e.Data != null) lock (log) log.AppendLine(e.Data); };
 				process.Start();
+				if (od.Priority != ProcessPriorityClass.Normal)
+				{
+					try
+					{
+						process.PriorityClass = od.Priority;
+					}
+					catch (Exception ex)
+					{
+						MyTrace.WriteLineError("The priority " + od.Priority + " of operation " + od.Name + " was not set.  " + ex.Message);
+					}
+				}
 				process.BeginOutputReadLine();
 				process.BeginErrorReadLine();
 				int limit = od.Terminate && od.MoreThan > 0 ? od.MoreThan * (od.MoreThanUnit == OperationRunTimeUnit.Minutes ? 60000 : 1000) : -1;
@@ -314,11 +367,11 @@ namespace AlneNo.SmartBatch.Facade
 		}
 
 		/// <summary>
-		/// Sends an alert list a notification of the run.
+		/// Sends an alert list a notification of the run, when the operation notifies at that moment.
 		/// </summary>
-		static void Notify(OperationData od, string alertList, string message, string what, bool attachLog, string attachFile, string output, string stepName, string jobName)
+		static void Notify(OperationData od, NotifyOption moment, string alertList, string message, string what, bool attachLog, string attachFile, string output, string stepName, string jobName)
 		{
-			if (alertList == null || alertList.Trim().Length == 0 || alertList == "<none>")
+			if ((od.NotifyOn & moment) == 0 || alertList == null || alertList.Trim().Length == 0 || alertList == "<none>")
 			{
 				return;
 			}

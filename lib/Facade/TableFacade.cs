@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using System.Text;
+using AlneNo.SmartBatch.Data;
 using AlneNo.SmartBatch.Data.Mapper;
 using AlneNo.SmartBatch.DataServices;
 
@@ -99,6 +100,37 @@ namespace AlneNo.SmartBatch.Facade
 			SetModDate(data);
 			Insert(table, data);
 			Save((T)data, true);
+			Audit(data, LogEventCodes.AuditAdd, "added");
+		}
+
+		/// <summary>
+		/// Whether adds, changes and deletes are written to the history as audit rows; the history
+		/// and the notification queue are not.
+		/// </summary>
+		protected virtual bool Audited
+		{
+			get { return true; }
+		}
+
+		/// <summary>
+		/// Writes the audit row of a change to data: its kind, its name and the editor's ModUser.
+		/// </summary>
+		void Audit(object data, LogEventCodes code, string what)
+		{
+			if (!Audited)
+			{
+				return;
+			}
+			PropertyInfo app = typeof(T).GetProperty("AppName"), user = typeof(T).GetProperty("ModUser");
+			HistoryData hd = new HistoryData();
+			hd.AppName = app == null ? "" : Convert.ToString(app.GetValue(data, null));
+			hd.Computer = Environment.MachineName;
+			hd.ObjectType = typeof(T).Name.Replace("Data", "");
+			hd.ObjectName = Convert.ToString(typeof(T).GetProperty(keys[keys.Length - 1]).GetValue(data, null));
+			hd.LogEventCd = (int)code;
+			hd.LogEvent = (int)code + " " + hd.ObjectType + " " + hd.ObjectName + " " + what;
+			hd.UserName = user == null ? "" : Convert.ToString(user.GetValue(data, null));
+			new History().Add(hd);
 		}
 
 		/// <summary>
@@ -176,11 +208,19 @@ namespace AlneNo.SmartBatch.Facade
 		public virtual void Update(object data)
 		{
 			SetModDate(data);
+			// The next run of an operation, step or job belongs to the server: an editor's copy
+			// does not write it back, and a changed schedule has the server work it out anew.
+			bool serverRun = data is ScheduledObjectData;
+			if (serverRun)
+			{
+				List<object> reset = new List<object> { ScheduleData.LowDate, typeof(T).GetProperty("SchedName").GetValue(data, null) };
+				Db.Execute("UPDATE `" + table + "` SET NextRunDate = @p0" + Where(reset, data) + " AND SchedName <> @p1", reset.ToArray());
+			}
 			StringBuilder sets = new StringBuilder();
 			List<object> values = new List<object>();
 			foreach (PropertyInfo column in RowMapper.Columns(typeof(T)))
 			{
-				if (Array.IndexOf(keys, column.Name) < 0)
+				if (Array.IndexOf(keys, column.Name) < 0 && !(serverRun && column.Name == "NextRunDate"))
 				{
 					sets.Append(values.Count == 0 ? "" : ", ").Append('`').Append(column.Name).Append("` = @p").Append(values.Count);
 					values.Add(RowMapper.ToColumn(column, data));
@@ -188,6 +228,7 @@ namespace AlneNo.SmartBatch.Facade
 			}
 			Db.Execute("UPDATE `" + table + "` SET " + sets + Where(values, data), values.ToArray());
 			Save((T)data, true);
+			Audit(data, LogEventCodes.AuditChange, "changed");
 		}
 
 		public virtual void Delete(object data)
@@ -195,6 +236,7 @@ namespace AlneNo.SmartBatch.Facade
 			Save((T)data, false);
 			List<object> values = new List<object>();
 			Db.Execute("DELETE FROM `" + table + "`" + Where(values, data), values.ToArray());
+			Audit(data, LogEventCodes.AuditDelete, "deleted");
 		}
 
 		/// <summary>
