@@ -96,7 +96,7 @@ namespace SmartBatch.Tests
 				Select(list, item => item.SubItems[3].Text == "nightly");
 				AnsweringMessageBoxes(() => Click(historyNode.Tag, "DeleteSelected_Click"));
 				Assert.Empty(list.Items.Cast<ListViewItem>().Where(item => item.SubItems[3].Text == "nightly"));
-				Assert.Empty(Facade<IHistory>("History").Items(app, HistoryListType.Job, ObjectTypes.Job.ToString(), "", null));
+				Assert.Empty(Facade<IHistory>("History").Items(app, HistoryListType.Job, ObjectTypes.Job.ToString(), "", HistoryNode.HistoryLogEvents));
 			}
 		}
 
