@@ -175,6 +175,73 @@ namespace SmartBatch.Tests
 			Assert.Equal("editor", rows.Rows[1]["UserName"]);
 		}
 
+		static int[] Codes(DataTable rows)
+		{
+			return Array.ConvertAll(rows.Select("", "HistoryId"), row => (int)row["LogEventCd"]);
+		}
+
+		static DependencyData AddDependency(string objectName, DependencyData dd)
+		{
+			dd.AppName = "Default";
+			dd.Name = Unique("dep");
+			dd.ObjectType = ObjectTypes.Operation.ToString();
+			dd.ObjectName = objectName;
+			Facade("Dependency").Add(dd);
+			return dd;
+		}
+
+		[Fact]
+		public void AnOperationWaitsForItsFile()
+		{
+			string file = Path.Combine(Programs.TempFolder(), "ready.txt"), op = Unique("waits");
+			AddDependency(AddOperation(op, "/bin/true").Name, new DependencyData { DependencyType = DependencyTypes.FileExistence, FileName = file, Condition = DependencyFileCondition.Exists, TimeoutMinutes = 1 });
+			((IOperations)Facade("Operations")).Execute((OperationData)Facade("Operations").Item("Default", op));
+			Assert.Single(WaitForHistory(op, LogEventCodes.DependencyWait, 10).Rows);
+			File.WriteAllText(file, "");
+			Assert.Equal(new[] { 81, 10, 20 }, Codes(WaitForHistory(op, LogEventCodes.OpCompleted, 20)));
+		}
+
+		[Fact]
+		public void UnmetDependenciesTimeOutAndMetOnesLetTheOperationRun()
+		{
+			string folder = Programs.TempFolder(), first = Unique("first");
+			File.WriteAllText(Path.Combine(folder, "data.csv"), "total 12");
+			AddOperation(first, "/bin/true");
+			Facade("Params").Add(new ParamData { AppName = "Default", Name = "@In" + first, ParamValue = folder });
+			DependencyData[] cases =
+			{
+				new DependencyData { DependencyType = DependencyTypes.ObjectToObject, CompObjectType = "Operation", CompObjectName = first, ObjectToObjectCompMinutes = 5 },
+				new DependencyData { DependencyType = DependencyTypes.FileExistence, FileName = Path.Combine(folder, "data.csv"), Condition = DependencyFileCondition.NotExists, ContinueAfterTimeout = true },
+				new DependencyData { DependencyType = DependencyTypes.FileExistence, FileName = Path.Combine("@In" + first, "d.*\\.csv"), FileUseRegEx = true, FileString = "TOTAL", FileAttribute = FileSetting.SIZE, Condition = DependencyFileCondition.GreaterAndEqual, ParamName = "8" },
+				new DependencyData { DependencyType = DependencyTypes.Custom, DotNetAssembly = typeof(object).Assembly.Location, DotNetType = "System.Environment", DotNetMethod = "get_Is64BitProcess" },
+				new DependencyData { DependencyType = DependencyTypes.FileExistence, FileName = Path.Combine(folder, "none"), Enabled = false },
+			};
+			int[][] codes = { new[] { 82 }, new[] { 82, 10, 20 }, new[] { 10, 20 }, new[] { 10, 20 }, new[] { 80, 10, 20 } };
+			for (int i = 0; i < cases.Length; i++)
+			{
+				string op = AddOperation(Unique("dep" + i), "/bin/true").Name;
+				AddDependency(op, cases[i]);
+				((IOperations)Facade("Operations")).Execute((OperationData)Facade("Operations").Item("Default", op));
+				Assert.Equal(codes[i], Codes(WaitForHistory(op, (LogEventCodes)codes[i][codes[i].Length - 1], 20)));
+			}
+			// Once the operation it depends on has completed, the first case runs.
+			((IOperations)Facade("Operations")).Execute((OperationData)Facade("Operations").Item("Default", first));
+			WaitForHistory(first, LogEventCodes.OpCompleted, 20);
+			((IOperations)Facade("Operations")).Execute((OperationData)Facade("Operations").Item("Default", cases[0].ObjectName));
+			Assert.Equal(new[] { 82, 10, 20 }, Codes(WaitForHistory(cases[0].ObjectName, LogEventCodes.OpCompleted, 20)));
+		}
+
+		[Fact]
+		public void AFileWatchStartsItsOperationWhenAFileIsCreated()
+		{
+			string folder = Programs.TempFolder(), op = Unique("watched");
+			AddOperation(op, "/bin/true");
+			DependencyData dd = AddDependency(op, new DependencyData { DependencyType = DependencyTypes.FileWatch, DirName = folder, FileCreated = true });
+			((IDependency)Facade("Dependency")).ResetFsw(dd);
+			File.WriteAllText(Path.Combine(folder, "new.txt"), "");
+			Assert.Equal(new[] { 10, 20 }, Codes(WaitForHistory(op, LogEventCodes.OpCompleted, 20)));
+		}
+
 		[Fact]
 		public void AJobScheduledEveryMinuteRuns()
 		{

@@ -23,12 +23,15 @@ namespace AlneNo.SmartBatch.ExecutiveServer
 		static readonly ManualResetEvent stopped = new ManualResetEvent(false);
 
 		/// <summary>
-		/// Until Stop: runs each enabled object whose schedule's next run has come and sets its
+		/// Until Stop: watches the File Watch dependencies' folders, runs each enabled object whose
+		/// schedule's next run has come (once its dependencies let it) and sets its
 		/// next run. At the first look, a run missed while the server was down is run when its
 		/// schedule's ScheduleStartup says so, else skipped.
 		/// </summary>
 		internal static void RunSchedules()
 		{
+			// The File Watch dependencies start their objects from the server's start on.
+			Dependency.WatchAll();
 			bool starting = true;
 			do
 			{

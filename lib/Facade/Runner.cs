@@ -63,6 +63,10 @@ namespace AlneNo.SmartBatch.Facade
 		/// </summary>
 		public static bool RunJob(JobData jd)
 		{
+			if (!Dependency.Wait(jd.AppName, ObjectTypes.Job, jd.Name))
+			{
+				return false;
+			}
 			Log(jd.AppName, ObjectTypes.Job, jd.Name, jd.Name, "", "", LogEventCodes.JobStarted, "Job started", "");
 			bool success = true;
 			int position = 0;
@@ -94,6 +98,10 @@ namespace AlneNo.SmartBatch.Facade
 		/// </summary>
 		public static bool RunStep(StepData sd, string jobName, string paramList, int restart)
 		{
+			if (!Dependency.Wait(sd.AppName, ObjectTypes.Step, sd.Name))
+			{
+				return false;
+			}
 			string group = Group(sd.ParamList, paramList);
 			Log(sd.AppName, ObjectTypes.Step, sd.Name, jobName, sd.Name, "", LogEventCodes.StepStarted, "Step started", "");
 			List<OperationData> operations = new List<OperationData>();
@@ -168,6 +176,10 @@ namespace AlneNo.SmartBatch.Facade
 		/// </summary>
 		public static bool RunOperation(OperationData od, string stepName, string jobName, string paramList)
 		{
+			if (!Dependency.Wait(od.AppName, ObjectTypes.Operation, od.Name))
+			{
+				return false;
+			}
 			string group = Group(od.ParamList, paramList);
 			// Parameter names in the working folder, the log file and the user are replaced as
 			// the command line's are.
@@ -348,7 +360,7 @@ namespace AlneNo.SmartBatch.Facade
 		/// <summary>
 		/// Writes a history row of a run, with a sequence number of its own.
 		/// </summary>
-		static void Log(string appName, ObjectTypes type, string objectName, string jobName, string stepName, string operationName, LogEventCodes code, string text, string output)
+		internal static void Log(string appName, ObjectTypes type, string objectName, string jobName, string stepName, string operationName, LogEventCodes code, string text, string output)
 		{
 			HistoryData hd = new HistoryData();
 			hd.InstanceId = SequenceNumber();
