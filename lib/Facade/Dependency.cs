@@ -163,12 +163,11 @@ namespace AlneNo.SmartBatch.Facade
 		}
 
 		/// <summary>
-		/// text with the application group's parameters replaced, as in a command line.
+		/// text with all the application group's parameters replaced, as in a command line.
 		/// </summary>
 		static string Applied(DependencyData dd, string text)
 		{
-			new ParameterGroups().Apply(dd.AppName, ParameterGroups.AllParams, ref text);
-			return text;
+			return Runner.Applied(dd.AppName, ParameterGroups.AllParams, text, "", "");
 		}
 
 		static readonly Hashtable watchers = new Hashtable();

@@ -31,6 +31,27 @@ namespace AlneNo.SmartBatch.Facade
 		{
 		}
 
+		static readonly object sequenceLock = new object();
+		static long lastSequence;
+
+		/// <summary>
+		/// Writes a history row with its event and a sequence number of its own (InstanceId, the
+		/// lists' Sequence Number), whose text grows with the time the row is written, so rows of
+		/// one second sort in the order they were written.
+		/// </summary>
+		internal static void Write(HistoryData hd, LogEventCodes code, string text)
+		{
+			lock (sequenceLock)
+			{
+				lastSequence = Math.Max(lastSequence + 1, DateTime.UtcNow.Ticks);
+				hd.InstanceId = new Guid((int)(lastSequence >> 32), (short)(lastSequence >> 16), (short)lastSequence, new byte[8]);
+			}
+			hd.Computer = Environment.MachineName;
+			hd.LogEventCd = (int)code;
+			hd.LogEvent = (int)code + " " + text;
+			new History().Add(hd);
+		}
+
 		/// <summary>
 		/// Entries are listed oldest first.
 		/// </summary>

@@ -183,9 +183,9 @@ namespace AlneNo.SmartBatch.Facade
 			string group = Group(od.ParamList, paramList);
 			// Parameter names in the working folder, the log file and the user are replaced as
 			// the command line's are.
-			od.WorkingDir = Applied(od, group, od.WorkingDir, stepName, jobName);
-			od.OutputLogFile = Applied(od, group, od.OutputLogFile, stepName, jobName);
-			od.UserId = Applied(od, group, od.UserId, stepName, jobName);
+			od.WorkingDir = Applied(od.AppName, group, od.WorkingDir, stepName, jobName);
+			od.OutputLogFile = Applied(od.AppName, group, od.OutputLogFile, stepName, jobName);
+			od.UserId = Applied(od.AppName, group, od.UserId, stepName, jobName);
 			string output = OutputFile(od);
 			if ((od.Logging & LogOption.Start) != 0)
 			{
@@ -198,7 +198,7 @@ namespace AlneNo.SmartBatch.Facade
 			{
 				try
 				{
-					success = Run(od, Applied(od, group, od.OperationText, stepName, jobName), output, out message);
+					success = Run(od, Applied(od.AppName, group, od.OperationText, stepName, jobName), output, out message);
 				}
 				catch (Exception ex)
 				{
@@ -242,11 +242,12 @@ namespace AlneNo.SmartBatch.Facade
 		}
 
 		/// <summary>
-		/// text with the parameters of the group replaced, as in the operation's command line.
+		/// text with the parameters of the application group's parameter group replaced, as in an
+		/// operation's command line.
 		/// </summary>
-		static string Applied(OperationData od, string group, string text, string stepName, string jobName)
+		internal static string Applied(string appName, string group, string text, string stepName, string jobName)
 		{
-			new ParameterGroups().Apply(od.AppName, group, ref text, od.AppName, stepName, jobName, Environment.MachineName);
+			new ParameterGroups().Apply(appName, group, ref text, appName, stepName, jobName, Environment.MachineName);
 			return text;
 		}
 
@@ -341,41 +342,21 @@ namespace AlneNo.SmartBatch.Facade
 			return condition == ExitCondition.All ? found < count : condition == ExitCondition.Any ? found > count : found == count;
 		}
 
-		static readonly object sequenceLock = new object();
-		static long lastSequence;
-
 		/// <summary>
-		/// A history row's InstanceId, the lists' Sequence Number: its text grows with the time the
-		/// row is written, so rows of one second sort in the order they were written.
-		/// </summary>
-		static Guid SequenceNumber()
-		{
-			lock (sequenceLock)
-			{
-				lastSequence = Math.Max(lastSequence + 1, DateTime.UtcNow.Ticks);
-				return new Guid((int)(lastSequence >> 32), (short)(lastSequence >> 16), (short)lastSequence, new byte[8]);
-			}
-		}
-
-		/// <summary>
-		/// Writes a history row of a run, with a sequence number of its own.
+		/// Writes a history row of a run.
 		/// </summary>
 		internal static void Log(string appName, ObjectTypes type, string objectName, string jobName, string stepName, string operationName, LogEventCodes code, string text, string output)
 		{
 			HistoryData hd = new HistoryData();
-			hd.InstanceId = SequenceNumber();
 			hd.AppName = appName;
-			hd.Computer = Environment.MachineName;
 			hd.ObjectType = type.ToString();
 			hd.ObjectName = objectName;
 			hd.JobName = jobName;
 			hd.StepName = stepName;
 			hd.OperationName = operationName;
-			hd.LogEventCd = (int)code;
-			hd.LogEvent = (int)code + " " + text;
 			hd.OutputFile = output;
 			hd.UserName = Thread.CurrentPrincipal.Identity.Name;
-			new History().Add(hd);
+			History.Write(hd, code, text);
 		}
 
 		/// <summary>

@@ -124,13 +124,10 @@ namespace AlneNo.SmartBatch.Facade
 			PropertyInfo app = typeof(T).GetProperty("AppName"), user = typeof(T).GetProperty("ModUser");
 			HistoryData hd = new HistoryData();
 			hd.AppName = app == null ? "" : Convert.ToString(app.GetValue(data, null));
-			hd.Computer = Environment.MachineName;
 			hd.ObjectType = typeof(T).Name.Replace("Data", "");
 			hd.ObjectName = Convert.ToString(typeof(T).GetProperty(keys[keys.Length - 1]).GetValue(data, null));
-			hd.LogEventCd = (int)code;
-			hd.LogEvent = (int)code + " " + hd.ObjectType + " " + hd.ObjectName + " " + what;
 			hd.UserName = user == null ? "" : Convert.ToString(user.GetValue(data, null));
-			new History().Add(hd);
+			History.Write(hd, code, hd.ObjectType + " " + hd.ObjectName + " " + what);
 		}
 
 		/// <summary>
