@@ -244,6 +244,8 @@ namespace SmartBatch.Tests
 		public void TheToolbarAndMenusActOnTheSelectedNodeOnly()
 		{
 			Facade("Steps").Add(new StepData { AppName = app, Name = "spare" });
+			Facade("Jobs").Add(new JobData { AppName = app, Name = "greet" });
+			Facade("ComputerGroups").Add(new ComputerGroupData { AppName = app, Name = "farm" });
 			using (FrmMain main = new FrmMain())
 			{
 				main.Show();
@@ -263,6 +265,18 @@ namespace SmartBatch.Tests
 				main.lvMain.Items[0].Selected = true;
 				AnsweringMessageBoxes(() => ((INode)step.Tag).DeleteListNode());
 				Assert.Null(Facade("Steps").Item(app, "spare"));
+
+				// A computer group opens from its own node; a job's step is deleted as a step, every job left.
+				TreeNode farm = Child(Child(group, "Computer Groups"), "farm");
+				main.tvMain.SelectedNode = farm;
+				main.lvMain.Items[0].Selected = true;
+				Inspecting<FrmComputerGroups>(() => ((INode)farm.Tag).ShowForm(false), frm => Assert.Equal("farm", Field<ComponentFactory.Krypton.Toolkit.KryptonTextBox>(frm, "txtName").Text));
+				main.tvMain.SelectedNode = Child(Child(jobs, "nightly"), "greet");
+				main.lvMain.Items[0].Selected = true;
+				AnsweringMessageBoxes(() => main.cmLv.Items.Cast<ToolStripItem>().First(item => item.Text == "Delete Step").PerformClick());
+				Assert.Null(Facade("Steps").Item(app, "greet"));
+				Assert.NotNull(Facade("Jobs").Item(app, "greet"));
+				Assert.Empty(((JobData)Facade("Jobs").Item(app, "nightly")).JobSteps);
 			}
 		}
 

@@ -84,9 +84,12 @@ namespace SmartBatch.Tests
 						ActiproSoftware.SyntaxEditor.SyntaxEditor text = Field<ActiproSoftware.SyntaxEditor.SyntaxEditor>(editor, "editor");
 						Assert.Contains("System.Console.WriteLine", text.Document.Text);
 
-						text.Document.Text = "class Hello { static void Main() { System.Console.WriteLine(\"saved\"); } }";
+						text.Document.Text = "class Hello { static void Main() { System.Console.WriteLine(\"saved\" + typeof(AlneNo.SmartBatch.Facade.Steps)); } }";
 						AnsweringMessageBoxes(() => Click(editor, "fileSaveButton_Click"));
 						Assert.Contains("\"saved\"", System.IO.File.ReadAllText(source));
+						Field<ListBox>(editor, "lbCommonRefs").SelectedItem = "AlneNo.SmartBatch";
+						Click(editor, "btnAdd_Click");
+						Click(editor, "btnSaveReferences_Click");
 						Click(editor, "btnBuild_Click");
 						ListView results = Field<ListView>(editor, "errorsListView");
 						Assert.StartsWith("Build successful", results.Items[0].SubItems[2].Text);

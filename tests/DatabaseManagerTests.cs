@@ -76,7 +76,7 @@ namespace SmartBatch.Tests
 		}
 	
 		[Fact]
-		public void TheDatabaseConfigurationKeepsTheMariaDbSettingsAndCreatesADatabase()
+		public void TheDatabaseConfigurationCreatesADatabaseThatACopyToANewDatabaseFills()
 		{
 			// The form keeps its settings and finds its scripts beside the running program.
 			string folder = System.IO.Path.GetDirectoryName(Application.ExecutablePath), settings = System.IO.Path.Combine(folder, "esservice.xml");
@@ -104,6 +104,24 @@ namespace SmartBatch.Tests
 				}
 				DataSet version = new Database("server=127.0.0.1;database=" + created + ";user id=smartbatch;password=smartbatch").GetDataSet("SELECT Version FROM Version");
 				Assert.Equal("1.0.0", version.Tables[0].Rows[0][0]);
+
+				Facade("Params").Add(new ParamData { AppName = "Default", Name = created, ParamValue = "x", Hide = true });
+				using (Form copy = FrmSelection.Open(4))
+				{
+					Field<ComboBox>(copy, "cbDbTypeSource").SelectedItem = "MySQL";
+					Field<ComboBox>(copy, "cbDbTypeTarget").SelectedItem = "MySQL";
+					Field<TextBox>(copy, "txtConnect").Text = "Server=127.0.0.1;Database=smartbatch";
+					Field<TextBox>(copy, "txtConnectTarget").Text = "Server=127.0.0.1;Database=" + created;
+					foreach (string box in new[] { "txtUserId", "txtPassword", "txtUserIdTarget", "txtPasswordTarget" })
+						Field<TextBox>(copy, box).Text = "smartbatch";
+					AnsweringMessageBoxes(() => Click(copy, "btnCopy_Click"));
+				}
+				Database source = Database.SB32Database(), target = new Database("server=127.0.0.1;database=" + created + ";user id=smartbatch;password=smartbatch");
+				foreach (DataRow table in source.GetDataSet("SHOW TABLES").Tables[0].Rows)
+				{
+					if (Array.IndexOf(new[] { "History", "Notification", "Version" }, table[0]) < 0)
+						Assert.Equal(source.GetDataSet("SELECT * FROM " + table[0]).GetXml(), target.GetDataSet("SELECT * FROM " + table[0]).GetXml());
+				}
 			}
 			finally
 			{

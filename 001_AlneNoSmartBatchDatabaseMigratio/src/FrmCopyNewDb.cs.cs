@@ -145,7 +145,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
             }
         }
 
-        private void AddParamter(MySqlCommand cmd, DataColumn c, string dataValue)
+        private void AddParamter(MySqlCommand cmd, DataColumn c, object dataValue)
         {
             switch (c.DataType.ToString())
             {
@@ -160,6 +160,11 @@ namespace AlneNo.SmartBatch.DatabaseMigration
                     break;
                 case "System.DateTime":
                     cmd.Parameters.Add(new MySqlParameter(c.ColumnName, MySqlDbType.DateTime)).Value = dataValue;
+                    break;
+                case "System.Boolean":
+                case "System.Int64":
+                case "System.Guid":
+                    cmd.Parameters.AddWithValue(c.ColumnName, dataValue);
                     break;
                 default:
                     MessageBox.Show("Unexpected error: " + c.DataType.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -496,7 +501,10 @@ namespace AlneNo.SmartBatch.DatabaseMigration
         {
             try
             {
-                this.connToMySql.Open();
+                if (this.connToMySql.State == ConnectionState.Closed)
+                {
+                    this.connToMySql.Open();
+                }
 
                 lblTableName.Text = tableName;
                 Application.DoEvents();
@@ -504,7 +512,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
                 this.lblTotalTables.Text = (Convert.ToInt32(this.lblTotalTables.Text) + 1).ToString();
 
                 var cmd = new MySqlCommand();
-                if (cmd.Connection.State == ConnectionState.Closed)
+                if (cmd.Connection == null || cmd.Connection.State == ConnectionState.Closed)
                 {
                     cmd.Connection = this.connToMySql;
                 }
@@ -558,10 +566,10 @@ namespace AlneNo.SmartBatch.DatabaseMigration
                     {
                         buf = c.ColumnName;
 
-                        sb.Append(c.ColumnName).Append(", ");
+                        sb.Append("`").Append(c.ColumnName).Append("`, ");
                         values.Append("@").Append(c.ColumnName).Append(", ");
 
-                        AddParamter(cmd, c, row[colNum].ToString());
+                        AddParamter(cmd, c, row[colNum]);
 
                         colNum++;
                     }
@@ -1165,7 +1173,8 @@ namespace AlneNo.SmartBatch.DatabaseMigration
             this.cbDbTypeSource.Items.AddRange(new object[] {
             "<select database type>",
             "Access",
-            "SQL Server"});
+            "SQL Server",
+            "MySQL"});
             this.cbDbTypeSource.Location = new System.Drawing.Point(144, 16);
             this.cbDbTypeSource.Name = "cbDbTypeSource";
             this.cbDbTypeSource.Palette = this.kryptonPalette1;
@@ -1329,7 +1338,8 @@ namespace AlneNo.SmartBatch.DatabaseMigration
             this.cbDbTypeTarget.Items.AddRange(new object[] {
             "<select database type>",
             "Access",
-            "SQL Server"});
+            "SQL Server",
+            "MySQL"});
             this.cbDbTypeTarget.Location = new System.Drawing.Point(144, 16);
             this.cbDbTypeTarget.Name = "cbDbTypeTarget";
             this.cbDbTypeTarget.Palette = this.kryptonPalette1;

@@ -527,8 +527,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 		#region Compatibility
 		public void ShowForm (bool addNew)
 		{
-			FrmComputerGroups frmComputerGroups = null;
-			frmComputerGroups.ShowDialog ();
+			Edit_Click (this, EventArgs.Empty);
 		}
 		#endregion
 	}

@@ -343,15 +343,13 @@ namespace AlneNo.SmartBatch.SbAdmin {
         #endregion
 
         /// <summary>
-        /// Fills the step's reference list with the same four assemblies that LoadRefs lists as
+        /// Fills the step's reference list with the same two assemblies that LoadRefs lists as
         /// common references, restoring the default set.
         /// </summary>
         private void LoadCommonRefsDefault()
         {
             lbCodeRefs.Items.Add("System");
-            lbCodeRefs.Items.Add("AlneNo.SmartBatch.Facade");
-            lbCodeRefs.Items.Add("AlneNo.SmartBatch.Data");
-            lbCodeRefs.Items.Add("AlneNo.SmartBatch.Util");
+            lbCodeRefs.Items.Add("AlneNo.SmartBatch");
         }
 
         private void LoadRefs()
@@ -359,9 +357,7 @@ namespace AlneNo.SmartBatch.SbAdmin {
             // These names mirror the assemblies added to the resolver below. Keep both lists in
             // step when adding a common reference.
             lbCommonRefs.Items.Add("System");
-            lbCommonRefs.Items.Add("AlneNo.SmartBatch.Facade");
-            lbCommonRefs.Items.Add("AlneNo.SmartBatch.Data");
-            lbCommonRefs.Items.Add("AlneNo.SmartBatch.Util");
+            lbCommonRefs.Items.Add("AlneNo.SmartBatch");
 
             // Add common references
             dotNetProjectResolver.AddExternalReferenceForMSCorLib();
@@ -370,11 +366,9 @@ namespace AlneNo.SmartBatch.SbAdmin {
 
             // Add Smart Batch assemblies
             string path = Path.GetDirectoryName(Application.ExecutablePath);
-            // The SmartBatch assemblies are expected next to the executable. They are loaded by
-            // full path because they are not framework assemblies.
-            dotNetProjectResolver.AddExternalReference(Path.Combine(path, "AlneNo.SmartBatch.Facade.dll"));
-            dotNetProjectResolver.AddExternalReference(Path.Combine(path, "AlneNo.SmartBatch.Data.dll"));
-            dotNetProjectResolver.AddExternalReference(Path.Combine(path, "AlneNo.SmartBatch.Util.dll"));
+            // The SmartBatch assembly (Facade, Data and Util) is expected next to the executable.
+            // It is loaded by full path because it is not a framework assembly.
+            dotNetProjectResolver.AddExternalReference(Path.Combine(path, "AlneNo.SmartBatch.dll"));
         }
 
         private void UpdateReferencesList()

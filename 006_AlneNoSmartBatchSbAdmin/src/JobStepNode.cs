@@ -350,13 +350,13 @@ namespace AlneNo.SmartBatch.SbAdmin
 		}
 		
 		/// <summary>
-		/// Delete the selected Job
+		/// Delete the selected Step, as the Steps node does
 		/// </summary>
 		public void DeleteTvNode()
 		{
 			if( tv.SelectedNode.Text.Length > 0 )
 			{
-				DeleteJob( lv.SelectedItems[0].Text );
+				FrmMain.MyFrmMain.StepNodeValue.DeleteListNode();
 			}
 		}
 		
@@ -365,7 +365,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 		}
 
 		/// <summary>
-		/// Delete the selected Job
+		/// Delete the selected Step, as the Steps node does
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
@@ -374,7 +374,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			if( lv.SelectedItems.Count == 0 ) return;
 			if( lv.SelectedItems[0].Text.Length > 0 )
 			{
-				DeleteJob( lv.SelectedItems[0].Text );
+				FrmMain.MyFrmMain.StepNodeValue.DeleteListNode();
 			}
 		}
 

@@ -161,7 +161,9 @@ namespace AlneNo.SmartBatch.CommonFacade
 			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(outputFile)));
 			foreach (string reference in GetReferenceFile(fileName).Contents.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
 			{
-				parameters.ReferencedAssemblies.Add(reference.EndsWith(".dll") ? reference : reference + ".dll");
+				// The product's own assemblies are taken from the folder of this one.
+				string name = reference.EndsWith(".dll") ? reference : reference + ".dll", local = Path.Combine(Path.GetDirectoryName(typeof(FileData).Assembly.Location), name);
+				parameters.ReferencedAssemblies.Add(File.Exists(local) ? local : name);
 			}
 			System.CodeDom.Compiler.CompilerResults results = provider.CompileAssemblyFromFile(parameters, fileName);
 			FileInfoData info = new FileInfoData();

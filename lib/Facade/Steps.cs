@@ -53,6 +53,11 @@ namespace AlneNo.SmartBatch.Facade
 		protected override void Save(StepData step, bool keep)
 		{
 			SaveChildren("StepOper", "StepName", step.AppName, step.Name, keep ? step.StepOperations : null);
+			if (!keep)
+			{
+				// A deleted step leaves the jobs that held it.
+				Db.Execute("DELETE FROM JobStep WHERE AppName = @p0 AND StepName = @p1", step.AppName, step.Name);
+			}
 		}
 
 		public void Execute(StepData data, string args)

@@ -377,3 +377,10 @@ CREATE TABLE UserObjectAccess (
 	`Match` VARCHAR(255) NOT NULL DEFAULT '',
 	ModUser VARCHAR(255) NOT NULL DEFAULT '',
 	PRIMARY KEY (AppName, DomainName, UserName, ObjectType, ObjectName));
+
+CREATE TABLE UserProfile (
+	DomainName VARCHAR(64) NOT NULL,
+	UserName VARCHAR(64) NOT NULL,
+	EditConfirm INT NOT NULL DEFAULT 0,
+	Account VARCHAR(255) NOT NULL DEFAULT '',
+	PRIMARY KEY (DomainName, UserName));
