@@ -73,14 +73,23 @@ namespace SmartBatch.Tests
 		{
 			string source = System.IO.Path.Combine(Programs.TempFolder(), "Hello.cs");
 			System.IO.File.WriteAllText(source, "class Hello { static void Main() { System.Console.WriteLine(\"hi\"); } }");
-			OperationData od = new OperationData { AppName = app, Name = "hello", OperationText = "/bin/true" };
+			Facade("Operations").Add(new OperationData { AppName = app, Name = "hello", OperationText = "/bin/true" });
 			using (FrmMain main = new FrmMain())
 			{
 				main.Show();
+				TreeNode operations = Child(Child(main.tvMain.Nodes[0], app), "Operations");
+				main.tvMain.SelectedNode = operations;
+				using (FrmOperation operation = new FrmOperation(main.tvMain, main.lvMain, "hello", (OperationNode)operations.Tag))
 				Programs.WithRemoteAgent(() =>
 				{
-					using (FrmCodeEditor editor = new FrmCodeEditor(od, source, "C#", main.ilToolBar))
+					operation.Show();
+					Field<ComponentFactory.Krypton.Toolkit.KryptonTextBox>(operation, "txtCodeFile").Text = source;
+					Inspecting<FrmCodeEditor>(() => Click(operation, "btnCodeEdit_Click"), editor =>
 					{
+						// The designed height; Mono's font scaling widens the form.
+						Assert.Equal(519, editor.Height);
+						Assert.True(Field<Control>(editor, "buildTab").Visible);
+						Assert.Equal(200, Field<Control>(editor, "buildTab").Height);
 						ActiproSoftware.SyntaxEditor.SyntaxEditor text = Field<ActiproSoftware.SyntaxEditor.SyntaxEditor>(editor, "editor");
 						Assert.Contains("System.Console.WriteLine", text.Document.Text);
 
@@ -99,7 +108,8 @@ namespace SmartBatch.Tests
 						AnsweringMessageBoxes(() => Click(editor, "btnBuild_Click"));
 						Assert.Equal("2", results.Items[0].Text);
 						Assert.Contains("undefinedCall", results.Items[0].SubItems[2].Text);
-					}
+					});
+					Assert.True(operation.Visible && main.Visible && main.IsHandleCreated);
 				});
 			}
 		}
@@ -189,6 +199,9 @@ namespace SmartBatch.Tests
 				OperationData maintain = (OperationData)Facade("Operations").Item(app, "SmartDeleteHistory");
 				Assert.EndsWith("SmartDeleteHistory.exe\" AppName=* DateOffset=14", maintain.OperationText);
 				Assert.Equal("SmartDeleteHistory", maintain.SchedName);
+				// Its schedule has no end date, and it opens showing the last date the pickers take.
+				using (FrmSchedule frm = new FrmSchedule(main.tvMain, main.lvMain, "SmartDeleteHistory", (ScheduleNode)Child(Child(main.tvMain.Nodes[0], app), "Schedules").Tag))
+					Assert.Equal(ScheduleData.HighDate, frm.DurEndDate.Value);
 			}
 		}
 

@@ -35,9 +35,9 @@ namespace AlneNo.SmartBatch.SbAdmin
         private OperationNode operationNode;
         private StepOperationNode scheduleOperNode;
         private FrmSelCalendar frmSelCalendar;
-        internal static Size editorSize;
+        internal static Size editorSize = new Size(1022, 519);
         internal static Point editorLocation;
-        internal static Size buildTabSize;
+        internal static Size buildTabSize = new Size(763, 200);
         private bool bPasswordChange;
         private bool bFormLoaded;
 

@@ -141,7 +141,7 @@ namespace AlneNo.SmartBatch.Data
 		/// <summary>
 		/// The date that stands for never.
 		/// </summary>
-		public static readonly DateTime HighDate = new DateTime(9999, 12, 31);
+		public static readonly DateTime HighDate = new DateTime(9998, 12, 31);
 
 		/// <summary>
 		/// The day bits of DayOfWeek.
