@@ -24,6 +24,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
         const int ERROR_LOGIN = -2147217843;
 		SqlUtil scSource;
 		SqlUtil scDest;
+		string newDestDbName = null;
 
 		bool processingMigration = false;
 		FrmStatus frmStatus;
@@ -703,7 +704,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 		SqlUtil GetSqlUtilDest()
 		{
 			string conn = String.Format(FrmSelection.SqlServerTmpl, this.txtUserIdDest.Text,
-				this.cbDbDest.Text, this.txtSqlServerDest.Text);
+				newDestDbName != null ? newDestDbName : this.cbDbDest.Text, this.txtSqlServerDest.Text);
 			scDest = new SqlUtil(conn, this.txtUserIdDest.Text, this.txtPwdDest.Text);
 			return scDest;
 		}
@@ -764,6 +765,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 		bool CreateDb(ref string dbName)
 		{
 			string masterPath = null;
+			newDestDbName = null;
 			if(this.cbDbDest.SelectedItem.ToString() == DB_SELECT)
 			{
 				MessageBox.Show("You must select a destination database.",ConfigurationSettings.AppSettings["ProductName"],
@@ -782,7 +784,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 				else
 				{
 					// What the user actually typed in the combobox
-					dbName = this.cbDbDest.SelectedItem.ToString();
+					dbName = this.cbDbDest.Text;
 				}
 				if(dbName == null)
 				{
@@ -802,12 +804,14 @@ namespace AlneNo.SmartBatch.DatabaseMigration
                     masterPath = SqlUtil.GetMasterDBPath(masterDb);
 					// Creation runs against master because the new database does not exist yet.
 					// Afterwards the name switches to the new database.
-					GetSqlUtilDest().DbName = "master";
+					SqlUtil sqlDest = GetSqlUtilDest();
+					sqlDest.DbName = "master";
 					WriteStatus("Creating SQL Server database (" + dbName + ").");
 					// The data file goes in the master database folder as "<dbName>_Data.MDF".
-					GetSqlUtilDest().CreateDatabase(dbName, size, masterPath + "\\" + dbName + "_Data.MDF");
+					sqlDest.CreateDatabase(dbName, size, masterPath + "\\" + dbName + "_Data.MDF");
 					WriteStatus("SQL Server database (" + dbName + ") has been created successfully.");
-					GetSqlUtilDest().DbName = dbName;
+					sqlDest.DbName = dbName;
+					newDestDbName = dbName;
 				}
 				catch(System.Exception exception)
 				{
@@ -1271,7 +1275,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 			// Validate source
 			if(this.rbSqlServer.Checked)
 			{
-				if(this.cbDbSource.SelectedItem.ToString() == DB_SELECT)
+				if(this.cbDbSource.SelectedItem == null || this.cbDbSource.SelectedItem.ToString() == DB_SELECT)
 				{
 					MessageBox.Show("You must select a source database.", ConfigurationSettings.AppSettings["ProductName"],
 						MessageBoxButtons.OK, MessageBoxIcon.Warning);
