@@ -247,10 +247,6 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 				GetConnectValues(connect);
 
 				SetVisibilitySQL(true);
-
-				// An update install processes the actions straight away with exitOnInstall set.
-				if (FrmSelection.UpdateInstall)
-					ProcessAction(true);
 			}
 
 			int pos = -1;
@@ -280,6 +276,10 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 			// GetConfigPassword has already decrypted the stored password.
 			txtPassword.Text = enc;
 			txtUserId.Text = SqlUtil.GetConfigUser();
+
+			// An update install processes the actions straight away with exitOnInstall set.
+			if (FrmSelection.UpdateInstall && (dbType.ToLower() == "SQL Server" || dbType.ToLower() == "sqlserver"))
+				ProcessAction(true);
 
       AdminHelp.SetHelp(this, hlpDbMgmtHtml, Enum.GetName (typeof (HelpTopics), (HelpTopics)MyHelpTopics.SQL_DATABASE_ESTABLISH));
     }
@@ -1030,6 +1030,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
         MessageBox.Show("Error occurred attempting to create the database.  " +
           exc.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         MyTrace.WriteLineErrorEx(exc.Message, exc);
+        continueProcessing = false;
       }
 
 			MyTrace.WriteLineInfo("Created the database schema successfully.");
@@ -1052,6 +1053,8 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 					new SqlUtil(server.ConnectionString, txtUserId.Text, txtPassword.Text).MySQLExecute("Create Database",
 						"CREATE DATABASE `" + dbName.Replace("`", "``") + "`");
 				}
+				if (!chkCreateDbSchema.Checked)
+					return;
 				this.Cursor = Cursors.WaitCursor;
 				MyTrace.WriteLineInfo("Creating database schema.");
 				string dbPath;
@@ -1071,6 +1074,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 				MessageBox.Show("Error occurred attempting to create the database.  " +
 					exc.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				MyTrace.WriteLineErrorEx(exc.Message, exc);
+				continueProcessing = false;
 			}
 		}
 
@@ -1257,7 +1261,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
           while (proc.HasExited == false && dispatch != 0);
 				}
 
-				if (chkCreateDbSchema.Checked)
+				if (chkCreateDb.Checked || chkCreateDbSchema.Checked)
 				{
 					CreateDatabase (instanceName, txtDatabaseName.Text);
 					Application.DoEvents ();
@@ -1280,9 +1284,9 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 				SetButtons (true);
 			}
 
-			// Reached after any exception too, so false comes only from CreateProcess failing to
-			// start setup.
-			return true;
+			// False when setup could not be started, an exception occurred or a step cleared
+			// continueProcessing.
+			return continueProcessing;
 		}
 
     #region Form Events
@@ -1537,7 +1541,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 					message = registerText;
 
 				// The message boxes and Close here run only after CreateDbms; SetSqlServer is
-				// tried only when setup could not be started.
+				// tried only when CreateDbms reports failure.
 				if (CreateDbms())
 				{
 					this.Cursor = Cursors.Default;
