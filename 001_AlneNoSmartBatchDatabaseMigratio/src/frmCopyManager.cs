@@ -30,12 +30,12 @@ namespace AlneNo.SmartBatch.DatabaseMigration
         System.Collections.SortedList listAppGroup;
         /// <summary>
         /// Runbook facade on the source computer. It is created on first use in CopyRunbook and
-        /// then kept for the life of the form.
+        /// then kept for the rest of one Copy or Copy All press.
         /// </summary>
         IRunbooks runbook;
         /// <summary>
         /// Runbook categories of the source application group. They are fetched once and then
-        /// reused for every later runbook copy made from this form.
+        /// reused for every later runbook copy made in the same Copy or Copy All press.
         /// </summary>
         string[] categories;
         ComponentFactory.Krypton.Toolkit.KryptonLabel label1;
@@ -507,7 +507,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 		/// <summary>
 		/// Copies the runbook notes of one object from the source application group to the target,
 		/// once per category. The category list and the source facade are cached in fields, so
-		/// later calls reuse the From computer and group that were current at the first call.
+		/// later calls in the same press reuse the From computer and group of its first call.
 		/// </summary>
 		void CopyRunbook(string objectType, string objectName)
 		{
@@ -536,7 +536,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 					this.lbStatus.Items.Add("Copied Runbook object (" + objectType + ") (" + objectName + ") for category " + categories[i] );
 					this.count += 1;
 				}
-				else if(runbkdata != null && runbkdata.AppName.Length > 0)
+				else if(runbkdata != null && runbkdata.AppName != null && runbkdata.AppName.Length > 0)
 				{
 					runto.Update(runbkdata);
 				}
@@ -1033,10 +1033,9 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 					}
 
 					this.count += 1;
-					// This passes the literal "Jobs", whereas CopyJobs passes
-					// ObjectTypes.Job.ToString(). The runbook lookup key can therefore differ
-					// between the two paths.
-					CopyRunbook("Jobs", jbData.Name);
+					// This passes ObjectTypes.Job.ToString(), as CopyJobs does, so the runbook
+					// lookup key is the same on both paths.
+					CopyRunbook(ObjectTypes.Job.ToString(), jbData.Name);
 				}
 				catch(Exception ex)
 				{
@@ -1811,6 +1810,8 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 			SetComputer(txtComputerTo);
 
 			this.count = 0;
+			this.runbook = null;
+			this.categories = null;
 			// Copying onto the same computer is allowed only into a different application group,
 			// because the source would otherwise be written onto itself.
 			if(this.txtComputerFrom.Text == this.txtComputerTo.Text && this.cbAppGroupFrom.Text == this.cbAppGroupTo.Text)
@@ -2017,6 +2018,8 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 			SetComputer(txtComputerTo);
 
 			this.count = 0;
+			this.runbook = null;
+			this.categories = null;
 			if(this.txtComputerFrom.Text == this.txtComputerTo.Text && this.cbAppGroupFrom.Text == this.cbAppGroupTo.Text)
 			{
 				MessageBox.Show("The Application Groups must be different if copying to the same computer.", ConfigurationSettings.AppSettings["ProductName"], MessageBoxButtons.OK, MessageBoxIcon.Error);
