@@ -521,7 +521,7 @@ namespace AlneNo.SmartBatch.Notify
                 this.txtBottomInfo.Text = lbStatus.Items[lbStatus.SelectedIndex].ToString();
             }
             else
-                MessageBox.Show("Invalid index.");
+                this.txtBottomInfo.Text = String.Empty;
         }
 
         private void FrmNotifyStatus_Resize(object sender, System.EventArgs e)
