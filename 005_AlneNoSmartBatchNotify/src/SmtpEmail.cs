@@ -259,7 +259,7 @@ namespace AlneNo.SmartBatch.Notify
 						.Append("The required html file (")
 						.Append("Notify.html")
 						.Append(") could not be determined.  The text email format will be used.").ToString());
-					// An empty return tells Send to fall back to bodyText.
+					// An empty return tells Send to fall back to the text body.
 					return "";
 				}
 				if (!File.Exists(htmlFilePath))
@@ -462,7 +462,7 @@ namespace AlneNo.SmartBatch.Notify
 				mm.Body = GetBodyHtml();
 				if (mm.Body.Length == 0)
 				{
-					mm.Body = bodyText;
+					mm.Body = nd.MessageAlpha + " " + nd.Additional;
 				}
 			}
 			else
@@ -508,10 +508,13 @@ namespace AlneNo.SmartBatch.Notify
 			MyTrace.WriteLineInfo("SMTP User name: " + nc.SmtpUserName);
 
 			MyTrace.WriteLineInfo(string.Format("Mail Server {0}, Sent To {1}, Sent From {2}",sc.Host, mm.To, mm.From));
-			// If sending throws, the dispose and delete steps below are skipped and the downloaded
-			// files stay in the Attachments directory.
+			// The dispose and delete steps below run whether or not sending throws.
+			try
+			{
 			sc.Send(mm);
-
+			}
+			finally
+			{
 			// Disposing releases the attachment file handles; File.Delete would fail while they
 			// are still open.
 			mm.Dispose();
@@ -539,6 +542,7 @@ namespace AlneNo.SmartBatch.Notify
 				{
 					MyTrace.WriteLineErrorEx(string.Format("Unable to delete file {0}{1}{1}{2}", attachFileName, Environment.NewLine, e.Message), e);
 				}
+			}
 			}
 
 		}
