@@ -340,9 +340,8 @@ namespace AlneNo.SmartBatch.SbAdmin
                         Cursor.Current = System.Windows.Forms.Cursors.Default;
                     }
 
-                    // Every row the prompt was shown for is queued for removal from the list,
-                    // whatever the answer, so a row the user declined is also removed from the
-                    // list until the next refresh.
+                    // Only rows the user agreed to delete are queued for removal from the list.
+                    if (FrmMain.MsgBox.Result == MsgBoxButtons.Yes || FrmMain.MsgBox.Result == MsgBoxButtons.YesAll)
                     items.Add(lv.SelectedItems[i]);                                      //Multi-select Added 
                 }
                 for(int index=0;index<items.Count;index++)
