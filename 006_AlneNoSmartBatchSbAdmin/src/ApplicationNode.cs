@@ -64,8 +64,8 @@ namespace AlneNo.SmartBatch.SbAdmin
         }
 
         /// <summary>
-        /// Rebuilds the children of the selected node. FrmMain.appGroupNodes is cleared first
-        /// because AddAppNodes adds this application to it again. EndUpdate is in finally so the
+        /// Rebuilds the children of the selected node. This application's entries in FrmMain.appGroupNodes
+        /// and allTopNodes are removed first because AddAppNodes adds them again. EndUpdate is in finally so the
         /// tree redraws even if the rebuild throws.
         /// </summary>
         private void Refresh_Click(object sender, System.EventArgs e)
@@ -74,7 +74,9 @@ namespace AlneNo.SmartBatch.SbAdmin
             {
                 tv.BeginUpdate();
                 tv.SelectedNode.Nodes.Clear();
-                FrmMain.appGroupNodes.Clear();
+                FrmMain.appGroupNodes.Remove(FrmMain.CurrentAppName);
+                foreach (string topNodeName in new string[] {"Operation","Step","Job","ComputerGroup","Dependency","Schedule","ParameterGroup","Parameter","Operator","AlertList"})
+                    allTopNodes.Remove(GetKey(FrmMain.CurrentAppName, topNodeName));
                 AddAppNodes();
                 tv.SelectedNode.Expand();
             }
