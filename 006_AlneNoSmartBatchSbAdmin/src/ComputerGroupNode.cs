@@ -381,7 +381,7 @@ namespace AlneNo.SmartBatch.SbAdmin
                         computerGroupData.AppName = appName;
                         ComputerGroupFacade.Delete(computerGroupData);
 
-                        lv.SelectedItems[0].Remove();
+                        items.Add(lv.SelectedItems[i]);
                         dirtyList = true;
                         Cursor.Current = Cursors.Default;
                     }
