@@ -898,6 +898,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             diagramObject = true;
             objectName = name;
             objectType = ObjectTypes.Step.ToString();
+            processDependency = false;
             ResetDiagramView();
             StepData sd = (StepData)GetSteps().Item(FrmMain.CurrentAppName, name);
 
@@ -962,6 +963,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             diagramObject = true;
             objectName = name;
             objectType = ObjectTypes.Job.ToString();
+            processDependency = false;
             ResetDiagramView();
             JobData jd = (JobData)GetJobs().Item(FrmMain.CurrentAppName, name);
 
@@ -1007,6 +1009,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             diagramObject = true;
             objectName = name;
             objectType = ObjectTypes.Operation.ToString();
+            processDependency = false;
             ResetDiagramView();
             OperationData od = (OperationData)GetOperations().Item(FrmMain.CurrentAppName, name);
 
@@ -1078,14 +1081,15 @@ namespace AlneNo.SmartBatch.SbAdmin
                 switch (od.OnErrorObjectType)
                 {
                     case "Operation":
-                        onErrorNode = MakeIconicNode(new DvOperation(false, od), 
+                        OperationData odOnError = (OperationData)GetOperations().Item(FrmMain.CurrentAppName, od.OnErrorObjectName);
+                        onErrorNode = MakeIconicNode(new DvOperation(false, odOnError), 
                                                     4, 
                                                     ObjectTypes.Operation.ToString(), 
                                                     od.OnErrorObjectName, 
-                                                    od, 
+                                                    odOnError, 
                                                     xLocLeft, 
                                                     firstLeft ? yLocLeft : GetyLocLeft());
-                        linkObject = od;
+                        linkObject = odOnError;
                         firstLeft = false;
 
                         break;
@@ -1131,8 +1135,8 @@ namespace AlneNo.SmartBatch.SbAdmin
             GoIconicNode stepNode = null;
             // Same centring rule as DependencyNode. The operation node is moved to yLocLeft after
             // the step numbered Count / 2 has drawn its jobs.
-            int stepCount = stepList.Count / 2;
-            int compareValue = GetCompareValue(stepList.Count);
+            int stepCount = stepList != null ? stepList.Count / 2 : 0;
+            int compareValue = stepList != null ? GetCompareValue(stepList.Count) : 0;
             if (stepList != null)
             {
                 foreach (DictionaryEntry de in stepList)
