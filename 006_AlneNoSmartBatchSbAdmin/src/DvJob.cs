@@ -43,6 +43,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 		public override bool OnContextClick (GoInputEventArgs evt, GoView view)
 		{
 			ContextMenuStrip mm = new ContextMenuStrip();
+			mm.Tag = view;
 			if (expandable)
 			{
 				mm.Items.Add("Expand",FrmMain.MyFrmMain.ilToolBar.Images["Expand"],new EventHandler(Expand_Command));
@@ -83,7 +84,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 		}
 		public void Expand_Command(object sender,EventArgs e)
 		{
-			GoView v = (GoView)GoContextMenu.FindView((MenuItem)(sender as MenuItem));
+			// This uses a backpointer in each ContextMenuStrip
+			ToolStripItem item = sender as ToolStripItem;
+			GoView v = (item != null && item.Owner != null) ? item.Owner.Tag as GoView : null;
 			if (v != null)
 			{
 				v.Selection.Select(this);
@@ -138,9 +141,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 					count++;
 				}
 				// The next step starts below this step's last operation. If a step has no
-				// operations, operationNode keeps its value from the earlier step, or is still
-				// null for the first step.
-				y = operationNode.Position.Y;
+				// operations, the next step starts below this step itself.
+				if (sd.StepOperations.Count > 0)
+					y = operationNode.Position.Y;
 				compareValue++;
 			}
 			// Clearing the flag drops "Expand" from later context menus, so the job is expanded at
