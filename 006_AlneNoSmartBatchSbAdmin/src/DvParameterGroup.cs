@@ -63,6 +63,7 @@ public class DvParameterGroup : SbIconicNode
 		}
 
 		ContextMenuStrip pop=new ContextMenuStrip();
+		pop.Tag = view;
 
 		if (expandable) 
 		{
@@ -101,8 +102,9 @@ public class DvParameterGroup : SbIconicNode
 	}
 	public void Expand_Command(object sender, EventArgs e) 
 	{
-		// This uses a backpointer in each ContextMenu
-		GoView view = GoContextMenu.FindView(sender as MenuItem);
+		// This uses a backpointer in each ContextMenuStrip
+		ToolStripItem item = sender as ToolStripItem;
+		GoView view = (item != null && item.Owner != null) ? item.Owner.Tag as GoView : null;
 		if (view != null) 
 		{
 			view.Selection.Select(this);
