@@ -93,7 +93,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			{
 				goView.Selection.Select(this);
 				PointF point = this.Location;
-				ExpandNode(point.X, point.Y);
+				ExpandNode(point.X + DiagramViewControl.xIncrement, point.Y);
 			}
 		}
 
