@@ -1124,6 +1124,7 @@ namespace AlneNo.SmartBatch.SbAdmin
                 // name, so the form now edits the copy.
                 this.ad.OriginalName = this.txtAlertListName.Text;
                 this.txtAlertListName.Text = this.ad.Name;
+                this.alertListName = this.ad.Name;
                 this.ttAlert.SetToolTip(this.txtAlertListName, this.txtAlertListName.Text);
                 FrmMain.EnableOkApply(this.btnOk, this.btnApply, this.btnCancel, false);
                 // Clearing add mode makes the next Apply update this list rather than add it
@@ -1209,8 +1210,10 @@ namespace AlneNo.SmartBatch.SbAdmin
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            this.UpdateAlertList();
-            FrmMain.EnableOkApply(this.btnOk, this.btnApply, this.btnCancel, false);
+            if (this.UpdateAlertList())
+            {
+                FrmMain.EnableOkApply(this.btnOk, this.btnApply, this.btnCancel, false);
+            }
         }
 
         private void SetEnabled()
