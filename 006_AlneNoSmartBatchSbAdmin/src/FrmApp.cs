@@ -406,7 +406,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 		{
 			try
 			{
-				// Created on the first add and reused afterwards.
+				// Created on the first add; dropped again if the remote Add fails.
 				if(ad == null)
 					ad = new ApplicationData();
 
@@ -417,7 +417,15 @@ namespace AlneNo.SmartBatch.SbAdmin
 				ad.ArchiveLocation = txtArchiveLocation.Text;
 				ad.ModUser = WindowsIdentity.GetCurrent().Name;
 			
-				GetAppObject().Add(ad);
+				try
+				{
+					GetAppObject().Add(ad);
+				}
+				catch
+				{
+					ad = null;
+					throw;
+				}
 
 				// Cleared only after the remote Add succeeds, and only while the tree is rebuilt.
 				frmMain.formLoaded = false;
@@ -454,7 +462,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			}
 			catch(Exception e)
 			{
-				RemoteRequest.ProcessError(ad.AppName, e);
+				RemoteRequest.ProcessError(txtName.Text, e);
 				return false;
 			}
 
