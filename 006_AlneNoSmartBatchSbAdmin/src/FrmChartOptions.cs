@@ -628,7 +628,8 @@ namespace AlneNo.SmartBatch.SbAdmin {
             btnColorX.SelectedColor = lineDefault;
             btnSelectBackColorX.SelectedColor = backDefault;
             btnSelectFillColorX.SelectedColor = fillDefault;
-            cbSymbols.SelectedIndex = symbolDefault;
+            // same starting index as set in the constructor
+            cbSymbols.SelectedIndex = 1;
         }
 
         private void btnReset_Click(object sender, EventArgs e)
@@ -638,24 +639,21 @@ namespace AlneNo.SmartBatch.SbAdmin {
         }
 
         /// <summary>
-        /// Every colour picked is written into the static field that Cancel reads back.
+        /// A colour picked is not written into the static field that Cancel reads back.
         /// </summary>
         private void btnLineColor_SelectedColorChanged(object sender, ColorEventArgs e)
         {
-            // keep update of original when changed
-            lineOriginal = e.Color;
+            // original is kept so Cancel can restore it
         }
 
         private void btnBackColor_SelectedColorChanged(object sender, ColorEventArgs e)
         {
-            // keep update of original when changed
-            backOriginal = e.Color;
+            // original is kept so Cancel can restore it
         }
 
         private void btnFillColor_SelectedColorChanged(object sender, ColorEventArgs e)
         {
-            // keep update of original when changed
-            fillOriginal = e.Color;
+            // original is kept so Cancel can restore it
         }
     }
 }
