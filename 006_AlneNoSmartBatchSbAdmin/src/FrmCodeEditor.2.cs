@@ -196,14 +196,14 @@ namespace AlneNo.SmartBatch.SbAdmin
                 int endIndex = editor.Selection.EndOffset - 1;
                 long endLine = editor.Document.OffsetToDocumentLocation(endIndex).Line;
                 var lineIndex = editor.Document.OffsetToLineCharacterIndex(endIndex);
-                var editorDocumentLineLength = editor.Document.GetLineTextLength(lineIndex);
+                var editorDocumentLineLength = editor.Document.GetLineTextLength(editor.Document.OffsetToDocumentLocation(endIndex).Line);
                 while ((lineIndex + 1) < editorDocumentLineLength &&
                        endLine == editor.Document.OffsetToDocumentLocation(endIndex).Line &&
                        editor.Document.CharAt(endIndex) != '>')
                 {
                     endIndex++;
                     lineIndex = editor.Document.OffsetToLineCharacterIndex(endIndex);
-                    editorDocumentLineLength = editor.Document.GetLineTextLength(lineIndex);
+                    editorDocumentLineLength = editor.Document.GetLineTextLength(editor.Document.OffsetToDocumentLocation(endIndex).Line);
                 }
                 return editor.Document.GetSubstring(startIndex, endIndex - startIndex + 1);
             }
