@@ -773,7 +773,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 					cbComputers.Text, 
 					FrmMain.GetRaPort()));
 			}
-			FileInfoData fi = fd.GetFile(startFileName);
+			FileInfoData fi = fd.GetFile(fileName);
 			editor.Document.Text = fi.Contents;
 			editor.Document.Filename = fileName;
 			// The flag is cleared after the text is loaded, so loading a file does not count as an
