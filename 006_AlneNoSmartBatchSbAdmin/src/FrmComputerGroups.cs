@@ -1388,7 +1388,8 @@ namespace AlneNo.SmartBatch.SbAdmin
                 // In add mode, the first Apply creates the group and later Applies update it.
                 if (bAddMode)
                 {
-                    AddComputerGroup();
+                    if (!AddComputerGroup())
+                        return false;
                     bAddMode = false;
                 }
                 else
@@ -1455,8 +1456,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            UpdateComputerGroup();
-            FrmMain.EnableOkApply(btnOk, btnApply, btnCancel, false);
+            if (UpdateComputerGroup())
+                FrmMain.EnableOkApply(btnOk, btnApply, btnCancel, false);
         }
 
         /// <summary>
