@@ -774,6 +774,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			this.Controls.Add(this.txtFind);
 			this.Controls.Add(this.btnFind);
 			this.Controls.Add(this.rtbText);
+			this.Controls.Add(this.mmFileViewer);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MinimizeBox = false;
 			this.Name = "FrmFileViewer";
