@@ -990,9 +990,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 			}
 			catch (Exception e)
 			{
-				// jd is assigned before anything that can throw except GetJobObject, so jd.Name
-				// here may be null or the previous value.
-				RemoteRequest.ProcessError(jd.Name, e);
+				// jd is assigned before anything that can throw except GetJobObject, so jd may
+				// still be null here; the text box name is reported then.
+				RemoteRequest.ProcessError(jd != null ? jd.Name : txtJobName.Text, e);
 				return(false);
 			}
 		
@@ -1008,9 +1008,10 @@ namespace AlneNo.SmartBatch.SbAdmin
 			{
 				if (bAddMode)
 				{
-					// The result of AddJob is ignored here, so UpdateJob returns true in add mode
-					// even when the add failed.
-					AddJob(false);					// If this is an add update, update the job data into the database. Refresh.
+					// The result of AddJob is passed on, so UpdateJob returns false in add mode
+					// when the add failed.
+					if (!AddJob(false))					// If this is an add update, update the job data into the database. Refresh.
+						return(false);
 				}
 				else
 				{
@@ -1071,8 +1072,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 		private void btnApply_Click(object sender, System.EventArgs e)
 		{
-			UpdateJob();
-			FrmMain.EnableOkApply(btnOk, btnApply, btnCancel, false);
+			if (UpdateJob())
+				FrmMain.EnableOkApply(btnOk, btnApply, btnCancel, false);
 		}
 
 		private void btnAdd_Click(object sender, System.EventArgs e)
