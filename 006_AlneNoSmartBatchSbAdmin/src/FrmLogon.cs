@@ -613,9 +613,9 @@ DialogResult=MessageBox.Show(string.Format("Unable to determine status of Execut
 		}
 
 		/// <summary>
-		/// With testConnect true, a refused Connect still returns true, so only an exception tells
-		/// the caller the server could not be reached. With false, a refusal counts towards the try
-		/// limit. A successful Connect closes the dialog.
+		/// With testConnect true, a refused Connect returns false without counting a try. With
+		/// false, a refusal counts towards the try limit and keeps the dialog open. A successful
+		/// Connect closes the dialog.
 		/// </summary>
 		private bool DoConnect(bool testConnect)
 		{
@@ -637,7 +637,7 @@ DialogResult=MessageBox.Show(string.Format("Unable to determine status of Execut
 			{
 				if( testConnect )
 				{
-					return true;
+					return false;
 				}
 				else
 				{
@@ -646,6 +646,7 @@ DialogResult=MessageBox.Show(string.Format("Unable to determine status of Execut
 					{
 						return false;
 					}					
+					this.cancelClose=true;
 				}
 			}
 			return true;
@@ -714,8 +715,8 @@ DialogResult=MessageBox.Show(string.Format("Unable to determine status of Execut
 				Cursor.Current=Cursors.Default;
 			}
 
-			// ok is false only when DoConnect threw, which the empty catch swallows. Only then is
-			// the service status checked and starting it offered.
+			// ok is false when DoConnect threw, which the empty catch swallows, or when the logon
+			// was refused. Only then is the service status checked and starting it offered.
 			if( !ok && !EsStarted() )
 			{
 				this.DialogResult=DialogResult.Cancel;
@@ -752,6 +753,7 @@ DialogResult=MessageBox.Show(string.Format("Unable to determine status of Execut
 						this.txtComputer.Text.StartsWith(@"@"))
 					{
 MessageBox.Show(Msg.GetMsg(Msg.MsgNum.APP_INFO_VALID_COMPUTER_REQUIRED,this.txtComputer.Text),Application.ProductName,MessageBoxButtons.OK,MessageBoxIcon.Error);
+						this.cancelClose=true;
 						return;
 					}
 
