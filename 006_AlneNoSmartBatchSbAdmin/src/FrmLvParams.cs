@@ -334,8 +334,8 @@ namespace AlneNo.SmartBatch.SbAdmin
         }
         private void SelectParameter()
         {
-            // The placeholder row selects nothing and leaves the dialog open.
-            if( lvParams.SelectedItems[0].Text == "<new>")
+            // No selection, or the placeholder row, selects nothing and leaves the dialog open.
+            if (lvParams.SelectedItems.Count == 0 || lvParams.SelectedItems[0].Text == "<new>")
             {
                 return;
             }
