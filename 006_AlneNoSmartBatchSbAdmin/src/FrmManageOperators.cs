@@ -321,7 +321,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 				{
 					operatorNode.RefreshList();
 				}
-				od.OriginalName = txtName.Text;
+				od.OriginalName = od.Name;
+				operatorName = od.Name;
 				txtName.Text = od.Name;
 				FrmMain.EnableOkApply(btnOk,btnApply,btnCancel,false);
 				bAddMode = false;
@@ -400,16 +401,18 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 		private void btnApply_Click(object sender, EventArgs e)
 		{
+			bool saved;
 			if (bAddMode) 
 			{
-				AddOperator(false);
+				saved = AddOperator(false);
 			} 
 			else 
 			{
-				UpdateOperator();
+				saved = UpdateOperator();
 			}
 			// After a save, the buttons stay disabled until the next edit.
-			FrmMain.EnableOkApply(btnOk,btnApply,btnCancel,false);
+			if (saved)
+				FrmMain.EnableOkApply(btnOk,btnApply,btnCancel,false);
 		}
 
 		public void Form_Changed(object sender, System.EventArgs e) 
