@@ -54,6 +54,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             // Resets any centring shift from an earlier build, so repeated calls to Show on one
             // instance start from the same place.
             pnlButtons.Location = p;
+            p = Point.Empty;
             Text = caption;
             // One per possible button. Each button added takes one off, so the count left is the
             // number of flags not set.
@@ -82,7 +83,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             {
                 // Six pixels right of the previous button's right edge. After an 83-wide Yes, No
                 // starts at X = 89.
-                p.X += btn.Width + 6;
+                if (btn != null) p.X += btn.Width + 6;
                 btn = new Button();
                 btn.Location = p;
                 btn.Text = "No";
@@ -94,7 +95,7 @@ namespace AlneNo.SmartBatch.SbAdmin
              }
             if ((msgBoxButtons & MsgBoxButtons.YesAll) > 0)
             {
-                p.X += btn.Width + 6;
+                if (btn != null) p.X += btn.Width + 6;
                 btn = new Button();
                 btn.Location = p;
                 btn.Text = "Yes to All";
@@ -106,7 +107,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             }
             if ((msgBoxButtons & MsgBoxButtons.NoAll) > 0)
             {
-                p.X += btn.Width + 6;
+                if (btn != null) p.X += btn.Width + 6;
                 btn = new Button();
                 btn.Location = p;
                 btn.Text = "No to All";
@@ -118,7 +119,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             }
             if ((msgBoxButtons & MsgBoxButtons.Cancel) > 0)
             {
-                p.X += btn.Width + 6;
+                if (btn != null) p.X += btn.Width + 6;
                 btn = new Button();
                 btn.Location = p;
                 btn.Text = "Cancel";
