@@ -438,8 +438,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 		/// <summary>
 		/// ItemCheck fires before the check state changes, so CheckedItems still holds the old set
-		/// here. Unchecking the last item can therefore still leave Apply enabled, and checking the
-		/// first one may not enable it.
+		/// here. The pending change in e is therefore added to the counts.
 		/// </summary>
 		private void ItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e)
 		{
@@ -450,7 +449,12 @@ namespace AlneNo.SmartBatch.SbAdmin
 			{
 				return;
 			}
-			if(this.lbOperations.CheckedItems.Count == 0 && this.lbSteps.CheckedItems.Count == 0 && this.lbJobs.CheckedItems.Count == 0)
+			int count = this.lbOperations.CheckedItems.Count + this.lbSteps.CheckedItems.Count + this.lbJobs.CheckedItems.Count;
+			if(sender != this.lbSchedules)
+			{
+				count += (e.NewValue == System.Windows.Forms.CheckState.Checked ? 1 : 0) - (e.CurrentValue == System.Windows.Forms.CheckState.Checked ? 1 : 0);
+			}
+			if(count == 0)
 			{
 				return;
 			}
