@@ -122,8 +122,11 @@ namespace AlneNo.SmartBatch.SbAdmin
         private void btnOutputFile_Click(object sender, System.EventArgs e)
         {
             FrmFileBrowser fb = new FrmFileBrowser(il);
-            fb.Show();
-            return;
+            DialogResult dr = fb.ShowDialog(this);
+            if (dr == DialogResult.OK)
+            {
+                txtOutputAppFile.Text = FrmFileBrowser.SelectedItem;
+            }
         }
 
         private void rbAlpha_CheckedChanged(object sender, System.EventArgs e)
@@ -444,7 +447,7 @@ namespace AlneNo.SmartBatch.SbAdmin
                 // An unsaved new record is inserted, not updated.
                 if (bAddMode)
                 {
-                    AddOperation(false);
+                    if (!AddOperation(false)) return false;
                 }
                 else
                 {
