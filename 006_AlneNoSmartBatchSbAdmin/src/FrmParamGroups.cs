@@ -1080,7 +1080,10 @@ namespace AlneNo.SmartBatch.SbAdmin
                 this.paramGroup.Add(pgd);
                 // The saved name is shown so that a later Apply updates the group just written.
                 txtName.Text = pgd.Name;
-                this.paramGroupNode.RefreshList();
+                if (this.paramGroupNode != null)
+                {
+                    this.paramGroupNode.RefreshList();
+                }
                 FrmMain.EnableOkApply(btnOk, btnApply, btnCancel, false);
                 // Later saves from this dialog go through Update rather than Add.
                 bAddMode = false;
@@ -1100,19 +1103,22 @@ namespace AlneNo.SmartBatch.SbAdmin
             {
                 if (bAddMode)
                 {
-                    AddParamGroup(false);
+                    return AddParamGroup(false);
                 }
                 else
                 {
                     PopulateParamGroup();
                     this.paramGroup.Update(pgd);
-                    this.paramGroupNode.RefreshList();
+                    if (this.paramGroupNode != null)
+                    {
+                        this.paramGroupNode.RefreshList();
+                    }
                     paramGroupName = txtName.Text;
                 }
             }
             catch (Exception ex)
             {
-                RemoteRequest.ProcessError(pgd.Name, ex);
+                RemoteRequest.ProcessError(txtName.Text, ex);
                 return false;
             }
             return true;
@@ -1181,9 +1187,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            UpdateParamGroup();
-            // Apply is reset so that a following OK closes without saving again.
-            FrmMain.EnableOkApply(btnOk, btnApply, btnCancel, false);
+            // Apply is reset after a save so that a following OK closes without saving again.
+            if (UpdateParamGroup())
+                FrmMain.EnableOkApply(btnOk, btnApply, btnCancel, false);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -1243,6 +1249,10 @@ namespace AlneNo.SmartBatch.SbAdmin
             if ((prompt.ShowDialog() == DialogResult.OK) &&
                 (FrmPrompt.ResultText.Trim().Length != 0))
             {
+                if (pgd == null)
+                {
+                    pgd = new ParamGroupData();
+                }
                 pgd.Name = FrmPrompt.ResultText.Trim();
                 AddParamGroup(true);
             }
