@@ -1059,7 +1059,9 @@ namespace AlneNo.SmartBatch.SbAdmin {
 			param=GetParamObject();
 			try {
 				if (bAddMode) {
-					AddParam(false);
+					if(!AddParam(false)){
+						return false;
+					}
 				} else {
 					PopulateParam();
 					param.Update(pd);
@@ -1072,7 +1074,7 @@ namespace AlneNo.SmartBatch.SbAdmin {
 				}
 				
 			} catch (Exception ex) {
-				RemoteRequest.ProcessError(pd.Name, ex);
+				RemoteRequest.ProcessError(txtName.Text, ex);
 				return false;
 			}
 			return true;
@@ -1098,8 +1100,9 @@ namespace AlneNo.SmartBatch.SbAdmin {
 		}
 
 		private void btnApply_Click(object sender, System.EventArgs e) {
-			UpdateParam();
-			FrmMain.EnableOkApply(btnOk, btnApply, btnCancel,false);
+			if(UpdateParam()){
+				FrmMain.EnableOkApply(btnOk, btnApply, btnCancel,false);
+			}
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e) {
