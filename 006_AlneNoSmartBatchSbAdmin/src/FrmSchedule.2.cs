@@ -490,11 +490,11 @@ namespace AlneNo.SmartBatch.SbAdmin
 
       try
       {
-        // In add mode the result of AddSchedule is ignored, so this method still returns true if
-        // that add fails.
+        // In add mode a failed AddSchedule makes this method return false.
         if(bAddMode)
         {
-          AddSchedule(false);
+          if(!AddSchedule(false))
+            return false;
         }else
         {
           PopulateSchedule();
@@ -545,8 +545,8 @@ namespace AlneNo.SmartBatch.SbAdmin
     private void btnApply_Click(object sender, EventArgs e)
     {
 
-      UpdateSchedule();
-      btnApply.Enabled = false;
+      if(UpdateSchedule())
+        btnApply.Enabled = false;
     }
 
     private bool ValidateFields()
