@@ -66,6 +66,7 @@ namespace AlneNo.SmartBatch.SbAdmin
                     sorted = secureAccess.Users(domain);
                 }
                 // Add groups or users to left hand control.
+                if (sorted != null)
                 foreach (DictionaryEntry entry in sorted)
                 {
                     // Only the values are shown; the keys are dropped, and the order follows the
