@@ -1128,7 +1128,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 				// Until the first successful save, Apply in add mode goes through AddStep. AddStep
 				// clears bAddMode, so later saves become updates.
 				if (bAddMode)
-					AddStep(false);
+					return AddStep(false);
 				else
 				{
 					PopulateStep();
@@ -1197,8 +1197,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 		/// <param name="e">.NET supplied parameter.</param>
 		private void btnApply_Click(object sender, System.EventArgs e)
 		{
-			UpdateStep();
-			FrmMain.EnableOkApply(btnOk, btnApply, btnCancel, false);
+			if (UpdateStep())
+				FrmMain.EnableOkApply(btnOk, btnApply, btnCancel, false);
 
 		}
 		#endregion
