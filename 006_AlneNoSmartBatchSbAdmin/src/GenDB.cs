@@ -150,8 +150,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 				// insert data on the arrangement Father Father node
 				Dependency parent = (Dependency)GetDepends(father);
-				// The father and mother IDs come back as the same value from Load, so the new id
-				// gets added to that node's child list twice.
+				// The father and mother IDs come back as the same value from Load, so the mother
+				// block below skips a mother equal to the father and the id is listed once.
 				if ( parent != null) 
 				{
 					// Overwrites the parent's data with the newest dependency seen, which changes
@@ -163,7 +163,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 				// insert data on the secondary node (mother)
 				Dependency child = (Dependency)GetDepends(mother);
-				if ( child != null) 
+				if ( child != null && mother != father) 
 				{
 					child.dependencyData = dd;
 					// condition insertion in the array of data
