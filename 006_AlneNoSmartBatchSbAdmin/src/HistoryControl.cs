@@ -809,11 +809,12 @@ namespace AlneNo.SmartBatch.SbAdmin
         private void tb31_Click(object sender, EventArgs e)
         {
             // Counts from midnight today, so 31 days back from any time on the 31st of a month
-            // starts at midnight on the last day of the month before. Only the caption changes;
-            // the checked mnuDates item that ReList reads is left as it was.
+            // starts at midnight on the last day of the month before. The caption and the
+            // checked mnuDates item that ReList reads both switch to starting-with.
             startDate = DateTime.Today.Subtract(new TimeSpan(31, 0, 0, 0));
             lblStartWithDate.Text = startDate.ToLongDateString();
             this.mnuDateFilter.Text = this.mnuSelectStartsWith.Text;
+            mnuStartWith_Click(sender, e);
             ReList();
         }
 
@@ -822,6 +823,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             startDate = DateTime.Today.Subtract(new TimeSpan(7, 0, 0, 0));
             lblStartWithDate.Text = startDate.ToLongDateString();
             this.mnuDateFilter.Text = this.mnuSelectStartsWith.Text;
+            mnuStartWith_Click(sender, e);
             this.ReList();
         }
 
@@ -830,6 +832,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             startDate = DateTime.Today.Subtract(new TimeSpan(5, 0, 0, 0));
             lblStartWithDate.Text = startDate.ToLongDateString();
             this.mnuDateFilter.Text = this.mnuSelectStartsWith.Text;
+            mnuStartWith_Click(sender, e);
             this.ReList();
         }
 
@@ -839,6 +842,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             startDate = DateTime.Today;
             lblStartWithDate.Text = startDate.ToLongDateString();
             this.mnuDateFilter.Text = this.mnuSelectStartsWith.Text;
+            mnuStartWith_Click(sender, e);
             this.ReList();
         }
 
