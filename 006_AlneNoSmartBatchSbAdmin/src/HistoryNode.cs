@@ -892,7 +892,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             this.lvHistory.Columns.Add("Description", colHeaderLongWidth, HorizontalAlignment.Left);
             // One comparison type per column from the left. The types tell lvHistorySort how to
             // sort each column, so they must follow the column order.
-            FrmMain.lvHistorySort.SetColumns(new ListViewCompareType[] { ListViewCompareType.Date, ListViewCompareType.Integer, ListViewCompareType.String, ListViewCompareType.String }, sortAscend, this.SortColumn);
+            FrmMain.lvHistorySort.SetColumns(new ListViewCompareType[] { ListViewCompareType.Date, ListViewCompareType.Integer, ListViewCompareType.String, ListViewCompareType.String, ListViewCompareType.String }, sortAscend, this.SortColumn);
         }
 
         private void SetColumnHeadersJob()
