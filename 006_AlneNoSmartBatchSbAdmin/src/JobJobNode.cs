@@ -240,7 +240,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 			cmLv.Items.Add("Properties",null,new EventHandler(this.EditJob_Click));
 			cmLv.Items.Add("-");
-			cmLv.Items.Add("Diagram View", null, new EventHandler(this.Delete_Click));
+			cmLv.Items.Add("Diagram View", null, new EventHandler(this.DiagramView_Click));
 			cmLv.Items.Add("-");
 			cmLv.Items.Add("Refresh", null, new EventHandler(this.Refresh_Click));
 		}
@@ -429,6 +429,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 				try
 				{
 					JobFacade.Delete(jobData);
+					dirtyList = true;
 
 					return true;
 				}
@@ -543,11 +544,11 @@ namespace AlneNo.SmartBatch.SbAdmin
 		/// </summary>
 		internal  void JobJobNode_BeforeExpand(object sender, TreeViewCancelEventArgs e)
 		{
-			sortedList = jd.JobSteps;
-			if (sortedList == null)
+			SortedList steps = jd.JobSteps;
+			if (steps == null)
 				return;
 			e.Node.Nodes.Clear();
-			foreach(DictionaryEntry de in sortedList)
+			foreach(DictionaryEntry de in steps)
 			{
 				JobStepData sd = (JobStepData)de.Value;
 
@@ -557,9 +558,6 @@ namespace AlneNo.SmartBatch.SbAdmin
 				stepNode.Nodes.Add(FrmMain.GetEmptyNode());
 				e.Node.Nodes.Add(stepNode);
 			}
-
-			// After the rebuild the field no longer refers to the job's step list.
-			sortedList = null;
 		}
 
 		public int GetHelpContextId()
