@@ -486,9 +486,10 @@ namespace AlneNo.SmartBatch.SbAdmin
 		/// </summary>
 		void EditJob_Click(object sender, System.EventArgs e)
 		{
-			if(lv.SelectedItems[0].Text.Length > 0)
+			if(lv.SelectedItems.Count > 0 && lv.SelectedItems[0].Text.Length > 0)
 			{
 				FrmJob frm = new FrmJob(lv.SelectedItems[0].Text, this);
+				frm.ShowDialog();
 			}
 		}
 
@@ -549,7 +550,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 	
 		public void DeleteTvNode()
 		{
-			if (tv.SelectedNode.Text.Length > 0)
+			if (tv.SelectedNode.Text.Length > 0 && lv.SelectedItems.Count > 0)
 			{
 				DeleteJob(lv.SelectedItems[0].Text);
 			}
