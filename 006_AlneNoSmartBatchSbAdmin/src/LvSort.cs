@@ -87,7 +87,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 					// columns, each compared as ascending text.
 					columns = new LvSort.SortColumnInfo[listView.Columns.Count];
 					for (int i=0;i<listView.Columns.Count;i++)
-						columns[i] = new LvSort.SortColumnInfo(i, ListViewCompareType.String, true, 0);
+						columns[i] = new LvSort.SortColumnInfo(i, ListViewCompareType.String, true, SortColumnInfo.maxSortIndex);
 				}
 
 				// Columns of type None ignore clicks. EndUpdate is called here because the early
