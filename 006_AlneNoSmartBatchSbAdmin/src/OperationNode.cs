@@ -365,12 +365,15 @@ namespace AlneNo.SmartBatch.SbAdmin
 							RemoteRequest.Instance().GetFacadeObject(FacadeUrl.Operation.ToString());
 						// The entry is looked up in a freshly fetched list, keyed by appName
 						// followed by the operation name. If the name is missing, the cast gives
-						// null and Execute receives null. The read goes through the cached
+						// null and that row is skipped. The read goes through the cached
 						// operation field rather than the Operation property, so it expects that
 						// field to have been set by an earlier fill.
 						OperationData data = (OperationData)operation.Items(appName)[appName + lv.SelectedItems[i].Text];
-						data.ModUser = System.Threading.Thread.CurrentPrincipal.Identity.Name;
-						objOperation.Execute( data );
+						if (data != null)
+						{
+							data.ModUser = System.Threading.Thread.CurrentPrincipal.Identity.Name;
+							objOperation.Execute( data );
+						}
 						Cursor.Current = Cursors.Default;
 					}
 				}
@@ -452,9 +455,10 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 		private void EditOperation_Click(object sender, System.EventArgs e)
 		{
-			if( lv.SelectedItems[0].Text.Length > 0 )
+			if( lv.SelectedItems.Count != 0 && lv.SelectedItems[0].Text.Length > 0 )
 			{
 				FrmOperation frmOp = new FrmOperation(tv, lv, lv.SelectedItems[0].Text,  this );
+				frmOp.ShowDialog();
 			}
 		}
 
@@ -520,7 +524,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 		public void DeleteTvNode()
 		{
-			if( tv.SelectedNode.Text.Length > 0 )
+			if( tv.SelectedNode.Text.Length > 0 && lv.SelectedItems.Count != 0 )
 				DeleteOperation(lv.SelectedItems[0].Text );
 		}
 
