@@ -208,7 +208,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 			try
 			{
 				tv.BeginUpdate();
-				tv.Nodes.Clear();
+				node.Nodes.Clear();
+				tv.SelectedNode = node;
 				AddApplicationGroupNodes();
 				tv.SelectedNode.Expand();
 			}
