@@ -847,10 +847,10 @@ namespace AlneNo.SmartBatch.SbAdmin
 				return false;
 			}
 
-			// Only the date of compareDate is used, with the time of day from the schedule's
-			// start. If compareDate is a day at 00:00 and StartTime is 14:30, the bar starts at
+			// Only the date of compareDate is used, with the time of day from startTime. If
+			// compareDate is a day at 00:00 and startTime is 14:30, the bar starts at
 			// 14:30 that day.
-			Appt.DateBegin = this.compareDate.Date.Add(sd.StartTime.TimeOfDay);
+			Appt.DateBegin = this.compareDate.Date.Add(startTime.TimeOfDay);
 
 			// Bars are never shorter than DurationDefault minutes. A run of 3 minutes, 0 minutes
 			// or an unknown run draws 10 minutes; 45 draws 45.
@@ -910,12 +910,12 @@ namespace AlneNo.SmartBatch.SbAdmin
 		private void ProcessRecurringTimes(String objectType, String objectName, ScheduleData sd, DateTime endTime,
 			int resourceIndex, Color color, Boolean linkNext, AppTerminator beginTerm, AppTerminator endTerm) 
 		{
-			// Recurring slots start at NextRunDate plus the schedule's start time and step by
-			// FreqMinutes. They end at 23:59 on compareDate for Contiguous, otherwise at today's
+			// Recurring slots start at compareDate's date plus the schedule's start time and step by
+			// FreqMinutes. They end at 23:59 on compareDate for Contiguous, otherwise at compareDate's
 			// date plus EndTime. With FreqMinutes of 0 or less the time never advances, and the
 			// loop ends only when AddAppointment reaches the item limit.
-			DateTime dt = sd.NextRunDate.Add(sd.StartTime.TimeOfDay);  //Start of Schedule
-			DateTime endDate = System.DateTime.Now.Date;    //End of Schedule
+			DateTime dt = compareDate.Date.Add(sd.StartTime.TimeOfDay);  //Start of Schedule
+			DateTime endDate = compareDate.Date;    //End of Schedule
 			if (sd.RunBetween == ScheduleRecurringOptions.Contiguous)
 			{
 				endDate = compareDate.Add(new System.TimeSpan (23,59,0));
@@ -932,10 +932,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 		}
 
 		/// <summary>
-		/// True when any DoNotRun entry has the same calendar date as sd.NextRunDate; time of day
-		/// is ignored. A null or empty list gives false. Because it compares with sd.NextRunDate
-		/// rather than compareDate, it returns the same result on every pass of the
-		/// ProcessScheduleDates loop.
+		/// True when any DoNotRun entry has the same calendar date as compareDate; time of day
+		/// is ignored. A null or empty list gives false. ProcessScheduleDates calls it after each
+		/// advance of compareDate so that date is skipped.
 		/// </summary>
 		private Boolean DoNotRunOnDate (ScheduleData sd)
 		{
@@ -945,7 +944,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 				{
 					if (dt.Type == RunOnDateType.DoNotRun)
 					{
-						DateTime dtCheck = sd.NextRunDate;
+						DateTime dtCheck = this.compareDate;
 						DateTime dtCheckDate = dtCheck.Date;
 						if (dtCheckDate.CompareTo(dt.Date.Date) == 0)
 							return true;
@@ -956,8 +955,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 		}
 
 		/// <summary>
-		/// Adds one appointment per Run entry. Where it lands comes from compareDate, which callers
-		/// reset to sd.NextRunDate just before calling.
+		/// Adds one appointment per Run entry. Each lands on its entry's date, which is set into
+		/// compareDate just before adding it.
 		/// </summary>
 		private void ProcessRunOnDates(String objectType, String objectName, ScheduleData sd, DateTime endTime,
 			int resourceIndex, Color color, Boolean linkNext, AppTerminator beginTerm, AppTerminator endTerm)
@@ -968,7 +967,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 				{
 					if (dt.Type == RunOnDateType.Run)
 					{
-						if (!(AddAppointment(objectType, objectName, sd, sd.NextRunDate, endTime, resourceIndex, color, linkNext, beginTerm, endTerm)))
+						this.compareDate = dt.Date;
+						if (!(AddAppointment(objectType, objectName, sd, sd.StartTime, endTime, resourceIndex, color, linkNext, beginTerm, endTerm)))
 							return;
 					}
 				}
@@ -988,10 +988,12 @@ namespace AlneNo.SmartBatch.SbAdmin
 			ScheduleUtil su = new ScheduleUtil(sd);
 			while (
 				(this.compareDate.CompareTo(ScheduleView.MaxScheduleDate)) < 0 &&
-				(this.compareDate.CompareTo(sd.DurEndDate)) < 0 && !DoNotRunOnDate(sd))
+				(this.compareDate.CompareTo(sd.DurEndDate)) < 0)
 			{
 				this.compareDate = this.compareDate.AddDays(1);
 				this.compareDate = su.GetNextSchedule(this.compareDate);
+				if (DoNotRunOnDate(sd))
+					continue;
 				if (!AddAppointment(objectType, objectName, sd, sd.StartTime, endTime, resourceIndex, color, linkNext, beginTerm, endTerm))
 					return; 
 				// Should we display recurring times for Contiguous/Daylight
@@ -1120,7 +1122,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 				this.compareDate = sd.NextRunDate;
 				if (jsd.SeqNbr == jd.JobSteps.Count - 1)  //Last Step
 					this.compareDate = sd.NextRunDate;
-				if (!AddAppointment(ObjectTypes.Step.ToString(), "--->" + sted.Name, sd, sd.StartTime, sted.CompletedDateTime,
+				if (!AddAppointment(ObjectTypes.Step.ToString(), sted.Name, sd, sd.StartTime, sted.CompletedDateTime,
 					resourceIndex, ScheduleView.frmColors.btnStepColorX.SelectedColor, true, AppTerminator.Rectangle, AppTerminator.Rectangle))
 					return;
 				this.compareDate = sd.NextRunDate;
