@@ -16,7 +16,7 @@ namespace AlneNo.SmartBatch.SbAdmin
     {
         private Thread workerThread = null;
 
-        private FrmSplash frmSplash = null;
+        private volatile FrmSplash frmSplash = null;
 
         public SplashScreen()
         {
@@ -36,7 +36,14 @@ namespace AlneNo.SmartBatch.SbAdmin
         public void Close()
         {
             // Join blocks until ShowDialog returns on the splash thread after HideSplash is set.
-            frmSplash.HideSplash = true;
+            while (frmSplash == null && this.workerThread.IsAlive)
+            {
+                Thread.Sleep(10);
+            }
+            if (frmSplash != null)
+            {
+                frmSplash.HideSplash = true;
+            }
             this.workerThread.Join();
         }
    }
