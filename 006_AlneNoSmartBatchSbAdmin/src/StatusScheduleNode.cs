@@ -262,6 +262,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 
             //Suspends painting for the duration of item updates and alignment in display views other than the default icon view.
             lvScheduled.BeginUpdate();
+            try
+            {
 
             if(jobList != null)
             {
@@ -332,10 +334,14 @@ namespace AlneNo.SmartBatch.SbAdmin
 
             FrmMain.MyFrmMain.sbListCount.Text = "Items: "+listCount.ToString();
 
-            lvScheduled.ResumeLayout();
+            }
+            finally
+            {
+                lvScheduled.ResumeLayout();
 
-            // Resumes normal painting after a call to the BeginUpdate method.
-            lvScheduled.EndUpdate();
+                // Resumes normal painting after a call to the BeginUpdate method.
+                lvScheduled.EndUpdate();
+            }
         }
 
         /// <summary>
