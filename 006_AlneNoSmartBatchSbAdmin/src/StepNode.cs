@@ -273,7 +273,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 
             cmLv.Items.Add("Properties", null, new EventHandler(EditStep_Click));
             cmLv.Items.Add("-");
-            cmLv.Items.Add("Diagram View", null, new EventHandler(Delete_Click));
+            cmLv.Items.Add("Diagram View", null, new EventHandler(DiagramView_Click));
             cmLv.Items.Add("-");
             cmLv.Items.Add("Refresh", null, new EventHandler(this.Refresh_Click));
         }
