@@ -170,8 +170,8 @@ namespace AlneNo.SmartBatch.SbAdmin
             lv.Sorting = System.Windows.Forms.SortOrder.Ascending;
             lv.ListViewItemSorter = null;
 
-            // The operation is fetched once and then kept in od, so Refresh redraws the same
-            // cached data and does not reload from the server.
+            // The operation is fetched once and then kept in od until Refresh clears it, so the
+            // next fill reloads it from the server.
             if (od == null)
             {
                 od = (OperationData)RemoteRequest.Instance().GetFacadeObject(FacadeUrl.OperationFacade.ToString()).Item(appName, sod.OperationName);
@@ -271,9 +271,8 @@ namespace AlneNo.SmartBatch.SbAdmin
             ToolStripMenuItem subItem = new ToolStripMenuItem();
             this.cmLv.Items.Add("Properties",null,new System.EventHandler(this.EditOperation_Click));
             this.cmLv.Items.Add("-");
-            // The "Diagram View" entry calls Delete_Click, and "Properties" calls a handler with
-            // an empty body.
-            this.cmLv.Items.Add("Diagram View",null,new System.EventHandler(this.Delete_Click));
+            // The "Properties" entry calls a handler with an empty body.
+            this.cmLv.Items.Add("Diagram View",null,new System.EventHandler(this.DiagramView_Click));
             this.cmLv.Items.Add("-");
           
             this.cmLv.Items.Add("Refresh",null,new System.EventHandler(this.Refresh_Click));
@@ -291,7 +290,7 @@ namespace AlneNo.SmartBatch.SbAdmin
         }
         private void ExecuteTv_Click(object sender, System.EventArgs e)
         {
-            if (tv.SelectedNode.Text.Length == 0)
+            if (tv.SelectedNode.Text.Length == 0 || od == null)
             {
                 return;
             }
@@ -376,6 +375,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 
         private void Refresh_Click(object sender, System.EventArgs e)
         {
+            od = null;
             FillList(appName);
         }
 
@@ -426,7 +426,7 @@ namespace AlneNo.SmartBatch.SbAdmin
         {
             // The check looks at the tree selection, but the name is read from the list view, so a
             // row must be selected in the list.
-            if (tv.SelectedNode.Text.Length > 0)
+            if (tv.SelectedNode.Text.Length > 0 && lv.SelectedItems.Count > 0)
             {
                 DeleteOperation(lv.SelectedItems[0].Text);
             }
