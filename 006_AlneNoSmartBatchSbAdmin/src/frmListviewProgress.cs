@@ -157,6 +157,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			this.Name = "FrmListviewProgress";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Progress";
+			this.KeyPreview = true;
 			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmListviewProgress_KeyPress);
 			this.groupBox1.ResumeLayout(false);
 			this.ResumeLayout(false);
