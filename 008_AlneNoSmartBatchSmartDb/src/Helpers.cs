@@ -136,8 +136,7 @@ namespace AlneNo.SmartBatch.SmartDb
             }
             else
             {
-                WriteStringAsFile(m_Output.ToString(),m_Outfile);
-                return Convert.ToInt32(ReturnValues.Success);      
+                return WriteStringAsFile(m_Output.ToString(),m_Outfile);
             }
         }
 
@@ -254,9 +253,8 @@ namespace AlneNo.SmartBatch.SmartDb
         {
             returnValue = 0;
             OleDbConnection connection = new OleDbConnection(connect);
-            // The date-format prefix is prepended to the text, so the same session setting applies
-            // to procedures as to queries.
-            OleDbCommand command = new OleDbCommand(GetDatabaseOptions() + sql, connection);
+            // The text is passed as the procedure name alone, so no date-format prefix is added here.
+            OleDbCommand command = new OleDbCommand(sql, connection);
             command.CommandType = CommandType.StoredProcedure;
 
             OleDbParameter parameter = new OleDbParameter("@RETURN_VALUE",OleDbType.Integer);
