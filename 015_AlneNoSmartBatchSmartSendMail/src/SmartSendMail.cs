@@ -59,9 +59,9 @@ namespace AlneNo.SmartBatch.SmartSendMail
 			MyTrace.WriteLineInfo( fileName + " - V" + versionInfo + " started." ) ;
 
 			// Check the arguments
-			if (args.Length == 0 || args.Length < 5)
+			if (args.Length == 0 || args.Length < 4)
 			{
-				// Fewer than five arguments cannot hold To, From, Subject and Server, so usage is
+				// Fewer than four arguments cannot hold To, From, Subject and Server, so usage is
 				// shown before any lookup.
 				WriteIt("Invalid number of arguments (" + args.Length.ToString() + ").");
 				Usage(args); 
