@@ -416,8 +416,8 @@ namespace AlneNo.SmartBatch.SmartServiceMonitor
             // requested may not show in Status here.
             if (notifyState != null && notifyState.Length != 0)  // if NotifyState=xxx was specified
             {
-                // The '+' and '-' branches test the same conditions, so either sign sends the
-                // notification when the state matches.
+                // The '+' branch sends the notification when the state matches, and the '-'
+                // branch sends it when the state does not match.
                 if (notifyStateOption == "+")
                 {
                     if (notifyState == "running" && tmpservice.Status == ServiceControllerStatus.Running)
@@ -438,17 +438,17 @@ namespace AlneNo.SmartBatch.SmartServiceMonitor
 
                 if (notifyStateOption == "-")
                 {
-                    if (notifyState == "running" && tmpservice.Status == System.ServiceProcess.ServiceControllerStatus.Running)
+                    if (notifyState == "running" && tmpservice.Status != System.ServiceProcess.ServiceControllerStatus.Running)
                     {
                         SendNotification(messageAlpha);
                     }
 
-                    if (notifyState == "stopped" && tmpservice.Status == System.ServiceProcess.ServiceControllerStatus.Stopped)
+                    if (notifyState == "stopped" && tmpservice.Status != System.ServiceProcess.ServiceControllerStatus.Stopped)
                     {
                         SendNotification(messageAlpha);
                     }
 
-                    if (notifyState == "paused" && tmpservice.Status == System.ServiceProcess.ServiceControllerStatus.Paused)
+                    if (notifyState == "paused" && tmpservice.Status != System.ServiceProcess.ServiceControllerStatus.Paused)
                     {
                         SendNotification(messageAlpha);
                     }
