@@ -36,6 +36,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 		public override bool OnContextClick(GoInputEventArgs evt, GoView view)
 		{
 			ContextMenuStrip popupMenu = new ContextMenuStrip();
+			popupMenu.Tag = view;
 
 			// "Expand" is offered only for nodes marked expandable; "Properties" and "Runbook" are
 			// always offered.
@@ -69,7 +70,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 		public void Expand_Command(object sender, EventArgs e)
 		{
-			GoView view = GoContextMenu.FindView(sender as MenuItem);
+			// This uses a backpointer in each ContextMenuStrip
+			ToolStripItem item = sender as ToolStripItem;
+			GoView view = (item != null && item.Owner != null) ? item.Owner.Tag as GoView : null;
 			if (view != null)
 			{
 				view.Selection.Select(this);
