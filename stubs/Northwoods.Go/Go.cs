@@ -805,32 +805,6 @@ namespace Northwoods.Go
 	public delegate void GoObjectEventHandler(object sender, GoObjectEventArgs e);
 
 	/// <summary>
-	/// A context menu shown in a view.
-	/// </summary>
-	public class GoContextMenu : ContextMenu
-	{
-		readonly GoView view;
-
-		public GoContextMenu(GoView view)
-		{
-			this.view = view;
-		}
-
-		/// <summary>
-		/// The view that the menu of item belongs to.
-		/// </summary>
-		public static GoView FindView(MenuItem item)
-		{
-			Menu menu = item;
-			while (menu is MenuItem && ((MenuItem)menu).Parent != null)
-			{
-				menu = ((MenuItem)menu).Parent;
-			}
-			return menu is GoContextMenu ? ((GoContextMenu)menu).view : null;
-		}
-	}
-
-	/// <summary>
 	/// A control that draws a document at DocScale from DocPosition and passes mouse actions to
 	/// its objects.
 	/// </summary>
