@@ -478,10 +478,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 		private void btnApply_Click(object sender, EventArgs e)
 		{
-			// Ok/Apply are disabled afterwards even when the update returned false.
-			UpdateDependency();
-
-			FrmMain.EnableOkApply(btnOk, btnApply, btnCancel, false);
+			// Ok/Apply are disabled after a save; a failed one leaves them for another try.
+			if (UpdateDependency())
+				FrmMain.EnableOkApply(btnOk, btnApply, btnCancel, false);
 		}
 
 		private void cbType_SelectedIndexChanged(object sender, EventArgs e)
