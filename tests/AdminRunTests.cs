@@ -104,7 +104,8 @@ namespace SmartBatch.Tests
 		public void TheChartHasAPointPerRunAndTheCalendarADayPerDailyRun()
 		{
 			JobData jd = (JobData)Facade("Jobs").Item(app, "nightly");
-			// A run shorter than a second, then two that last longer.
+			// A run shorter than a second, started as a second begins, then two that last longer.
+			Thread.Sleep(1000 - DateTime.Now.Millisecond);
 			Facade<IJobs>("Jobs").Execute(jd, null);
 			JobRuns(1);
 			Facade("Operations").Update(new OperationData { AppName = app, Name = "hello", OperationText = "/bin/sleep 1.2" });
