@@ -144,6 +144,16 @@ namespace SmartBatch.Tests
 				Assert.Equal(new[] { "etl", "etl" }, job.Nodes.Cast<TreeNode>().Select(child => child.Text));
 				job.Nodes[0].Expand();
 				Assert.Equal(new[] { "load", "extract" }, job.Nodes[0].Nodes.Cast<TreeNode>().Select(child => child.Text));
+				// A save that fails, here under a name taken, keeps Apply for another try.
+				using (FrmJob frm = new FrmJob((JobNode)node.Tag))
+				{
+					Field<KryptonTextBox>(frm, "txtJobName").Text = "nightly";
+					Field<KryptonTextBox>(frm, "txtDescription").Text = "A second nightly job";
+					Choose(Field<KryptonListBox>(frm, "lbSteps"), "etl");
+					Click(frm, "btnAdd_Click");
+					AnsweringMessageBoxes(() => Click(frm, "btnApply_Click"));
+					Assert.True(frm.btnApply.Enabled);
+				}
 				CopyAndDelete(main, node, new FrmJob("nightly", (JobNode)node.Tag), "nightly", "Jobs");
 			});
 		}

@@ -45,13 +45,18 @@ namespace SmartBatch.Tests
 			using (FrmMain main = new FrmMain())
 			{
 				main.Show();
+				string[] children = { "Operations", "Steps", "Jobs", "Computer Groups", "Dependencies", "Schedules", "Parameter Groups", "Parameters", "Operators", "Alert Lists", "History" };
 				foreach (string group in groups)
 				{
 					TreeNode node = Child(main.tvMain.Nodes[0], group);
 					node.Expand();
-					Assert.Equal(new[] { "Operations", "Steps", "Jobs", "Computer Groups", "Dependencies", "Schedules", "Parameter Groups", "Parameters", "Operators", "Alert Lists", "History" },
-						node.Nodes.Cast<TreeNode>().Select(child => child.Text));
+					Assert.Equal(children, node.Nodes.Cast<TreeNode>().Select(child => child.Text));
 				}
+				// Refresh rebuilds the selected group's nodes.
+				TreeNode refreshed = Child(main.tvMain.Nodes[0], groups[0]);
+				main.tvMain.SelectedNode = refreshed;
+				Click(refreshed.Tag, "Refresh_Click");
+				Assert.Equal(children, refreshed.Nodes.Cast<TreeNode>().Select(child => child.Text));
 				main.tvMain.SelectedNode = Child(Child(main.tvMain.Nodes[0], groups[1]), "Parameters");
 				Assert.Equal(1, main.lvMain.Items.Count);
 				Assert.Equal("InstallPath", main.lvMain.Items[0].Text);

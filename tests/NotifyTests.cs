@@ -113,7 +113,9 @@ namespace SmartBatch.Tests
 			try
 			{
 				Store(new NotifyData { AlertListName = "L" + name, MessageAlpha = "from a tool", Type = NotificationType.Other });
-				Assert.Contains("Subject: NS MSG Other Operation", Mail(name));
+				string mail = Mail(name);
+				Assert.Contains("Subject: NS MSG Other Operation", mail);
+				Assert.Contains("from a tool", mail);
 			}
 			finally
 			{

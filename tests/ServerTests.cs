@@ -60,6 +60,11 @@ namespace SmartBatch.Tests
 			Programs.Run("SmartServiceMonitor.exe", "ServiceName=mariadb", "NotifyState=+stopped", "AlertList=L1", "MessageAlpha=" + stopped, "AppName=Default");
 			Assert.Equal(1, server.Db.GetDataSet("SELECT * FROM Notification WHERE MessageAlpha = @p0", running).Tables[0].Rows.Count);
 			Assert.Equal(0, server.Db.GetDataSet("SELECT * FROM Notification WHERE MessageAlpha = @p0", stopped).Tables[0].Rows.Count);
+			// '-' notifies when the service is not in the state.
+			Programs.Run("SmartServiceMonitor.exe", "ServiceName=mariadb", "NotifyState=-running", "AlertList=L1", "MessageAlpha=not " + running, "AppName=Default");
+			Programs.Run("SmartServiceMonitor.exe", "ServiceName=mariadb", "NotifyState=-stopped", "AlertList=L1", "MessageAlpha=not " + stopped, "AppName=Default");
+			Assert.Equal(0, server.Db.GetDataSet("SELECT * FROM Notification WHERE MessageAlpha = @p0", "not " + running).Tables[0].Rows.Count);
+			Assert.Equal(1, server.Db.GetDataSet("SELECT * FROM Notification WHERE MessageAlpha = @p0", "not " + stopped).Tables[0].Rows.Count);
 		}
 
 		[Fact]

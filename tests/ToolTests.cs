@@ -82,6 +82,9 @@ namespace SmartBatch.Tests
 					Assert.Contains("the body", mail);
 					Assert.Contains("filename=\"att.txt\"", mail);
 					Assert.Contains(Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("attached")), mail);
+					// To, From, Subject and Server alone are enough.
+					Programs.Run("SmartSendMail.exe", "to=b@example.org", "from=a@example.org", "subject=bare", "server=127.0.0.1");
+					Assert.Equal(2, Directory.GetFiles(Path.Combine(mailbox, "new")).Length);
 				}
 				finally
 				{
