@@ -117,10 +117,12 @@ namespace SmartBatch.Tests
 					AnsweringMessageBoxes(() => Click(copy, "btnCopy_Click"));
 				}
 				Database source = Database.SB32Database(), target = new Database("server=127.0.0.1;database=" + created + ";user id=smartbatch;password=smartbatch");
+				// The running server may move a NextRunDate on after the copy.
+				Func<Database, object, string> rows = (db, table) => System.Text.RegularExpressions.Regex.Replace(db.GetDataSet("SELECT * FROM " + table).GetXml(), "<NextRunDate>[^<]*</NextRunDate>", "");
 				foreach (DataRow table in source.GetDataSet("SHOW TABLES").Tables[0].Rows)
 				{
 					if (Array.IndexOf(new[] { "History", "Notification", "Version" }, table[0]) < 0)
-						Assert.Equal(source.GetDataSet("SELECT * FROM " + table[0]).GetXml(), target.GetDataSet("SELECT * FROM " + table[0]).GetXml());
+						Assert.Equal(rows(source, table[0]), rows(target, table[0]));
 				}
 			}
 			finally
