@@ -24,11 +24,10 @@ namespace AlneNo.SmartBatch.SbAdmin {
         static Color backDefault = Color.GhostWhite;
         static Color fillDefault = Color.CornflowerBlue;
         /// <summary>
-        /// This is an index into the sorted cbSymbols list, not a SymbolType value. Activated
-        /// overwrites it with the current selection, so after the first activation it holds the
-        /// index from the last activation.
+        /// The symbol selected when the form was last activated, which Cancel puts back. This is
+        /// an index into the sorted cbSymbols list, not a SymbolType value.
         /// </summary>
-        static int symbolDefault=1;
+        static int symbolOriginal=1;
         private ToolTip toolTip1;
         private KryptonButton btnReset;
         internal KryptonColorButton btnColorX;
@@ -599,7 +598,7 @@ namespace AlneNo.SmartBatch.SbAdmin {
             btnSelectBackColorX.SelectedColor = backOriginal;
             btnSelectFillColorX.SelectedColor = fillOriginal;
             // This puts back the symbol index captured in Activated.
-            cbSymbols.SelectedIndex = symbolDefault;
+            cbSymbols.SelectedIndex = symbolOriginal;
 
             this.Hide();
             // cancel
@@ -615,7 +614,7 @@ namespace AlneNo.SmartBatch.SbAdmin {
             lineOriginal = this.btnColorX.SelectedColor;
             backOriginal = this.btnSelectBackColorX.SelectedColor;
             fillOriginal = this.btnSelectFillColorX.SelectedColor;
-            symbolDefault = cbSymbols.SelectedIndex;
+            symbolOriginal = cbSymbols.SelectedIndex;
         }
         /// <summary>
         /// This is internal so the owning code can restore defaults without the user pressing
