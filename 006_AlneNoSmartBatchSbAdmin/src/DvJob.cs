@@ -84,9 +84,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 		}
 		public void Expand_Command(object sender,EventArgs e)
 		{
-			// This uses a backpointer in each ContextMenuStrip
-			ToolStripItem item = sender as ToolStripItem;
-			GoView v = (item != null && item.Owner != null) ? item.Owner.Tag as GoView : null;
+			GoView v = MenuView(sender);
 			if (v != null)
 			{
 				v.Selection.Select(this);

@@ -70,9 +70,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 		public void Expand_Command(object sender, EventArgs e)
 		{
-			// This uses a backpointer in each ContextMenuStrip
-			ToolStripItem item = sender as ToolStripItem;
-			GoView view = (item != null && item.Owner != null) ? item.Owner.Tag as GoView : null;
+			GoView view = MenuView(sender);
 			if (view != null)
 			{
 				view.Selection.Select(this);

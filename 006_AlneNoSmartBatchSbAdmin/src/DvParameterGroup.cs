@@ -102,9 +102,7 @@ public class DvParameterGroup : SbIconicNode
 	}
 	public void Expand_Command(object sender, EventArgs e) 
 	{
-		// This uses a backpointer in each ContextMenuStrip
-		ToolStripItem item = sender as ToolStripItem;
-		GoView view = (item != null && item.Owner != null) ? item.Owner.Tag as GoView : null;
+		GoView view = MenuView(sender);
 		if (view != null) 
 		{
 			view.Selection.Select(this);

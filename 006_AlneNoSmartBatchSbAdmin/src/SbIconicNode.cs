@@ -16,6 +16,16 @@ namespace AlneNo.SmartBatch.SbAdmin
 		{
 		}
 
+		/// <summary>
+		/// The view whose context menu holds the clicked item; a node's ContextMenuStrip keeps its
+		/// view in Tag.
+		/// </summary>
+		protected static GoView MenuView(object sender)
+		{
+			System.Windows.Forms.ToolStripItem item = sender as System.Windows.Forms.ToolStripItem;
+			return (item != null && item.Owner != null) ? item.Owner.Tag as GoView : null;
+		}
+
 		public override void Paint(Graphics g, GoView view)
 		{
 			Color highlight = this.HighlightColor;
