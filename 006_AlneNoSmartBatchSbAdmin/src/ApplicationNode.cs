@@ -64,9 +64,9 @@ namespace AlneNo.SmartBatch.SbAdmin
         }
 
         /// <summary>
-        /// Rebuilds the children of the selected node. This application's entries in FrmMain.appGroupNodes
-        /// and allTopNodes are removed first because AddAppNodes adds them again. EndUpdate is in finally so the
-        /// tree redraws even if the rebuild throws.
+        /// Rebuilds the children of the selected node; AddAppNodes replaces this application's
+        /// entries in FrmMain.appGroupNodes and allTopNodes. EndUpdate is in finally so the tree
+        /// redraws even if the rebuild throws.
         /// </summary>
         private void Refresh_Click(object sender, System.EventArgs e)
         {
@@ -74,9 +74,6 @@ namespace AlneNo.SmartBatch.SbAdmin
             {
                 tv.BeginUpdate();
                 tv.SelectedNode.Nodes.Clear();
-                FrmMain.appGroupNodes.Remove(FrmMain.CurrentAppName);
-                foreach (string topNodeName in new string[] {"Operation","Step","Job","ComputerGroup","Dependency","Schedule","ParameterGroup","Parameter","Operator","AlertList"})
-                    allTopNodes.Remove(GetKey(FrmMain.CurrentAppName, topNodeName));
                 AddAppNodes();
                 tv.SelectedNode.Expand();
             }
@@ -174,8 +171,8 @@ namespace AlneNo.SmartBatch.SbAdmin
         /// <summary>
         /// Creates the application's fixed child nodes in this order. Each InitialNode attaches
         /// under tv.SelectedNode, so the tree order follows this code. Keys use
-        /// FrmMain.CurrentAppName, not this node's appName. Hashtable.Add throws if a key is
-        /// already present.
+        /// FrmMain.CurrentAppName, not this node's appName. A rebuild replaces the entries of the
+        /// earlier build.
         /// </summary>
         private void AddAppNodes()
         {
@@ -185,54 +182,54 @@ namespace AlneNo.SmartBatch.SbAdmin
             node = new OperationNode(FrmMain.CurrentAppName);
             node.InitialNode();
             nodeReference.operationNode= (OperationNode)node;
-            allTopNodes.Add(GetKey(FrmMain.CurrentAppName,"Operation"),node);
+            allTopNodes[GetKey(FrmMain.CurrentAppName,"Operation")] = node;
 
             node = new StepNode(FrmMain.CurrentAppName);
             node.InitialNode();
             nodeReference.stepNode = (StepNode)node;
-            allTopNodes.Add(GetKey(FrmMain.CurrentAppName,"Step"),node);
+            allTopNodes[GetKey(FrmMain.CurrentAppName,"Step")] = node;
             
             node = new JobNode(FrmMain.CurrentAppName);
             node.InitialNode();
             nodeReference.jobNode = (JobNode)node;
-            allTopNodes.Add(GetKey(FrmMain.CurrentAppName,"Job"),node);
+            allTopNodes[GetKey(FrmMain.CurrentAppName,"Job")] = node;
 
             if (FrmMain.Enterprise)
             {
                 node = new ComputerGroupNode(FrmMain.CurrentAppName);
                 node.InitialNode();
                 nodeReference.computerGroupNode = (ComputerGroupNode)node;
-                allTopNodes.Add(GetKey(FrmMain.CurrentAppName,"ComputerGroup"),node);
+                allTopNodes[GetKey(FrmMain.CurrentAppName,"ComputerGroup")] = node;
             }
             node = new DependencyNode(FrmMain.CurrentAppName);
             node.InitialNode();
             nodeReference.dependencyNode = (DependencyNode)node;
-            allTopNodes.Add(GetKey(FrmMain.CurrentAppName,"Dependency"),node);
+            allTopNodes[GetKey(FrmMain.CurrentAppName,"Dependency")] = node;
 
             node = new ScheduleNode(FrmMain.CurrentAppName);
             node.InitialNode();
             nodeReference.scheduleNode = (ScheduleNode)node;
-            allTopNodes.Add(GetKey(FrmMain.CurrentAppName,"Schedule"),node);
+            allTopNodes[GetKey(FrmMain.CurrentAppName,"Schedule")] = node;
           
             node = new ParameterGroupNode(FrmMain.CurrentAppName);
             node.InitialNode();
             nodeReference.parameterGroupNode = (ParameterGroupNode)node;
-            allTopNodes.Add(GetKey(FrmMain.CurrentAppName,"ParameterGroup"),node);
+            allTopNodes[GetKey(FrmMain.CurrentAppName,"ParameterGroup")] = node;
 
             node = new ParameterNode(FrmMain.CurrentAppName);
             node.InitialNode();
             nodeReference.parameterNode = (ParameterNode)node;
-            allTopNodes.Add(GetKey(FrmMain.CurrentAppName,"Parameter"),node);
+            allTopNodes[GetKey(FrmMain.CurrentAppName,"Parameter")] = node;
 
             node = new OperatorNode(FrmMain.CurrentAppName);
             node.InitialNode();
             nodeReference.operatorNode = (OperatorNode)node;
-            allTopNodes.Add(GetKey(FrmMain.CurrentAppName,"Operator"),node);
+            allTopNodes[GetKey(FrmMain.CurrentAppName,"Operator")] = node;
 
             node = new AlertNode(FrmMain.CurrentAppName);
             node.InitialNode();
             nodeReference.alertNode = (AlertNode)node;
-            allTopNodes.Add(GetKey(FrmMain.CurrentAppName,"AlertList"),node);
+            allTopNodes[GetKey(FrmMain.CurrentAppName,"AlertList")] = node;
 
             // Status, history and status server nodes share the main form's controls. Only the
             // "Default" application's instances are bound as those controls' own nodes.
@@ -261,7 +258,7 @@ namespace AlneNo.SmartBatch.SbAdmin
             if (FrmMain.CurrentAppName == "Default")
                 FrmMain.MyFrmMain.statusServerNode = (StatusServerNode)node;
 
-            FrmMain.appGroupNodes.Add(FrmMain.CurrentAppName,nodeReference);
+            FrmMain.appGroupNodes[FrmMain.CurrentAppName] = nodeReference;
         }
 
         /// <summary>
