@@ -401,17 +401,9 @@ namespace AlneNo.SmartBatch.SbAdmin
 
 		private void btnApply_Click(object sender, EventArgs e)
 		{
-			bool saved;
-			if (bAddMode) 
-			{
-				saved = AddOperator(false);
-			} 
-			else 
-			{
-				saved = UpdateOperator();
-			}
-			// After a save, the buttons stay disabled until the next edit.
-			if (saved)
+			// UpdateOperator adds in add mode. After a save, the buttons stay disabled until the
+			// next edit.
+			if (UpdateOperator())
 				FrmMain.EnableOkApply(btnOk,btnApply,btnCancel,false);
 		}
 
