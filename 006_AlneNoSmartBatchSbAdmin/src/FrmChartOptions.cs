@@ -116,7 +116,6 @@ namespace AlneNo.SmartBatch.SbAdmin {
             this.btnSelectFillColorX.Values.ImageStates.ImageCheckedPressed = null;
             this.btnSelectFillColorX.Values.ImageStates.ImageCheckedTracking = null;
             this.btnSelectFillColorX.Values.Text = "Fill Color";
-            this.btnSelectFillColorX.SelectedColorChanged += new System.EventHandler<ComponentFactory.Krypton.Toolkit.ColorEventArgs>(this.btnFillColor_SelectedColorChanged);
             // 
             // btnColorX
             // 
@@ -133,7 +132,6 @@ namespace AlneNo.SmartBatch.SbAdmin {
             this.btnColorX.Values.ImageStates.ImageCheckedPressed = null;
             this.btnColorX.Values.ImageStates.ImageCheckedTracking = null;
             this.btnColorX.Values.Text = "Line Color";
-            this.btnColorX.SelectedColorChanged += new System.EventHandler<ComponentFactory.Krypton.Toolkit.ColorEventArgs>(this.btnLineColor_SelectedColorChanged);
             // 
             // btnSelectBackColorX
             // 
@@ -150,7 +148,6 @@ namespace AlneNo.SmartBatch.SbAdmin {
             this.btnSelectBackColorX.Values.ImageStates.ImageCheckedPressed = null;
             this.btnSelectBackColorX.Values.ImageStates.ImageCheckedTracking = null;
             this.btnSelectBackColorX.Values.Text = "Back Color";
-            this.btnSelectBackColorX.SelectedColorChanged += new System.EventHandler<ComponentFactory.Krypton.Toolkit.ColorEventArgs>(this.btnBackColor_SelectedColorChanged);
             // 
             // cbSymbols
             // 
@@ -635,24 +632,6 @@ namespace AlneNo.SmartBatch.SbAdmin {
         {
             // clear to default
             ResetOptions();
-        }
-
-        /// <summary>
-        /// A colour picked is not written into the static field that Cancel reads back.
-        /// </summary>
-        private void btnLineColor_SelectedColorChanged(object sender, ColorEventArgs e)
-        {
-            // original is kept so Cancel can restore it
-        }
-
-        private void btnBackColor_SelectedColorChanged(object sender, ColorEventArgs e)
-        {
-            // original is kept so Cancel can restore it
-        }
-
-        private void btnFillColor_SelectedColorChanged(object sender, ColorEventArgs e)
-        {
-            // original is kept so Cancel can restore it
         }
     }
 }
