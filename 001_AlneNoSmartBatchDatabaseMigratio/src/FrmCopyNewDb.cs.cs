@@ -95,12 +95,13 @@ namespace AlneNo.SmartBatch.DatabaseMigration
         }
 
         /// <summary>
-        /// Maps the DataColumn's CLR type to a provider type, while the value stays the string form
-        /// of the source cell. Only String, Int16, Int32 and DateTime are handled. Any other type
-        /// shows a message and adds no parameter. Since this runs for every row, that message
-        /// repeats once per row.
+        /// Maps the DataColumn's CLR type to a provider type; the value is the source cell as it
+        /// is read, DBNull included. String, Int16, Int32 and DateTime get their provider type,
+        /// Boolean, Int64, Guid and Decimal the one their value implies. Any other type shows a
+        /// message and adds no parameter. Since this runs for every row, that message repeats once
+        /// per row.
         /// </summary>
-        private void AddParamter(OleDbCommand cmd, DataColumn c, string dataValue)
+        private void AddParamter(OleDbCommand cmd, DataColumn c, object dataValue)
         {
             // Matches the full type name, such as "System.Int32", not the Type object.
             switch (c.DataType.ToString())
@@ -117,13 +118,19 @@ namespace AlneNo.SmartBatch.DatabaseMigration
                 case "System.DateTime":
                     cmd.Parameters.Add(new OleDbParameter(c.ColumnName, OleDbType.Date)).Value = dataValue;
                     break;
+                case "System.Boolean":
+                case "System.Int64":
+                case "System.Guid":
+                case "System.Decimal":
+                    cmd.Parameters.AddWithValue(c.ColumnName, dataValue);
+                    break;
                 default:
                     MessageBox.Show("Unexpected error: " + c.DataType.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
             }
         }
 
-        private void AddParamter(SqlCommand cmd, DataColumn c, string dataValue)
+        private void AddParamter(SqlCommand cmd, DataColumn c, object dataValue)
         {
             switch (c.DataType.ToString())
             {
@@ -138,6 +145,12 @@ namespace AlneNo.SmartBatch.DatabaseMigration
                     break;
                 case "System.DateTime":
                     cmd.Parameters.Add(new SqlParameter(c.ColumnName, SqlDbType.DateTime)).Value = dataValue;
+                    break;
+                case "System.Boolean":
+                case "System.Int64":
+                case "System.Guid":
+                case "System.Decimal":
+                    cmd.Parameters.AddWithValue(c.ColumnName, dataValue);
                     break;
                 default:
                     MessageBox.Show("Unexpected error: " + c.DataType.ToString(), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -164,6 +177,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
                 case "System.Boolean":
                 case "System.Int64":
                 case "System.Guid":
+                case "System.Decimal":
                     cmd.Parameters.AddWithValue(c.ColumnName, dataValue);
                     break;
                 default:
@@ -311,10 +325,8 @@ namespace AlneNo.SmartBatch.DatabaseMigration
                         sb.Append(c.ColumnName).Append(", ");
                         values.Append("@").Append(c.ColumnName).Append(", ");
 
-                        // row[colNum].ToString() turns DBNull into an empty string and formats
-                        // DateTime with the current culture. Every value reaches AddParamter as
-                        // text.
-                        AddParamter(cmd, c, row[colNum].ToString());
+                        // The cell goes as it is read, so DBNull and dates arrive unchanged.
+                        AddParamter(cmd, c, row[colNum]);
 
                         colNum++;
                     }
@@ -448,7 +460,7 @@ namespace AlneNo.SmartBatch.DatabaseMigration
                         sb.Append(c.ColumnName).Append(", ");
                         values.Append("@").Append(c.ColumnName).Append(", ");
 
-                        AddParamter(cmd, c, row[colNum].ToString());
+                        AddParamter(cmd, c, row[colNum]);
 
                         colNum++;
                     }

@@ -850,14 +850,15 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 
 		/// <summary>
 		/// Separate try blocks let the grant and role steps run even if the login already exists;
-		/// errors are logged only. Quotes in the name are doubled.
+		/// errors are logged only. Quotes in the name are doubled. The login gets a random password
+		/// of its own, never an empty one.
 		/// </summary>
 		internal void CreateDbUser(SqlUtil sqlUtil, string dbName)
 		{
 			try
 			{
 				sqlUtil.Execute("Create sbReport user.",
-					"exec sp_addlogin 'sbReport', '', '" + (dbName ?? string.Empty).Replace("'", "''") + "'");
+					"exec sp_addlogin 'sbReport', '" + Guid.NewGuid().ToString("N") + "', '" + (dbName ?? string.Empty).Replace("'", "''") + "'");
 			}
 			catch (Exception exc)
 			{

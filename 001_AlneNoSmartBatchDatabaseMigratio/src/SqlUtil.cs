@@ -72,11 +72,11 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 				sd = ExecuteReader("Query", sql);
 				return true;
 			}
-			catch(SqlException se)
+			catch(Exception e) when (e.InnerException is SqlException se)
 			{
-				// SQL Server error 208 is "invalid object name": a missing ESDateTimeNow table
-				// falls through to the Version check, while any other SQL error means this is not
-				// the product's database.
+				// ExecuteReader wraps the SqlException. SQL Server error 208 is "invalid object
+				// name": a missing ESDateTimeNow table falls through to the Version check, while any
+				// other SQL error means this is not the product's database.
 				if(se.Errors[0].Number != 208)
 				{
 					return false;

@@ -116,6 +116,8 @@ namespace System.Data.OleDb
 				: type == OleDbType.Date ? MySqlDbType.DateTime : MySqlDbType.VarChar);
 		}
 
+		internal OleDbParameter(MySqlParameter inner) { Inner = inner; }
+
 		public ParameterDirection Direction { get => Inner.Direction; set => Inner.Direction = value; }
 
 		public object Value { get => Inner.Value; set => Inner.Value = value; }
@@ -134,6 +136,8 @@ namespace System.Data.OleDb
 			command.Parameters.Add(parameter.Inner);
 			return parameter;
 		}
+
+		public OleDbParameter AddWithValue(string name, object value) => new OleDbParameter(command.Parameters.AddWithValue(name, value));
 
 		public void Clear() => command.Parameters.Clear();
 	}
