@@ -65,6 +65,10 @@ namespace SmartBatch.Tests
 			Programs.Run("SmartServiceMonitor.exe", "ServiceName=mariadb", "NotifyState=-stopped", "AlertList=L1", "MessageAlpha=not " + stopped, "AppName=Default");
 			Assert.Equal(0, server.Db.GetDataSet("SELECT * FROM Notification WHERE MessageAlpha = @p0", "not " + running).Tables[0].Rows.Count);
 			Assert.Equal(1, server.Db.GetDataSet("SELECT * FROM Notification WHERE MessageAlpha = @p0", "not " + stopped).Tables[0].Rows.Count);
+			// A service that is not there is told to the alert list.
+			string missing = "nosuch" + Guid.NewGuid().ToString("N");
+			Programs.Run("SmartServiceMonitor.exe", "ServiceName=" + missing, "AlertList=L1", "MessageAlpha=" + missing, "AppName=Default");
+			Assert.Equal(1, server.Db.GetDataSet("SELECT * FROM Notification WHERE MessageAlpha LIKE @p0", "The service was not found (" + missing + ")%").Tables[0].Rows.Count);
 		}
 
 		[Fact]

@@ -130,12 +130,12 @@ namespace AlneNo.SmartBatch.SmartServiceMonitor
         private void SendNotification(string msg)
         {
             Notifications notifications = (Notifications)(object)RemoteRequest.Instance().GetFacadeObject(FacadeUrl.Notifications.ToString());
-            // The notification is built only from the AppName, AlertList and MessageAlpha
-            // arguments.
+            // The notification is built from the AppName and AlertList arguments and the message
+            // given.
             NotifyData notifyData = new NotifyData();
             notifyData.AppName = appName;
             notifyData.AlertListName = alertList;
-            notifyData.MessageAlpha = messageAlpha;
+            notifyData.MessageAlpha = msg;
             notifications.Add(notifyData);
         }
 
