@@ -348,6 +348,16 @@ namespace SmartBatch.Tests
 				Assert.Equal(3, computer.MaxOperations);
 				DeleteListed(main, node, "farm");
 				Assert.Null(Facade("ComputerGroups").Item(app, "farm"));
+
+				// A group's own tree menu deletes that group.
+				Facade("ComputerGroups").Add(new ComputerGroupData { AppName = app, Name = "spare" });
+				((INode)node.Tag).RefreshTv();
+				main.tvMain.SelectedNode = Child(node, "spare");
+				ToolStripItem delete = main.cmTv.Items[0];
+				Assert.Equal("Delete Computer Group", delete.Text);
+				AnsweringMessageBoxes(() => delete.PerformClick());
+				Assert.Null(Facade("ComputerGroups").Item(app, "spare"));
+				Assert.DoesNotContain("spare", node.Nodes.Cast<TreeNode>().Select(child => child.Text));
 			});
 		}
 
@@ -355,6 +365,7 @@ namespace SmartBatch.Tests
 		public void AFileDependencyReadsBackItsConditionAndAttribute()
 		{
 			Facade("Jobs").Add(new JobData { AppName = app, Name = "nightly" });
+			Facade("Steps").Add(new StepData { AppName = app, Name = "extract" });
 			OnNode("Dependencies", (main, node) =>
 			{
 				using (FrmDependency frm = new FrmDependency(main.tvMain, main.lvMain, (DependencyNode)node.Tag))
@@ -362,7 +373,12 @@ namespace SmartBatch.Tests
 					Field<KryptonTextBox>(frm, "txtName").Text = "export";
 					Field<KryptonTextBox>(frm, "txtDescription").Text = "The export file is there";
 					Field<KryptonComboBox>(frm, "cbDependType").SelectedItem = "File Existence";
+					Field<KryptonComboBox>(frm, "cbType").SelectedItem = "Operation";
+					Field<KryptonComboBox>(frm, "cbDependsOnObjectType").SelectedItem = "Step";
 					Field<KryptonComboBox>(frm, "cbType").SelectedItem = "Job";
+					// The depends-on list keeps to its own type.
+					Assert.Contains("extract", Field<KryptonComboBox>(frm, "cbDependsOnObject").Items.Cast<object>());
+					Assert.DoesNotContain("nightly", Field<KryptonComboBox>(frm, "cbDependsOnObject").Items.Cast<object>());
 					Field<KryptonComboBox>(frm, "cbObject").SelectedItem = "nightly";
 					Field<KryptonTextBox>(frm, "txtFileDepends").Text = "/tmp/export.csv";
 					Field<KryptonComboBox>(frm, "cbCondition").SelectedItem = ">";
@@ -378,6 +394,12 @@ namespace SmartBatch.Tests
 				Assert.Equal(">", Field<KryptonComboBox>(properties, "cbCondition").Text);
 				Assert.Equal("Size/EOF", Field<KryptonComboBox>(properties, "cbFileAttribute").Text);
 				Assert.Equal("File Existence", Field<KryptonComboBox>(properties, "cbDependType").Text);
+				// A dependency without a comparison shows none, whatever its attribute.
+				dd.Condition = DependencyFileCondition.Exists;
+				dd.FileAttribute = FileSetting.DATE;
+				Facade("Dependencies").Update(dd);
+				using (FrmDependency exists = new FrmDependency(main.tvMain, main.lvMain, "export", null))
+					Assert.Equal("<none>", Field<KryptonComboBox>(exists, "cbCondition").Text);
 				Field<KryptonTextBox>(properties, "txtDescription").Text = "Changed";
 				CopyAndDelete(main, node, properties, "export", "Dependencies");
 			});

@@ -119,6 +119,11 @@ namespace SmartBatch.Tests
 			Facade("Schedules").Add(sd);
 			jd.SchedName = "daily";
 			Facade("Jobs").Update(jd);
+			// A run across one o'clock in the afternoon.
+			Facade("Jobs").Add(new JobData { AppName = app, Name = "noon" });
+			string insert = "INSERT INTO History (InstanceId, AppName, EntryDate, ObjectName, ObjectType, LogEventCd, LogEvent) VALUES (@p0, @p1, @p2, 'noon', 'Job', @p3, '')";
+			AlneNo.SmartBatch.DataServices.Database.SB32Database().Execute(insert, Guid.NewGuid().ToString(), app, DateTime.Today.AddHours(13).AddSeconds(-2), (int)LogEventCodes.JobStarted);
+			AlneNo.SmartBatch.DataServices.Database.SB32Database().Execute(insert, Guid.NewGuid().ToString(), app, DateTime.Today.AddHours(13).AddSeconds(3), (int)LogEventCodes.JobEnded);
 
 			using (FrmMain main = new FrmMain())
 			{
@@ -132,6 +137,21 @@ namespace SmartBatch.Tests
 				// A run that starts and ends in one second has no length to show.
 				Assert.Equal(2, curve.Points.Count);
 				Assert.True(curve.Points[0].Y > 0 && curve.Points[1].Y > 0);
+				// Where the culture has no AM/PM marker, its end is not read back as 1 a.m.
+				System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+				System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("xh-ZA");
+				try
+				{
+					Field<ComponentFactory.Krypton.Toolkit.KryptonListBox>(chart, "lbObjects").SelectedItem = "noon";
+					Click(chart, "tbChart_Click");
+				}
+				finally
+				{
+					System.Globalization.CultureInfo.CurrentCulture = culture;
+				}
+				curve = Field<ZedGraph.ZedGraphControl>(chart, "zgChart").GraphPane.CurveList.Last();
+				Assert.Equal(1, curve.NPts);
+				Assert.Equal(5 / 60.0, curve.Points[0].Y, 3);
 
 				FrmMain.MyTabMain.SelectedTab = FrmMain.MyTabMain.TabPages.Cast<TabPage>().First(page => page.Text == "Schedule Calendar");
 				main.scheduleView.chkJobs.MyCheckBox.Checked = true;

@@ -84,6 +84,7 @@ namespace SmartBatch.Tests
 				{
 					operation.Show();
 					Field<ComponentFactory.Krypton.Toolkit.KryptonTextBox>(operation, "txtCodeFile").Text = source;
+					FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
 					Inspecting<FrmCodeEditor>(() => Click(operation, "btnCodeEdit_Click"), editor =>
 					{
 						// The designed height; Mono's font scaling widens the form.
@@ -108,7 +109,16 @@ namespace SmartBatch.Tests
 						AnsweringMessageBoxes(() => Click(editor, "btnBuild_Click"));
 						Assert.Equal("2", results.Items[0].Text);
 						Assert.Contains("undefinedCall", results.Items[0].SubItems[2].Text);
+
+						// Closing with Yes keeps the editor open when the save fails.
+						System.IO.File.Delete(source);
+						System.IO.Directory.CreateDirectory(source);
+						text.Document.Text += " ";
+						AnsweringMessageBoxes(() => editor.GetType().GetMethod("FrmCodeEditor_FormClosing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(editor, new object[] { editor, closing }));
+						System.IO.Directory.Delete(source);
+						AnsweringMessageBoxes(() => Click(editor, "fileSaveButton_Click"));
 					});
+					Assert.True(closing.Cancel);
 					Assert.True(operation.Visible && main.Visible && main.IsHandleCreated);
 				});
 			}

@@ -107,7 +107,7 @@ namespace AlneNo.SmartBatch.SbAdmin
 			// Create Right-Click Menu
 			cmTv.Items.Clear();
 
-			cmTv.Items.Add ("Diagram View", FrmMain.MyFrmMain.ilToolBar.Images ["DiagramView"],    new EventHandler (DeleteTv_Click));
+			cmTv.Items.Add ("Delete Computer Group", FrmMain.MyFrmMain.ilToolBar.Images ["Delete"],    new EventHandler (DeleteTv_Click));
 			cmTv.Items.Add ("-");
 			cmTv.Items.Add ("Properties",   FrmMain.MyFrmMain.ilToolBar.Images ["Properties"],          new EventHandler (EditTv_Click));
 			cmTv.Items.Add ("-");
@@ -410,10 +410,14 @@ namespace AlneNo.SmartBatch.SbAdmin
 		private bool DeleteComputerGroupNode (string name)
 		{
 			// The answer starts as Yes before the loop. After each MultiSelect call, Cancel stops
-			// the loop, Yes or YesAll deletes, and any other answer skips that item.
+			// the loop, Yes or YesAll deletes, and any other answer skips that item. The named
+			// group's row is selected first, so a delete from the tree deletes that group.
 			FrmMain.MsgBox.Result = MsgBoxButtons.Yes;
 
 			items.Clear();
+			foreach (ListViewItem item in lv.Items)
+				if (item.Text == name)
+					item.Selected = true;
 
 			lv.BeginUpdate();
 			try
@@ -461,7 +465,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 				FrmMain.MsgBox = null;
 			}
 
-			return true;
+			// True only when a group was deleted, so the tree keeps its node otherwise.
+			return items.Count > 0;
 		}
 
 		private void Delete_Click(object sender, EventArgs e)

@@ -390,8 +390,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 		/// <param name="e">Event arguments</param>
 		private void FrmCodeEditor_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-      // Save runs through the FileSave app action. If that leaves the file unsaved, the close
-      // still goes ahead.
+      // Save runs through the FileSave app action. If that leaves the file unsaved, the form
+      // stays open, as on Cancel.
       if (changeEditor)
       {
         DialogResult Result = MessageBox.Show("Do you want to save your changes to:" + System.Environment.NewLine + System.Environment.NewLine + this.startFileName,
@@ -400,7 +400,7 @@ namespace AlneNo.SmartBatch.SbAdmin
         {
           this.ExecuteAppAction(AppAction.FileSave);
         }
-        if (Result == System.Windows.Forms.DialogResult.Cancel)
+        if (Result == System.Windows.Forms.DialogResult.Cancel || (Result == System.Windows.Forms.DialogResult.Yes && changeEditor))
         {
           // Cancel keeps the form open and skips storing the layout, so the stored values stay as
           // they were.

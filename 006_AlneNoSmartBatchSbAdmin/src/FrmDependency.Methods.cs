@@ -487,7 +487,8 @@ namespace AlneNo.SmartBatch.SbAdmin
 		{
 			if (cbType.Text == ObjectTypes.Job.ToString())
 			{
-				GetJobCb(cbDependsOnObject, "<none>");
+				// The depends-on list follows its own type, not the object's.
+				cbDependsOnObjectType_SelectedIndexChanged(sender, e);
 				GetJobCb(cbObject, "<none>");
 			}
 			else if (cbType.Text == ObjectTypes.Step.ToString())

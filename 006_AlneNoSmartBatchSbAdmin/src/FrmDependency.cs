@@ -334,7 +334,8 @@ namespace AlneNo.SmartBatch.SbAdmin
                     cbFileAttribute.SelectedIndex = cb;
                 }
 				// Each condition is compared separately and the last match sets cb. If no
-				// condition matches, cb still holds the index from the attribute lookup above.
+				// condition matches, "<none>" is selected.
+				cb = cbCondition.FindStringExact("<none>");
 				if(dd.Condition == DependencyFileCondition.Equal)
 				{
 					cb = cbCondition.FindStringExact("=");

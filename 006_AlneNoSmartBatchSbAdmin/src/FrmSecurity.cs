@@ -1816,14 +1816,14 @@ namespace AlneNo.SmartBatch.SbAdmin
 			catch(Exception ex)
 			{
 				RemoteRequest.ProcessError(lblRole.Text, ex);
+				return;
 			}
 			finally
 			{
 				Cursor.Current = Cursors.Default;
 			}
 
-			// This runs even when DeleteAppSecurity threw and ProcessError reported it, so the
-			// entry leaves the list whether or not the server delete succeeded.
+			// Reached only when the server delete succeeded; a failure keeps the entry listed.
 			lbMembers.Items.RemoveAt(lbMembers.SelectedIndex);
 		}
 

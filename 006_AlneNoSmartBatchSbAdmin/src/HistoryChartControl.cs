@@ -1214,11 +1214,12 @@ namespace AlneNo.SmartBatch.SbAdmin
 		private string GetDateFormatted(DateTime dt)
 		{
 			// Uses a 12-hour clock with milliseconds and an AM/PM marker, for example
-			// "02:07:09.123 PM" after the short date. The chart and the Date column sort both
-			// parse this text back, so it must stay round-trippable.
+			// "02:07:09.123 PM" after the short date, or a 24-hour clock where the culture has no
+			// marker. The chart and the Date column sort both parse this text back, so it must
+			// stay round-trippable.
 			return new StringBuilder()
 				.Append(dt.ToShortDateString())
-				.Append(dt.ToString(" hh")).Append(":")
+				.Append(dt.ToString(dt.ToString("tt").Length > 0 ? " hh" : " HH")).Append(":")
 				.Append(dt.ToString("mm")).Append(":")
 				.Append(dt.ToString("ss")).Append(dt.ToString(".fff"))
 				.Append(dt.ToString(" tt")).ToString();

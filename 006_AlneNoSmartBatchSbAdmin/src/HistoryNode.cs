@@ -658,14 +658,15 @@ namespace AlneNo.SmartBatch.SbAdmin
 
         /// <summary>
         /// With Time Detail checked, the format is the short date followed by 12-hour "hh:mm:ss.fff
-        /// tt", for example a time shown as "01:05:09.123 PM". Otherwise the general "G" format is
-        /// used. Before the first menu build, mnuTimeDetail is null, so "G" applies.
+        /// tt", for example a time shown as "01:05:09.123 PM", or 24-hour where the culture has no
+        /// AM/PM marker. Otherwise the general "G" format is used. Before the first menu build,
+        /// mnuTimeDetail is null, so "G" applies.
         /// </summary>
         private string GetDateFormatted(DateTime dt)
         {
             if ((this.mnuTimeDetail != null) && (this.mnuTimeDetail.CheckState == CheckState.Checked))
             {
-                return new StringBuilder().Append(dt.ToShortDateString()).Append(dt.ToString(" hh")).Append(":").Append(dt.ToString("mm")).Append(":").Append(dt.ToString("ss")).Append(dt.ToString(".fff")).Append(dt.ToString(" tt")).ToString();
+                return new StringBuilder().Append(dt.ToShortDateString()).Append(dt.ToString(dt.ToString("tt").Length > 0 ? " hh" : " HH")).Append(":").Append(dt.ToString("mm")).Append(":").Append(dt.ToString("ss")).Append(dt.ToString(".fff")).Append(dt.ToString(" tt")).ToString();
             }
             return dt.ToString("G");
         }

@@ -203,9 +203,7 @@ namespace AlneNo.SmartBatch.SbAdmin
                 item.SubItems.Add(pi.UserProcessorTime.ToString());
                 item.SubItems.Add(pi.ProcessorTime.ToString());
                 // Integer division by 1000 truncates, so 1234567 shows as "1234 K".
-                // Convert.ToInt32 throws OverflowException above Int32.MaxValue; FillList then
-                // traces the exception.
-                item.SubItems.Add((Convert.ToInt32(pi.WorkingSet)/1000).ToString()+" K");
+                item.SubItems.Add((Convert.ToInt64(pi.WorkingSet)/1000).ToString()+" K");
                 item.SubItems.Add(pi.HandleCount.ToString());
                 item.SubItems.Add(pi.ThreadCount.ToString());
                 item.SubItems.Add(pi.MainWindowTitle.ToString());
