@@ -20,9 +20,11 @@ namespace SmartBatch.Tests
 	public class AdminRunTests
 	{
 		readonly string app = "Run" + Guid.NewGuid().ToString("N").Substring(0, 6);
+		readonly ServerFixture server;
 
 		public AdminRunTests(ServerFixture server)
 		{
+			this.server = server;
 			Facade("ApplicationGroups").Add(new ApplicationData { AppName = app });
 			Facade("Operations").Add(new OperationData { AppName = app, Name = "hello", OperationText = "/bin/echo hello from the job" });
 			StepData sd = new StepData { AppName = app, Name = "greet" };
@@ -122,8 +124,8 @@ namespace SmartBatch.Tests
 			// A run across one o'clock in the afternoon.
 			Facade("Jobs").Add(new JobData { AppName = app, Name = "noon" });
 			string insert = "INSERT INTO History (InstanceId, AppName, EntryDate, ObjectName, ObjectType, LogEventCd, LogEvent) VALUES (@p0, @p1, @p2, 'noon', 'Job', @p3, '')";
-			AlneNo.SmartBatch.DataServices.Database.SB32Database().Execute(insert, Guid.NewGuid().ToString(), app, DateTime.Today.AddHours(13).AddSeconds(-2), (int)LogEventCodes.JobStarted);
-			AlneNo.SmartBatch.DataServices.Database.SB32Database().Execute(insert, Guid.NewGuid().ToString(), app, DateTime.Today.AddHours(13).AddSeconds(3), (int)LogEventCodes.JobEnded);
+			server.Db.Execute(insert, Guid.NewGuid().ToString(), app, DateTime.Today.AddHours(13).AddSeconds(-2), (int)LogEventCodes.JobStarted);
+			server.Db.Execute(insert, Guid.NewGuid().ToString(), app, DateTime.Today.AddHours(13).AddSeconds(3), (int)LogEventCodes.JobEnded);
 
 			using (FrmMain main = new FrmMain())
 			{
