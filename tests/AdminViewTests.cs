@@ -48,6 +48,19 @@ namespace SmartBatch.Tests
 				Assert.Contains("nightly", shown);
 				Assert.Contains("extractStep", shown);
 				Assert.Contains("loadStep", shown);
+
+				// A dependency diagram of one object keeps to that object when it is refreshed.
+				foreach (string name in new[] { "nightly", "extractStep" })
+					Facade("Dependency").Add(new DependencyData { AppName = app, Name = name + "Dep", ObjectName = name, ObjectType = name == "nightly" ? "Job" : "Step", DependencyType = DependencyTypes.FileExistence, FileName = "/tmp/" + name });
+				TreeNode dependencies = Child(Child(main.tvMain.Nodes[0], app), "Dependencies");
+				main.tvMain.SelectedNode = dependencies;
+				main.lvMain.Items.Cast<ListViewItem>().First(item => item.Text == "nightlyDep").Selected = true;
+				Click(dependencies.Tag, "DiagramView_Click");
+				int filtered = Field<GoView>(main.diagramViewControl, "goView1").Document.OfType<DependsDiagramNode>().Count();
+				Click(main.diagramViewControl, "tbRefresh_Click");
+				Assert.Equal(filtered, Field<GoView>(main.diagramViewControl, "goView1").Document.OfType<DependsDiagramNode>().Count());
+				Click(dependencies.Tag, "DiagramViewAll_Click");
+				Assert.True(Field<GoView>(main.diagramViewControl, "goView1").Document.OfType<DependsDiagramNode>().Count() > filtered);
 			}
 		}
 

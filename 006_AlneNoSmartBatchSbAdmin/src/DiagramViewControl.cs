@@ -106,6 +106,9 @@ namespace AlneNo.SmartBatch.SbAdmin
         static bool diagramObject = true;
 
         static bool processDependency = false;
+        // The object type and name that a dependency diagram is filtered by, null for all.
+        static string dependsObjectType = null;
+        static string dependsObjectName = null;
 
         private static ISchedules schedules = null;
         private static IJobs jobs = null;
@@ -1232,8 +1235,10 @@ namespace AlneNo.SmartBatch.SbAdmin
         {
             DiagramInit();
             // Qualified because the objectName parameter hides the static field. The static field
-            // receives name, which is what refresh and list view redraw with.
+            // receives name, which refresh and list view redraw with, by the same filter.
             DiagramViewControl.objectName = name;
+            dependsObjectType = objectType;
+            dependsObjectName = objectName;
 
             dependsDoc = new DependsDiagramSupport(MyGoView);
             PointF p = goView.DocPosition;
@@ -1245,6 +1250,7 @@ namespace AlneNo.SmartBatch.SbAdmin
         {
             DiagramInit();
             objectName = name;
+            dependsObjectType = null;
             dependsDoc = new DependsDiagramSupport(MyGoView);
             PointF p = goView.DocPosition;
              goView.DocPosition = p;
@@ -1369,7 +1375,10 @@ namespace AlneNo.SmartBatch.SbAdmin
         {
             if (processDependency == true)
             {
-                DiagramDependencies(objectName);
+                if (dependsObjectType != null)
+                    DiagramDependencies(objectName, dependsObjectType, dependsObjectName);
+                else
+                    DiagramDependencies(objectName);
                 return;
             }
 
@@ -1415,7 +1424,10 @@ namespace AlneNo.SmartBatch.SbAdmin
         {
             if (processDependency == true)
             {
-                DiagramDependencies(objectName);
+                if (dependsObjectType != null)
+                    DiagramDependencies(objectName, dependsObjectType, dependsObjectName);
+                else
+                    DiagramDependencies(objectName);
                 return;
             }
             if (objectType == ObjectTypes.Operation.ToString())
