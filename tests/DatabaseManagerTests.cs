@@ -164,5 +164,23 @@ namespace SmartBatch.Tests
 				}
 			}
 		}
+
+		[Fact]
+		public void TheMigrationDropsASqlServerDatabaseFromMaster()
+		{
+			using (SqlServerFixture sql = new SqlServerFixture())
+			using (Form form = FrmSelection.Open(2))
+			{
+				Field<ComponentFactory.Krypton.Toolkit.KryptonTextBox>(form, "txtSqlServerSource").Text = "127.0.0.1";
+				Field<ComponentFactory.Krypton.Toolkit.KryptonTextBox>(form, "txtUserIdSource").Text = "sa";
+				Field<ComponentFactory.Krypton.Toolkit.KryptonTextBox>(form, "txtPwdSource").Text = "x";
+				ComponentFactory.Krypton.Toolkit.KryptonComboBox source = Field<ComponentFactory.Krypton.Toolkit.KryptonComboBox>(form, "cbDbSource");
+				source.Items.Add("Old");
+				source.SelectedItem = "Old";
+				// The connection names the database, so the drop runs in master.
+				AnsweringMessageBoxes(() => Click(form, "btnDeleteSource_Click"));
+				Assert.Contains("[master] use master; drop database [Old]", sql.Statements());
+			}
+		}
 	}
 }

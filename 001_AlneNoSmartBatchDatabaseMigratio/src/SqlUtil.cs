@@ -143,9 +143,10 @@ namespace AlneNo.SmartBatch.DatabaseMigration
 
 		public void DropDatabase( string dbName)
 		{
-			string sql = "drop database " + QuoteName(dbName);
-			// DROP DATABASE cannot run while connected to the target, so the dbName field is
-			// pointed at master for the call and restored afterwards. If Execute throws, the
+			string sql = "use master; drop database " + QuoteName(dbName);
+			// DROP DATABASE cannot run while connected to the target, which the connect string may
+			// name, so the batch switches to master first. The dbName field is also pointed at
+			// master for the call and restored afterwards. If Execute throws, the
 			// restore is skipped and the field stays "master".
 			string s = this.dbName;
 			this.dbName = "master";
