@@ -1259,6 +1259,17 @@ namespace AlneNo.SmartBatch.SbAdmin
         }
 
         /// <summary>
+        /// Redraws the dependency diagram by the stored name and, where it was filtered, its filter.
+        /// </summary>
+        private void RedrawDependencies()
+        {
+            if (dependsObjectType != null)
+                DiagramDependencies(objectName, dependsObjectType, dependsObjectName);
+            else
+                DiagramDependencies(objectName);
+        }
+
+        /// <summary>
         /// Returns the view of the most recently constructed control.
         /// </summary>
         internal static GoView MyGoView
@@ -1375,10 +1386,7 @@ namespace AlneNo.SmartBatch.SbAdmin
         {
             if (processDependency == true)
             {
-                if (dependsObjectType != null)
-                    DiagramDependencies(objectName, dependsObjectType, dependsObjectName);
-                else
-                    DiagramDependencies(objectName);
+                RedrawDependencies();
                 return;
             }
 
@@ -1424,10 +1432,7 @@ namespace AlneNo.SmartBatch.SbAdmin
         {
             if (processDependency == true)
             {
-                if (dependsObjectType != null)
-                    DiagramDependencies(objectName, dependsObjectType, dependsObjectName);
-                else
-                    DiagramDependencies(objectName);
+                RedrawDependencies();
                 return;
             }
             if (objectType == ObjectTypes.Operation.ToString())
